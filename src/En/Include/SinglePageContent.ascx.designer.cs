@@ -1,0 +1,7 @@
+namespace Web.En.Include
+{
+    public partial class SinglePageContent
+    {
+        protected global::System.Web.UI.WebControls.Literal SinglePage_Content;
+    }
+}

@@ -1,0 +1,21 @@
+using System;
+using System.Web;
+using System.Web.Security;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+using System.Web.UI.WebControls.WebParts;
+using System.Web.UI.HtmlControls;
+
+namespace Web.Include
+{
+    public partial class Bottom : System.Web.UI.UserControl
+    {
+        /// <summary>
+        /// No code-behind logic; the MemberRights and BottomIndex controls render themselves.
+        /// </summary>
+        protected void Page_Load(object sender, EventArgs e)
+        {
+
+        }
+    }
+}

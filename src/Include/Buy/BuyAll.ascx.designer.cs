@@ -1,0 +1,11 @@
+namespace Web.Include.Buy
+{
+    public partial class BuyAll
+    {
+        protected A1 A11;
+
+        protected B1 B11;
+
+        protected BuyRight BuyRight1;
+    }
+}

@@ -1,0 +1,9 @@
+namespace Web.Include.Supply
+{
+    public partial class G1
+    {
+        protected WebBusinessClass WebBusinessClass1;
+        protected AdvWord AdvWord1;
+        protected AdvImage AdvImage1;
+    }
+}
