@@ -67,7 +67,7 @@ namespace Web
                     if (info is Model.UserInfo && info.ID > 0)
                     {
                         Session["UserInfo"] = info;
-                        string IndexUrl = "/Manage/UserManage.aspx";
+                        string IndexUrl = "/Manage/Customer/UserManage.aspx";
                         Response.Redirect(IndexUrl); 
                     }
                     else

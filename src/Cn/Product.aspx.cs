@@ -22,8 +22,8 @@ namespace Web.Cn
     {
         protected Literal OptimizeTitle;
         protected HtmlForm form1;
-        protected Web.Cn.Include.Top Top1;
-        protected Web.Cn.Include.Product_Left Product_Left1;
+        protected Web.En.Include.Top Top1;
+        protected Web.En.Include.Product_Left Product_Left1;
         protected Literal ProductClassTitle;
         protected Literal PathLink;
         protected Repeater Rep1;

@@ -17,8 +17,8 @@ namespace Web.Cn
     {
         protected System.Web.UI.WebControls.Literal OptimizeTitle;
         protected System.Web.UI.HtmlControls.HtmlForm form1;
-        protected Web.Cn.Include.Top Top1;
-        protected Web.Cn.Include.Product_Left Product_Left1;
+        protected Web.En.Include.Top Top1;
+        protected Web.En.Include.Product_Left Product_Left1;
         protected System.Web.UI.WebControls.Literal PathLink;
         protected System.Web.UI.WebControls.HyperLink ViewBigImg;
         protected System.Web.UI.WebControls.Literal Images;

@@ -6,7 +6,6 @@ using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using Common;
-using Maticsoft.DBUtility;
 using System.Data.SqlClient;
 using Web.UI;
 using Model;

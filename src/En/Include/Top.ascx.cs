@@ -8,7 +8,6 @@ using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
 using System.Text;
 using Common;
-using Maticsoft.DBUtility;
 using System.Data.SqlClient;
 using Web.UI;
 

@@ -26,7 +26,7 @@ namespace Web.Manage.Customer
                 string Url = "http://login.portal.example";
                 if (LocalUrl.IndexOf("192.168") > -1 || LocalUrl.IndexOf("localhost") > -1)
                 {
-                    Url = "http://192.168.1.203:6021";
+                    Url = System.Configuration.ConfigurationManager.AppSettings["UserManageUrl"];
                 }
          
                 Response.Redirect(Url + @"/Index.aspx?UserName=" + userinfo.UserName + "&Pwd=" + userinfo.Password+ "&random=" + new Random().NextDouble());

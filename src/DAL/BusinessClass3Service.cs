@@ -1,0 +1,15 @@
+using System;
+using System.Collections;
+using System.Data;
+using System.Data.SqlClient;
+
+namespace DAL
+{
+    public static class BusinessClass3Service
+    {
+        public static DataSet GetList_1(int businessClass2_ID) { throw new NotImplementedException(); }
+        public static DataSet GetList_2(int businessClass2_ID, int topCount) { throw new NotImplementedException(); }
+        public static Model.BusinessClass3 Get_1(int businessClass3_ID) { throw new NotImplementedException(); }
+        public static Model.BusinessClass3 Get_9(int businessClass3_ID, string fields) { throw new NotImplementedException(); }
+    }
+}

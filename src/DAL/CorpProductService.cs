@@ -1,0 +1,19 @@
+using System;
+using System.Collections;
+using System.Data;
+using System.Data.SqlClient;
+
+namespace DAL
+{
+    public static class CorpProductService
+    {
+        public static DataSet GetList_1(int userInfo_ID, int languageVersion, int p2, int topCount) { throw new NotImplementedException(); }
+        public static DataSet GetList_2(int id, int userInfo_ID, string fields) { throw new NotImplementedException(); }
+        public static DataSet GetList_3(int userInfo_ID, string fields) { throw new NotImplementedException(); }
+        public static DataSet GetPageSource(int currentPageIndex, int pageSize, Hashtable where) { throw new NotImplementedException(); }
+        public static Model.CorpProduct Get_1(int id, int userInfo_ID) { throw new NotImplementedException(); }
+        public static Model.CorpProduct Get_2(int id, int userInfo_ID) { throw new NotImplementedException(); }
+        public static Model.CorpProduct Get_9(int id, int userInfo_ID, string fields) { throw new NotImplementedException(); }
+        public static int RecordCount(Hashtable where) { throw new NotImplementedException(); }
+    }
+}

@@ -1,0 +1,12 @@
+using System;
+using System.Collections;
+using System.Data;
+using System.Data.SqlClient;
+
+namespace DAL
+{
+    public static class InfoListSearchRecordCountService
+    {
+        public static int InfoListSearchRecordCount(string searchSerialNumber, int infoClass) { throw new NotImplementedException(); }
+    }
+}

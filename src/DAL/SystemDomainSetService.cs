@@ -1,0 +1,12 @@
+using System;
+using System.Collections;
+using System.Data;
+using System.Data.SqlClient;
+
+namespace DAL
+{
+    public static class SystemDomainSetService
+    {
+        public static Model.SystemDomainSet Get_1(int id) { throw new NotImplementedException(); }
+    }
+}

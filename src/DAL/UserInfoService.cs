@@ -1,0 +1,54 @@
+using System;
+using System.Collections;
+using System.Data;
+using System.Data.SqlClient;
+
+namespace DAL
+{
+    public static class UserInfoService
+    {
+        public static int Add(SqlParameter[] parms)
+        {
+            return DbHelper.Insert("UserInfo", parms);
+        }
+
+        public static Hashtable GetHideValue(string tableName, int userInfo_ID) { throw new NotImplementedException(); }
+
+        /// <summary>会员前台设置值（如 CorpProduct_PageSize），未设置为 0</summary>
+        public static int GetUserFrontFunctionSet(string functionName, int userInfo_ID)
+        {
+            return DbHelper.Count("SELECT Value FROM UserFrontFunctionSet WHERE FunctionName=@FunctionName AND UserInfo_ID=@UserInfo_ID",
+                DbHelper.P("@FunctionName", functionName), DbHelper.P("@UserInfo_ID", userInfo_ID));
+        }
+
+        /// <summary>会员功能开关值（如 UserInfo_CartOpenStatus），未设置为 0</summary>
+        public static int GetUserFunctionValue(string functionName, int userInfo_ID)
+        {
+            return DbHelper.Count("SELECT Value FROM UserFunction WHERE FunctionName=@FunctionName AND UserInfo_ID=@UserInfo_ID",
+                DbHelper.P("@FunctionName", functionName), DbHelper.P("@UserInfo_ID", userInfo_ID));
+        }
+
+        public static Model.UserInfo Get_2(string userInfoSubName) { throw new NotImplementedException(); }
+        public static Model.UserInfo Get_3(int userInfo_ID) { throw new NotImplementedException(); }
+
+        /// <summary>登录：用户名与 MD5 密码</summary>
+        public static Model.UserInfo Get_5(string userName, string md5Password)
+        {
+            return DbHelper.Get<Model.UserInfo>("SELECT * FROM UserInfo WHERE UserName=@UserName AND Password=@Password",
+                DbHelper.P("@UserName", userName), DbHelper.P("@Password", md5Password));
+        }
+
+        public static Model.UserInfo Get_8(int userInfo_ID) { throw new NotImplementedException(); }
+        public static Model.UserInfo Get_9(int userInfo_ID) { throw new NotImplementedException(); }
+
+        public static Model.UserInfo Get_98(string userName, string fields)
+        {
+            return DbHelper.Get<Model.UserInfo>("SELECT " + fields + " FROM UserInfo WHERE UserName=@UserName", DbHelper.P("@UserName", userName));
+        }
+
+        public static Model.UserInfo Get_99(int userInfo_ID, string fields)
+        {
+            return DbHelper.Get<Model.UserInfo>("SELECT " + fields + " FROM UserInfo WHERE id=@id", DbHelper.P("@id", userInfo_ID));
+        }
+    }
+}

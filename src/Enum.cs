@@ -1,0 +1,7 @@
+namespace Web
+{
+    public static class Enum
+    {
+        public static class Width { public const int W170 = 170; }
+    }
+}

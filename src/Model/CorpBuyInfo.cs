@@ -1,0 +1,17 @@
+using System;
+
+namespace Model
+{
+    public class CorpBuyInfo
+    {
+        public int BusinessClass1_ID { get; set; }
+        public int BusinessClass2_ID { get; set; }
+        public int BusinessClass3_ID { get; set; }
+        public string Content { get; set; }
+        public int ID { get; set; }
+        public DateTime MaturityDate { get; set; }
+        public int SmallNum { get; set; }
+        public string Title { get; set; }
+        public string Units { get; set; }
+    }
+}

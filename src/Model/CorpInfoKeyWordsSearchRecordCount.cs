@@ -1,0 +1,9 @@
+using System;
+
+namespace Model
+{
+    public class CorpInfoKeyWordsSearchRecordCount
+    {
+        public int RecordCount { get; set; }
+    }
+}

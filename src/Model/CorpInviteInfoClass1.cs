@@ -1,0 +1,9 @@
+using System;
+
+namespace Model
+{
+    public class CorpInviteInfoClass1
+    {
+        public string Title { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace Model
+{
+    public class CorpNewsClass2
+    {
+        public string Title { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace Model
+{
+    public class CorpProductStatus
+    {
+        public string Title { get; set; }
+    }
+}

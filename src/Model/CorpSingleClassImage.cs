@@ -1,0 +1,9 @@
+using System;
+
+namespace Model
+{
+    public class CorpSingleClassImage
+    {
+        public string Images { get; set; }
+    }
+}

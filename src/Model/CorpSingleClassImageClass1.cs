@@ -1,0 +1,9 @@
+using System;
+
+namespace Model
+{
+    public class CorpSingleClassImageClass1
+    {
+        public string Title { get; set; }
+    }
+}

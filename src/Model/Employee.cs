@@ -1,0 +1,9 @@
+using System;
+
+namespace Model
+{
+    public class Employee
+    {
+        public int ID { get; set; }
+    }
+}

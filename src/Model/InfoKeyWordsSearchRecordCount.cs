@@ -1,0 +1,9 @@
+using System;
+
+namespace Model
+{
+    public class InfoKeyWordsSearchRecordCount
+    {
+        public int RecordCount { get; set; }
+    }
+}

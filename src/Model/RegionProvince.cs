@@ -1,0 +1,9 @@
+using System;
+
+namespace Model
+{
+    public class RegionProvince
+    {
+        public string Title { get; set; }
+    }
+}

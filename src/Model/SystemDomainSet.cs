@@ -1,0 +1,9 @@
+using System;
+
+namespace Model
+{
+    public class SystemDomainSet
+    {
+        public string Url { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace Model
+{
+    public class TableEnum
+    {
+        public enum Table { CorpProduct, System_Product }
+    }
+}

@@ -1,0 +1,4 @@
+namespace Web.UI
+{
+    public class CommonJs : System.Web.UI.UserControl { }
+}
