@@ -7,6 +7,9 @@ namespace DAL
 {
     public static class AdsColumnsClass2Service
     {
-        public static Model.AdsColumnsClass2 Get_9(int adsColumnsClass2_ID, string fields) { throw new NotImplementedException(); }
+        public static Model.AdsColumnsClass2 Get_9(int adsColumnsClass2_ID, string fields)
+        {
+            return DbHelper.Get<Model.AdsColumnsClass2>("SELECT " + fields + " FROM AdsColumnsClass2 WHERE id=@id", DbHelper.P("@id", adsColumnsClass2_ID));
+        }
     }
 }

@@ -7,9 +7,24 @@ namespace DAL
 {
     public static class BusinessClass1Service
     {
-        public static DataSet GetList_1() { throw new NotImplementedException(); }
-        public static Model.BusinessClass1 Get_1(int businessClass1_ID) { throw new NotImplementedException(); }
-        public static Model.BusinessClass1 Get_2(int businessClass1_ID) { throw new NotImplementedException(); }
-        public static Model.BusinessClass1 Get_9(int businessClass1_ID, string fields) { throw new NotImplementedException(); }
+        public static DataSet GetList_1()
+        {
+            return DbHelper.Query("SELECT * FROM BusinessClass1 ORDER BY OrderNum, id");
+        }
+
+        public static Model.BusinessClass1 Get_1(int businessClass1_ID)
+        {
+            return Get_9(businessClass1_ID, "*");
+        }
+
+        public static Model.BusinessClass1 Get_2(int businessClass1_ID)
+        {
+            return Get_9(businessClass1_ID, "*");
+        }
+
+        public static Model.BusinessClass1 Get_9(int businessClass1_ID, string fields)
+        {
+            return DbHelper.Get<Model.BusinessClass1>("SELECT " + fields + " FROM BusinessClass1 WHERE id=@id", DbHelper.P("@id", businessClass1_ID));
+        }
     }
 }

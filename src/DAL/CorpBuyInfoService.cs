@@ -7,6 +7,10 @@ namespace DAL
 {
     public static class CorpBuyInfoService
     {
-        public static Model.CorpBuyInfo Get_9(int id, int userInfo_ID, string fields) { throw new NotImplementedException(); }
+        public static Model.CorpBuyInfo Get_9(int id, int userInfo_ID, string fields)
+        {
+            return DbHelper.Get<Model.CorpBuyInfo>("SELECT " + fields + " FROM CorpBuyInfo WHERE id=@id AND UserInfo_ID=@UserInfo_ID",
+                DbHelper.P("@id", id), DbHelper.P("@UserInfo_ID", userInfo_ID));
+        }
     }
 }

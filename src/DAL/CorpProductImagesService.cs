@@ -7,7 +7,14 @@ namespace DAL
 {
     public static class CorpProductImagesService
     {
-        public static Model.CorpProductImages Get_1(int corpProductId, int userInfo_ID) { throw new NotImplementedException(); }
-        public static Model.CorpProductImages Get_8(int corpProductId, int userInfo_ID, string fields) { throw new NotImplementedException(); }
+        public static Model.CorpProductImages Get_1(int corpProductId, int userInfo_ID)
+        {
+            return Get_8(corpProductId, userInfo_ID, "*");
+        }
+        public static Model.CorpProductImages Get_8(int corpProductId, int userInfo_ID, string fields)
+        {
+            return DbHelper.Get<Model.CorpProductImages>("SELECT " + fields + " FROM CorpProductImages WHERE CorpProduct_ID=@id AND UserInfo_ID=@UserInfo_ID ORDER BY OrderNum, id LIMIT 1",
+                DbHelper.P("@id", corpProductId), DbHelper.P("@UserInfo_ID", userInfo_ID));
+        }
     }
 }

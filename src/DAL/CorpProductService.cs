@@ -13,7 +13,11 @@ namespace DAL
         public static DataSet GetPageSource(int currentPageIndex, int pageSize, Hashtable where) { throw new NotImplementedException(); }
         public static Model.CorpProduct Get_1(int id, int userInfo_ID) { throw new NotImplementedException(); }
         public static Model.CorpProduct Get_2(int id, int userInfo_ID) { throw new NotImplementedException(); }
-        public static Model.CorpProduct Get_9(int id, int userInfo_ID, string fields) { throw new NotImplementedException(); }
+        public static Model.CorpProduct Get_9(int id, int userInfo_ID, string fields)
+        {
+            return DbHelper.Get<Model.CorpProduct>("SELECT " + fields + " FROM CorpProduct WHERE id=@id AND UserInfo_ID=@UserInfo_ID",
+                DbHelper.P("@id", id), DbHelper.P("@UserInfo_ID", userInfo_ID));
+        }
         public static int RecordCount(Hashtable where) { throw new NotImplementedException(); }
     }
 }

@@ -7,6 +7,9 @@ namespace DAL
 {
     public static class KeyWordsImageAdsService
     {
-        public static DataSet GetList_1(string searchTitle) { throw new NotImplementedException(); }
+        public static DataSet GetList_1(string keyWords)
+        {
+            return DbHelper.Query("SELECT * FROM KeyWordsImageAds WHERE KeyWords=@kw ORDER BY OrderNum, id", DbHelper.P("@kw", keyWords));
+        }
     }
 }
