@@ -34,7 +34,7 @@ CFG
 CFG
   (cd "$ROOT/src" && dotnet build -nologo -v q >/dev/null)
   sed -e "s#@ROOT@#$ROOT#g; s#@DATA@#$DATA#g; s#@WEB_PORT@#$WEB_PORT#g; s#@FCGI_PORT@#$FCGI_PORT#g" "$ROOT/conf/nginx.conf" > "$DATA/nginx.conf"
-  (cd "$ROOT/src" && nohup mono /usr/lib/mono/4.5/fastcgi-mono-server4.exe --applications=/:"$ROOT/src" --socket=tcp:127.0.0.1:$FCGI_PORT > "$DATA/fcgi.log" 2>&1 & echo $! > "$DATA/fcgi.pid")
+  (cd "$ROOT/src"; nohup mono /usr/lib/mono/4.5/fastcgi-mono-server4.exe --applications=/:"$ROOT/src" --socket=tcp:127.0.0.1:$FCGI_PORT > "$DATA/fcgi.log" 2>&1 & echo $! > "$DATA/fcgi.pid")
   (nohup nginx -c "$DATA/nginx.conf" > "$DATA/nginx.log" 2>&1 &)
   for i in $(seq 1 120); do
     [ "$(curl -s -o /dev/null -w "%{http_code}" -m 120 "$SITE_URL/Login.aspx")" = 200 ] && break; sleep 1
