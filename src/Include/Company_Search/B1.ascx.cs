@@ -70,7 +70,7 @@ namespace Web.Include.Company_Search
                     string UrlTitle = "0";
                     if (!string.IsNullOrEmpty(Request.QueryString["Title"]))
                         UrlTitle = "%Title%";
-                    pager.UrlRewritePattern = @"~/bs-" + UrlRegionProvince_ID + "-" + UrlRegionCity_ID + "-" + UrlMemberTypeStatus + "-{0}-" + UrlTitle + ".html";
+                    pager.UrlRewritePattern = @"~/cs-" + UrlRegionProvince_ID + "-" + UrlRegionCity_ID + "-" + UrlMemberTypeStatus + "-{0}-" + UrlTitle + ".html";
 
                     //  更新关键词搜索状态以及次数
                     try

@@ -1,0 +1,1 @@
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="GetCompanyInfoKeyWord.aspx.cs" Inherits="Web.Include.GetCompanyInfoKeyWord" %>
