@@ -7,7 +7,17 @@ namespace DAL
 {
     public static class BuyInfoKeyWordsSearchRecordCountService
     {
-        public static int BuyInfoKeyWordsSearchRecordCount(string searchSerialNumber, int memberTypeStatus) { throw new NotImplementedException(); }
-        public static Model.BuyInfoKeyWordsSearchRecordCount Get_8(string serialNumber, string fields) { throw new NotImplementedException(); }
+        /// <summary>与 BuyInfoKeyWordsSearchService.GetPageSource2 同一查询的记录数</summary>
+        public static int BuyInfoKeyWordsSearchRecordCount(string searchSerialNumber, int memberTypeStatus)
+        {
+            SqlParameter[] parms;
+            string sql = BuyInfoKeyWordsSearchService.Sql(searchSerialNumber, memberTypeStatus, out parms);
+            return DbHelper.Count("SELECT count(*)" + sql, parms);
+        }
+
+        public static Model.BuyInfoKeyWordsSearchRecordCount Get_8(string serialNumber, string fields)
+        {
+            return new Model.BuyInfoKeyWordsSearchRecordCount { RecordCount = BuyInfoKeyWordsSearchRecordCount(serialNumber, 0) };
+        }
     }
 }

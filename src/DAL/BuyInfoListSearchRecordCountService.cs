@@ -7,6 +7,12 @@ namespace DAL
 {
     public static class BuyInfoListSearchRecordCountService
     {
-        public static int BuyInfoListSearchRecordCount(string searchSerialNumber, int memberTypeStatus) { throw new NotImplementedException(); }
+        /// <summary>与 BuyInfoListSearchService.GetPageSource 同一查询的记录数</summary>
+        public static int BuyInfoListSearchRecordCount(string searchSerialNumber, int memberTypeStatus)
+        {
+            SqlParameter[] parms;
+            string sql = BuyInfoListSearchService.Sql(searchSerialNumber, memberTypeStatus, out parms);
+            return DbHelper.Count("SELECT count(*)" + sql, parms);
+        }
     }
 }

@@ -325,12 +325,12 @@ namespace Web.Include.Buy_List
                 if (_MemberTypeStatus == 1)
                 {
                     MemberTypeStatusTable.Text = "<font style=\"color:black;\">普通会员</font>";
-                    MemberTypeStatusContact.Text = "<a href=\"/sd-" + _UserInfo_ID + "-" + _CorpBuyInfo_ID + ".html\">联系方式</a>";
+                    MemberTypeStatusContact.Text = "<a href=\"/bd-" + _UserInfo_ID + "-" + _CorpBuyInfo_ID + ".html\">联系方式</a>";
                 }
                 if (_MemberTypeStatus == 2)
                 {
                     MemberTypeStatusTable.Text = "<font style=\"color:Green\">建站会员</font>";
-                    MemberTypeStatusContact.Text = "<a href=\"/sd-" + _UserInfo_ID + "-" + _CorpBuyInfo_ID + ".html\">联系方式</a>";
+                    MemberTypeStatusContact.Text = "<a href=\"/bd-" + _UserInfo_ID + "-" + _CorpBuyInfo_ID + ".html\">联系方式</a>";
                 }
                 if (_MemberTypeStatus == 3)
                 {
@@ -341,7 +341,7 @@ namespace Web.Include.Buy_List
                     _sb.Append("<tr><td align=\"left\"><img src=\"images/vip_ico_Copper.gif\" /></td></tr>");
                     _sb.Append("</table>");
                     MemberTypeStatusTable.Text = _sb.ToString();
-                    MemberTypeStatusContact.Text = "<a href=\"/sd-" + _UserInfo_ID + "-" + _CorpBuyInfo_ID + ".html\"><img src=\"/images/ico_Contact.gif\" width=\"72\" height=\"22\" border=\"0\" /></a>";
+                    MemberTypeStatusContact.Text = "<a href=\"/bd-" + _UserInfo_ID + "-" + _CorpBuyInfo_ID + ".html\"><img src=\"/images/ico_Contact.gif\" width=\"72\" height=\"22\" border=\"0\" /></a>";
                 }
                 if (_MemberTypeStatus == 4)
                 {
@@ -351,7 +351,7 @@ namespace Web.Include.Buy_List
                     _sb.Append("<tr><td align=\"left\"><img src=\"/images/ico_Certified.gif\" /></td></tr>");
                     _sb.Append("</table>");
                     MemberTypeStatusTable.Text = _sb.ToString();
-                    MemberTypeStatusContact.Text = "<a href=\"/sd-" + _UserInfo_ID + "-" + _CorpBuyInfo_ID + ".html\"><img src=\"/images/ico_Contact.gif\" width=\"72\" height=\"22\" border=\"0\" /></a>";
+                    MemberTypeStatusContact.Text = "<a href=\"/bd-" + _UserInfo_ID + "-" + _CorpBuyInfo_ID + ".html\"><img src=\"/images/ico_Contact.gif\" width=\"72\" height=\"22\" border=\"0\" /></a>";
                 }
                 if (_MemberTypeStatus == 5)
                 {
@@ -361,7 +361,7 @@ namespace Web.Include.Buy_List
                     _sb.Append("<tr><td align=\"left\"><img src=\"/images/ico_Certified.gif\" /></td></tr>");
                     _sb.Append("</table>");
                     MemberTypeStatusTable.Text = _sb.ToString();
-                    MemberTypeStatusContact.Text = "<a href=\"/sd-" + _UserInfo_ID + "-" + _CorpBuyInfo_ID + ".html\"><img src=\"/images/ico_Contact.gif\" width=\"72\" height=\"22\" border=\"0\" /></a>";
+                    MemberTypeStatusContact.Text = "<a href=\"/bd-" + _UserInfo_ID + "-" + _CorpBuyInfo_ID + ".html\"><img src=\"/images/ico_Contact.gif\" width=\"72\" height=\"22\" border=\"0\" /></a>";
                 }
             }
             #endregion

@@ -362,14 +362,14 @@ namespace Web.Include.Buy_Search
                 if (MemberTypeStatus2 == 1)//未付费会员
                 {
                     MemberTypeStatusTable.Text = "<font style=\"color:black;\">普通会员</font>";
-                    MemberTypeStatusContact.Text = "<a href=\"/sd-" + UserInfo_ID2 + "-" + CorpBuyInfo_ID2 + ".html\">联系方式</a>";
+                    MemberTypeStatusContact.Text = "<a href=\"/bd-" + UserInfo_ID2 + "-" + CorpBuyInfo_ID2 + ".html\">联系方式</a>";
 
 
                 }
                 if (MemberTypeStatus2 == 2)//建站会员
                 {
                     MemberTypeStatusTable.Text = "<font style=\"color:Green\">建站会员</font>";
-                    MemberTypeStatusContact.Text = "<a href=\"/sd-" + UserInfo_ID2 + "-" + CorpBuyInfo_ID2 + ".html\">联系方式</a>";
+                    MemberTypeStatusContact.Text = "<a href=\"/bd-" + UserInfo_ID2 + "-" + CorpBuyInfo_ID2 + ".html\">联系方式</a>";
 
                 }
                 if (MemberTypeStatus2 == 3)//铜牌会员
@@ -382,7 +382,7 @@ namespace Web.Include.Buy_Search
                     sb.Append("</table>");
                     MemberTypeStatusTable.Text = sb.ToString();
 
-                    MemberTypeStatusContact.Text = "<a href=\"/sd-" + UserInfo_ID2 + "-" + CorpBuyInfo_ID2 + ".html\"><img src=\"/images/ico_Contact.gif\" width=\"72\" height=\"22\" border=\"0\" /></a>";
+                    MemberTypeStatusContact.Text = "<a href=\"/bd-" + UserInfo_ID2 + "-" + CorpBuyInfo_ID2 + ".html\"><img src=\"/images/ico_Contact.gif\" width=\"72\" height=\"22\" border=\"0\" /></a>";
 
                 }
                 if (MemberTypeStatus2 == 4)//银牌会员
@@ -394,7 +394,7 @@ namespace Web.Include.Buy_Search
                     sb.Append("</table>");
                     MemberTypeStatusTable.Text = sb.ToString();
 
-                    MemberTypeStatusContact.Text = "<a href=\"/sd-" + UserInfo_ID2 + "-" + CorpBuyInfo_ID2 + ".html\"><img src=\"/images/ico_Contact.gif\" width=\"72\" height=\"22\" border=\"0\" /></a>";
+                    MemberTypeStatusContact.Text = "<a href=\"/bd-" + UserInfo_ID2 + "-" + CorpBuyInfo_ID2 + ".html\"><img src=\"/images/ico_Contact.gif\" width=\"72\" height=\"22\" border=\"0\" /></a>";
                 }
                 if (MemberTypeStatus2 == 5)//金牌会员
                 {
@@ -405,7 +405,7 @@ namespace Web.Include.Buy_Search
                     sb.Append("</table>");
                     MemberTypeStatusTable.Text = sb.ToString();
 
-                    MemberTypeStatusContact.Text = "<a href=\"/sd-" + UserInfo_ID2 + "-" + CorpBuyInfo_ID2 + ".html\"><img src=\"/images/ico_Contact.gif\" width=\"72\" height=\"22\" border=\"0\" /></a>";
+                    MemberTypeStatusContact.Text = "<a href=\"/bd-" + UserInfo_ID2 + "-" + CorpBuyInfo_ID2 + ".html\"><img src=\"/images/ico_Contact.gif\" width=\"72\" height=\"22\" border=\"0\" /></a>";
                 }
             }
         }

@@ -1,0 +1,7 @@
+<%@ Control Language="C#" AutoEventWireup="true" CodeBehind="NewBuy.ascx.cs" Inherits="Web.Include.Buy.NewBuy" %>
+<h3>最新求购</h3>
+<ul>
+<asp:Repeater ID="Rep1" runat="server" OnItemDataBound="Rep1_ItemDataBound">
+    <ItemTemplate><li><a href="<%# Eval("Url") %>"><asp:Literal ID="Title" runat="server" Text='<%# Eval("Title") %>' /></a><asp:Literal ID="TitleColor" runat="server" Visible="false" Text='<%# Eval("TitleColor") %>' /></li></ItemTemplate>
+</asp:Repeater>
+</ul>

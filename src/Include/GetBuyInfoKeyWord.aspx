@@ -1,0 +1,1 @@
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="GetBuyInfoKeyWord.cs" Inherits="Web.Include.GetBuyInfoKeyWord" %>
