@@ -122,11 +122,12 @@ namespace Web.Include
                             //显示'我的询/报价单'.
                             menuMaintainValue.Visible = true;
 
-                            // A direct request to bbs.aspx is redirected to BBS.html.
+                            // A direct request to bbs.aspx is redirected to BBS.html, except the
+                            // snapshot fetch (create key) by Manage/CreateHTML.aspx that writes BBS.html.
                             // Response.Redirect ends the response with ThreadAbortException, which
                             // the catch below also traps and which then reruns the default
                             // settings.
-                            if (pageExtension == "bbs.aspx")
+                            if (pageExtension == "bbs.aspx" && Request.QueryString["create"] != "YOUR_CREATE_KEY")
                             {
                                 //响应重定向.
                                 Response.Redirect("BBS.html");

@@ -39,7 +39,7 @@ namespace Web.Manage
             string host = HttpContext.Current.Request.Url.Host;
             if (host.IndexOf("192.168") > -1 || host.IndexOf("localhost") > -1)
             {
-                url = "http://192.168.1.203:6024";
+                url = System.Configuration.ConfigurationManager.AppSettings["SiteUrl"];
             }
             else
             {

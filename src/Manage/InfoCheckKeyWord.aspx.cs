@@ -51,7 +51,7 @@ namespace Web.Manage
                     str_Array.Append("\"" + Title + "\",");
                     str_String.Append(Title);
                 }
-                str_Array.Remove(str_Array.Length - 1, 1);
+                str_Array.Replace(",", "", str_Array.Length - 1, 1);
                 str_Array.Append("]");
                 str_Array.Append(";\n");
 

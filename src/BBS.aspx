@@ -1,0 +1,13 @@
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="BBS.aspx.cs" Inherits="Web.BBS" %>
+<%@ Register Src="~/Include/Top.ascx" TagName="Top" TagPrefix="uc1" %>
+<%@ Register Src="~/Include/Bottom.ascx" TagName="Bottom" TagPrefix="uc1" %>
+<!DOCTYPE html>
+<html>
+<head><title>商友社区</title></head>
+<body>
+<form id="form1" runat="server">
+    <uc1:Top ID="Top1" runat="server" />
+    <uc1:Bottom ID="Bottom1" runat="server" />
+</form>
+</body>
+</html>
