@@ -156,7 +156,7 @@ namespace Web.Tests
         {
             var b = LoggedIn("admin", "admin888");
             Assert.Equal(200, b.Get("/Manage/Index2.aspx").Status);
-            Assert.Equal("/Manage/index.aspx", b.Get("/Manage/Quit.aspx").Location);
+            Assert.Equal("/Index.aspx", b.Get("/Manage/Quit.aspx").Location);
             Assert.Equal("/Manage/index.aspx", b.Get("/Manage/Index2.aspx").Location);
         }
     }

@@ -13,7 +13,7 @@ namespace Web.Manage
         protected void Page_Load(object sender, EventArgs e)
         {
             Session.Clear();
-            Response.Redirect("/Manage/index.aspx");
+            Response.Redirect("/Index.aspx");
         }
     }
 }
