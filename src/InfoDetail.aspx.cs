@@ -52,7 +52,7 @@ namespace Web
             if (id > 0)
             {
 
-                Model.Info info = DAL.InfoService.Get_7(id, UserInfo_ID, "id,Title,Content,AddDate,BusinessClass1_ID,BusinessClass2_ID,ViewsCount");
+                Model.Info info = DAL.InfoService.Get_7(id, UserInfo_ID, "id,Title,Content,AddDate,BusinessClass1_ID,BusinessClass2_ID,BusinessClass3_ID,ViewsCount");
 
                 if (info.Id > 0)
                 {

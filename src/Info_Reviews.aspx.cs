@@ -42,7 +42,7 @@ namespace Web
             #region 绑定栏目层级及SEO
             if (informationId > 0)
             {
-                Model.Info infomationMoelSEO = DAL.InfoService.Get_7(informationId, userInfoID, "id,Title,Content,AddDate,BusinessClass1_ID,BusinessClass2_ID");
+                Model.Info infomationMoelSEO = DAL.InfoService.Get_7(informationId, userInfoID, "id,Title,Content,AddDate,BusinessClass1_ID,BusinessClass2_ID,BusinessClass3_ID");
                 if (infomationMoelSEO.Id > 0)
                 {
                     this.PageTitle.Text = infomationMoelSEO.Title + "_";

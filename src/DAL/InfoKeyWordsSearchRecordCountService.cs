@@ -7,7 +7,16 @@ namespace DAL
 {
     public static class InfoKeyWordsSearchRecordCountService
     {
-        public static Model.InfoKeyWordsSearchRecordCount Get_8(string serialNumber, string fields) { throw new NotImplementedException(); }
-        public static int InfoKeyWordsSearchRecordCount(string searchSerialNumber) { throw new NotImplementedException(); }
+        public static Model.InfoKeyWordsSearchRecordCount Get_8(string serialNumber, string fields)
+        {
+            Model.InfoKeyWordsSearchRecordCount model = new Model.InfoKeyWordsSearchRecordCount();
+            model.RecordCount = InfoKeyWordsSearchRecordCount(serialNumber);
+            return model;
+        }
+
+        public static int InfoKeyWordsSearchRecordCount(string searchSerialNumber)
+        {
+            return DbHelper.Count("SELECT count(*)" + InfoKeyWordsSearchService.Where, InfoKeyWordsSearchService.Parm(searchSerialNumber));
+        }
     }
 }

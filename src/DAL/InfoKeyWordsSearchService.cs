@@ -7,6 +7,18 @@ namespace DAL
 {
     public static class InfoKeyWordsSearchService
     {
-        public static DataSet GetPageSource2(int currentPageIndex, int pageSize, Hashtable where) { throw new NotImplementedException(); }
+        /// <summary>标题含有关键词（搜索序列号为 InfoKeyWords 的 id）的资讯</summary>
+        internal const string Where = " FROM Info WHERE strpos(Title, (SELECT KeyWords FROM InfoKeyWords WHERE id=@InfoKeyWords_ID))>0";
+
+        internal static SqlParameter Parm(string searchSerialNumber)
+        {
+            return DbHelper.P("@InfoKeyWords_ID", Common.Util.ConvertToInt((searchSerialNumber ?? "").Split('-')[0]));
+        }
+
+        public static DataSet GetPageSource2(int currentPageIndex, int pageSize, Hashtable where)
+        {
+            return DbHelper.Query("SELECT *" + Where + " ORDER BY AddDate DESC, id DESC LIMIT @size OFFSET @skip",
+                Parm(Convert.ToString(where["SearchSerialNumber"])), DbHelper.P("@size", pageSize), DbHelper.P("@skip", (Math.Max(currentPageIndex, 1) - 1) * pageSize));
+        }
     }
 }

@@ -7,6 +7,9 @@ namespace DAL
 {
     public static class InfoListSearchRecordCountService
     {
-        public static int InfoListSearchRecordCount(string searchSerialNumber, int infoClass) { throw new NotImplementedException(); }
+        public static int InfoListSearchRecordCount(string searchSerialNumber, int infoClass)
+        {
+            return DbHelper.Count("SELECT count(*)" + InfoListSearchService.Where, InfoListSearchService.Parms(searchSerialNumber, infoClass));
+        }
     }
 }

@@ -7,8 +7,21 @@ namespace DAL
 {
     public static class InfoReviewsService
     {
-        public static int Add(SqlParameter[] parms) { throw new NotImplementedException(); }
-        public static DataSet GetPageSource(int currentPageIndex, int pageSize, Hashtable where) { throw new NotImplementedException(); }
-        public static int RecordCount(Hashtable where) { throw new NotImplementedException(); }
+        public static int Add(SqlParameter[] parms)
+        {
+            return DbHelper.Insert("InfoReviews", parms);
+        }
+
+        /// <summary>一篇资讯的评论，新的在前</summary>
+        public static DataSet GetPageSource(int currentPageIndex, int pageSize, Hashtable where)
+        {
+            return DbHelper.Query("SELECT * FROM InfoReviews WHERE Info_ID=@Info_ID ORDER BY AddDate DESC, id DESC LIMIT @size OFFSET @skip",
+                DbHelper.P("@Info_ID", where["Info_ID"]), DbHelper.P("@size", pageSize), DbHelper.P("@skip", (Math.Max(currentPageIndex, 1) - 1) * pageSize));
+        }
+
+        public static int RecordCount(Hashtable where)
+        {
+            return DbHelper.Count("SELECT count(*) FROM InfoReviews WHERE Info_ID=@Info_ID", DbHelper.P("@Info_ID", where["Info_ID"]));
+        }
     }
 }
