@@ -237,7 +237,7 @@ namespace Web
 
                         if (MemberTypeStatus > 1)
                         {
-                            moreProduct.HRef = Url.Text;
+                            moreProduct.HRef = HttpUtility.HtmlDecode(HrefValue(iCorpInfo.Url));
                             WebSiteTitle.Text = "企业网站";
                         }
                         else

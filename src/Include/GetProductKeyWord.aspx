@@ -1,0 +1,1 @@
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="GetProductKeyWord.aspx.cs" Inherits="Web.Include.GetProductKeyWord" %>

@@ -1,0 +1,1 @@
+<%@ Control Language="C#" AutoEventWireup="true" CodeBehind="D1.ascx.cs" Inherits="Web.Include.Supply.D1" %>

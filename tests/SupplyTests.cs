@@ -1,0 +1,213 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Text;
+using System.Web;
+using System.Xml.Linq;
+using Xunit;
+
+namespace Web.Tests
+{
+    public class SupplyTests
+    {
+        static int Class1(string title) => Site.Id("INSERT INTO BusinessClass1 (Title) VALUES (@p0)", title);
+
+        static int Offer(int user, string title, int bc1 = 0, int bc2 = 0, string keyWord = "", int price = 0) =>
+            Site.Id("INSERT INTO CorpProduct (UserInfo_ID, Title, BusinessClass1_ID, BusinessClass2_ID, KeyWord, MemberPrice, Units, SimpleDescription) VALUES (@p0, @p1, @p2, @p3, @p4, @p5, '吨', 'brief')",
+                user, title, bc1, bc2, keyWord, price);
+
+        /// <summary>The Title segment of an ss- address, as the code builds it.</summary>
+        static string Seg(string keyWord) => HttpUtility.UrlEncode(keyWord, Encoding.UTF8).Replace("%", "$");
+
+        [Fact]
+        public void SectionHomeShowsCategoryBlocksAndColumns()
+        {
+            string cat = Site.Unique("Steel"), sub = Site.Unique("Pipe"), news = Site.Unique("News");
+            int class3 = Site.Id("INSERT INTO WebBusinessClass3 (WebBusinessClass2_ID, Title, Url) VALUES (1, @p0, '77')", cat);
+            Site.Sql("INSERT INTO WebBusinessClass4 (WebBusinessClass3_ID, Title, Url) VALUES (@p0, @p1, '0-78')", class3, sub);
+            Site.Sql("INSERT INTO WebColumnsInfo (WebColumnsClass2_ID, Title, Url) VALUES (8, @p0, '/n.html')", news);
+            var b = new Browser();
+            foreach (var path in new[] { "/Supplys.aspx", "/Include/Supply/SupplyAll.aspx" })
+            {
+                var body = b.Get(path).Body;
+                Assert.Contains("<span><a href=\"sl-77-1.html\">" + cat + "</a></span>", body);
+                Assert.Contains("<a href=\"sl-0-78-1.html\">" + sub + "</a>", body);
+                Assert.Contains(news, body);
+            }
+            // Supply.html is the snapshot when there is one, else the same live blocks
+            var home = b.Get("/Supply.html");
+            Assert.Equal(200, home.Status);
+            Assert.Contains("<h2>供应信息</h2>", home.Body);
+        }
+
+        [Fact]
+        public void CategoryListShowsOnlyItsOffersAndRefusesUnknownCategory()
+        {
+            string catA = Site.Unique("CatA"), subA = Site.Unique("SubA");
+            int a = Class1(catA), b = Class1(Site.Unique("CatB"));
+            int a2 = Site.Id("INSERT INTO BusinessClass2 (BusinessClass1_ID, Title) VALUES (@p0, @p1)", a, subA);
+            int user = Site.Member(Site.Unique("sl"));
+            string mine = Site.Unique("OfferA"), other = Site.Unique("OfferB");
+            int id = Offer(user, mine, a, a2);
+            Offer(user, other, b);
+            var br = new Browser();
+            var body = br.Get("/sl-" + a + "-1.html").Body;
+            Assert.Contains("<a id=\"B11_Rep1_ctl00_url1_0\" href=\"/sd-" + user + "-" + id + ".html\">" + mine + "</a>", body);
+            Assert.DoesNotContain(other, body);
+            Assert.Contains("共 1 条", body);
+            Assert.Contains("<a href=\"Sl-0-" + a2 + "-1.html\">" + subA + "</a>", body);
+            // level 2, reached by the sub-category link (capital Sl-)
+            body = br.Get("/Sl-0-" + a2 + "-1.html").Body;
+            Assert.Contains("<title>" + subA + "_" + catA + "_供应信息</title>", body);
+            Assert.Contains(mine, body);
+            // a category that does not exist: the page's own alert and return to the section home
+            Assert.StartsWith("<script type=\"text/javascript\">alert(\"参数不正确，返回首页\");location.href=\"Supply.html\";</script>", br.Get("/sl-0-999999-1.html").Body);
+        }
+
+        [Fact]
+        public void ProvinceAndMemberLevelFilters()
+        {
+            int cat = Class1(Site.Unique("CatF"));
+            int prov = Site.Id("INSERT INTO RegionProvince (Title) VALUES (@p0)", Site.Unique("Prov"));
+            int plain = Site.Member(Site.Unique("fp"), level: 1), gold = Site.Member(Site.Unique("fg"), level: 5);
+            Site.Sql("UPDATE CorpInfo SET RegionProvince_ID=@p0 WHERE UserInfo_ID=@p1", prov, plain);
+            string inProv = Site.Unique("InProv"), golden = Site.Unique("Golden");
+            Offer(plain, inProv, cat);
+            Offer(gold, golden, cat);
+            var b = new Browser();
+            var body = b.Get("/sl-" + cat + "-0-0-" + prov + "-1.html").Body;
+            Assert.Contains(inProv, body);
+            Assert.DoesNotContain(golden, body);
+            Assert.Contains("共 1 条", body);
+            var page = b.Get("/sl-" + cat + "-0-0-0-0-5-1.html");
+            Assert.Contains(golden, page.Body);
+            Assert.DoesNotContain(inProv, page.Body);
+            Assert.Contains("vip_ico_Gold.gif", page.Body);
+            // choosing a level in the list posts back and moves to its address
+            var res = b.PostBack("/sl-" + cat + "-1.html", b.Get("/sl-" + cat + "-1.html"), new Dictionary<string, string> {
+                ["__EVENTTARGET"] = "B11$ddlMemberTypeStatus", ["B11$ddlMemberTypeStatus"] = "1" });
+            Assert.Equal("/sl-" + cat + "-0-0-0-0-1-1.html", res.Location);
+        }
+
+        [Fact]
+        public void PagesPastTheFirst()
+        {
+            int cat = Class1(Site.Unique("CatP"));
+            int user = Site.Member(Site.Unique("pg"));
+            string prefix = Site.Unique("Paged");
+            for (int i = 1; i <= 12; i++) Offer(user, prefix + "-" + i.ToString("00"), cat);
+            var b = new Browser();
+            var first = b.Get("/sl-" + cat + "-1.html").Body;
+            Assert.Contains(prefix + "-12", first);
+            Assert.DoesNotContain(prefix + "-02", first);
+            Assert.Contains("<a href=\"/sl-" + cat + "-0-0-0-0-0-2.html\">2</a>", first);
+            var second = b.Get("/sl-" + cat + "-0-0-0-0-0-2.html").Body;
+            Assert.Contains(prefix + "-01", second);
+            Assert.Contains(prefix + "-02", second);
+            Assert.DoesNotContain(prefix + "-03", second);
+        }
+
+        [Fact]
+        public void KeywordSearchFindsOffersAndCountsTheSearch()
+        {
+            string kw = "钢管" + Site.Unique("k");
+            int kwId = Site.Id("INSERT INTO ProductKeyWords (KeyWords) VALUES (@p0)", kw);
+            Site.Sql("INSERT INTO ProductKeyWords (KeyWords) VALUES (@p0)", kw + "厂");
+            int prov = Site.Id("INSERT INTO RegionProvince (Title) VALUES (@p0)", Site.Unique("Prov"));
+            int user = Site.Member(Site.Unique("ss")), far = Site.Member(Site.Unique("sf"));
+            Site.Sql("UPDATE CorpInfo SET RegionProvince_ID=@p0 WHERE UserInfo_ID=@p1", prov, user);
+            string byTitle = Site.Unique("Title") + kw, byKeyWord = Site.Unique("ByKw"), unrelated = Site.Unique("Other");
+            Offer(user, byTitle);
+            Offer(far, byKeyWord, keyWord: "x," + kw);
+            Offer(user, unrelated);
+            var b = new Browser();
+            var body = b.Get("/SS-1-" + Seg(kw) + ".html").Body;
+            Assert.Contains(byTitle, body);
+            Assert.Contains(byKeyWord, body);
+            Assert.DoesNotContain(unrelated, body);
+            Assert.Contains("共 2 条", body);
+            Assert.Contains("<a href=\"SS-1-" + Seg(kw + "厂") + ".html\">" + kw + "厂</a>", body);
+            Assert.Equal(1, Site.Sql("SELECT SearchCount FROM ProductKeyWords WHERE id=@p0", kwId));
+            // the province filter narrows the same search, and the count follows it
+            body = b.Get("/ss-" + prov + "-1-" + Seg(kw) + ".html").Body;
+            Assert.Contains(byTitle, body);
+            Assert.DoesNotContain(byKeyWord, body);
+            Assert.Contains("共 1 条", body);
+            Assert.Equal(2, Site.Sql("SELECT SearchCount FROM ProductKeyWords WHERE id=@p0", kwId));
+            // a word that is not a known keyword finds nothing
+            body = b.Get("/SS-1-" + Seg(Site.Unique("nokw")) + ".html").Body;
+            Assert.Contains("共 0 条", body);
+            Assert.DoesNotContain("DivProductStyle", body);
+        }
+
+        [Fact]
+        public void DetailShowsOfferPriceSellerAndMoreOffers()
+        {
+            string corp = Site.Unique("Seller Co");
+            int user = Site.Member(Site.Unique("sd"), level: 3, corpname: corp);
+            Site.Sql("UPDATE CorpInfo SET Url='http://www.seller.example/?a=1&b=2' WHERE UserInfo_ID=@p0", user);
+            int cat = Class1(Site.Unique("CatD"));
+            string title = Site.Unique("Valve"), more = Site.Unique("More");
+            int id = Offer(user, title, cat, keyWord: "阀门,valve", price: 120);
+            int other = Offer(user, more);
+            var b = new Browser();
+            var body = b.Get("/sd-" + user + "-" + id + ".html").Body;
+            Assert.Contains("<h1>" + title + "</h1>", body);
+            Assert.Contains("价格：120元/吨", body);
+            Assert.Contains(corp + "</a></h2>", body);
+            Assert.Contains("电话：010-1234", body);
+            Assert.Contains("<a href=\"SS-1-" + Seg("阀门") + ".html\">阀门</a>", body);
+            Assert.Contains("<a href=\"sl-" + cat + "-1.html\">", body);
+            Assert.Contains("<a href=\"/sd-" + user + "-" + other + ".html\">", body);
+            Assert.DoesNotContain("<a href=\"/sd-" + user + "-" + id + ".html\">", body);
+            // a paying member's company site is where "more products" leads
+            Assert.Contains("企业网站：<a href=\"http://www.seller.example/?a=1&amp;b=2\" target=\"_blank\">", body);
+            Assert.Contains("target=\"_blank\" href=\"http://www.seller.example/?a=1&amp;b=2\">更多产品</a>", body);
+            // no price: to be agreed
+            Assert.Contains("价格：面议", b.Get("/sd-" + user + "-" + other + ".html").Body);
+        }
+
+        [Fact]
+        public void LargeImageOfAnOffer()
+        {
+            string corp = Site.Unique("Img Co");
+            int user = Site.Member(Site.Unique("sdi"), corpname: corp);
+            string title = Site.Unique("Pump");
+            int id = Offer(user, title);
+            int img = Site.Id("INSERT INTO CorpProductImages (CorpProduct_ID, UserInfo_ID, Images) VALUES (@p0, @p1, 'pump.jpg')", id, user);
+            var b = new Browser();
+            var detail = b.Get("/sd-" + user + "-" + id + ".html").Body;
+            Assert.Contains("href=\"/sdi-" + user + "-" + id + "-" + img + ".html\" ><img src=\"/File/CorpProductImages/1_pump.jpg\"", detail);
+            var body = b.Get("/sdi-" + user + "-" + id + "-" + img + ".html").Body;
+            Assert.Contains("<img src=\"/File/CorpProductImages/0_pump.jpg\"", body);
+            Assert.Contains("<h1>" + title + "</h1>", body);
+            Assert.Contains(corp, body);
+        }
+
+        [Fact]
+        public void MemberUnderReviewGetsTheReviewNotice()
+        {
+            int user = Site.Member(Site.Unique("rv"), infoCheckStatus: 1);
+            string title = Site.Unique("Hidden");
+            int id = Offer(user, title);
+            var b = new Browser();
+            foreach (var path in new[] { "/sd-" + user + "-" + id + ".html", "/sdi-" + user + "-" + id + "-.html" })
+            {
+                var body = b.Get(path).Body;
+                Assert.Contains("此页面信息正在审核中", body);
+                Assert.DoesNotContain(title, body);
+            }
+        }
+
+        [Fact]
+        public void KeywordSuggestionsAreXml()
+        {
+            string stem = "sg" + Site.Unique("w");
+            Site.Sql("INSERT INTO ProductKeyWords (KeyWords, SearchCount) VALUES (@p0, 1), (@p1, 5), (@p2, 9)", stem + "a", stem + "b&c", "x" + stem);
+            var res = new Browser().Get("/Include/GetProductKeyWord.aspx?KeyWord=" + HttpUtility.UrlEncode(stem.ToUpper()));
+            Assert.StartsWith("text/xml", res.ContentType);
+            var words = XDocument.Parse(res.Body).Root.Elements("word").Select(w => w.Value).ToList();
+            Assert.Equal(new[] { stem + "b&c", stem + "a" }, words);
+            Assert.Equal("", new Browser().Get("/Include/GetProductKeyWord.aspx?KeyWord=").Body);
+        }
+    }
+}
