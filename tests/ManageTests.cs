@@ -131,6 +131,26 @@ namespace Web.Tests
         }
 
         [Fact]
+        public void SectionSnapshotsAreWrittenThenShown()
+        {
+            var b = LoggedIn(Employee());
+            foreach (var s in new[] { new[] { "btnOK", "Include/Supply/SupplyAll.shtml", "/Supply.html" }, new[] { "btnOK0", "Include/Buy/BuyAll.shtml", "/Buy.html" },
+                new[] { "btnOK1", "Include/Company/CompanyAll.shtml", "/Company.html" }, new[] { "btnOK2", "Include/Info/InfoAll.shtml", "/Info.html" } })
+            {
+                string file = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../src", s[1]);
+                File.Delete(file);
+                Assert.Equal(200, new Browser().Get(s[2]).Status);
+                try
+                {
+                    var page = b.Get("/Manage/CreateHtml.aspx");
+                    b.PostBack("/Manage/CreateHtml.aspx", page, new Dictionary<string, string> { [s[0]] = "x" });
+                    Assert.Contains(File.ReadAllText(file).Trim(), new Browser().Get(s[2]).Body);
+                }
+                finally { File.Delete(file); }
+            }
+        }
+
+        [Fact]
         public void WordListIsWrittenForAnEmployeeOnly()
         {
             string user = Employee(), key = "YOUR_AES_KEY";

@@ -91,8 +91,8 @@ namespace Web.Manage
             req.Method = "POST";
             req.KeepAlive = false;
 
-            StreamReader reader = new StreamReader(res.GetResponseStream(), System.Text.Encoding.GetEncoding("UTF-8"));
-            return reader.ReadToEnd();
+            using (StreamReader reader = new StreamReader(res.GetResponseStream(), System.Text.Encoding.GetEncoding("UTF-8")))
+                return reader.ReadToEnd();
         }
         #endregion
 
