@@ -25,7 +25,7 @@ start() {
   fi
   runuser -u postgres -- $PGBIN/pg_ctl -D "$PG" -o "-p $PG_PORT -k $PG -c listen_addresses=127.0.0.1" -l "$PG/server.log" -w start >/dev/null
   psql -h 127.0.0.1 -p $PG_PORT -U postgres -qc "DROP DATABASE IF EXISTS portal" -c "CREATE DATABASE portal" >/dev/null
-  for f in "$ROOT"/db/*.sql; do psql -h 127.0.0.1 -p $PG_PORT -U postgres -d portal -q -v ON_ERROR_STOP=1 -f "$f" >/dev/null; done
+  for f in "$ROOT"/db/*.sql; do psql -h 127.0.0.1 -p $PG_PORT -U postgres -d portal -q -v ON_ERROR_STOP=1 -v web_port=$WEB_PORT -f "$f" >/dev/null; done
   cat > "$ROOT/src/local.config" <<CFG
 <connectionStrings><add name="ConnectionString" connectionString="$DB" /></connectionStrings>
 CFG
@@ -34,7 +34,7 @@ CFG
 CFG
   (cd "$ROOT/src" && dotnet build -nologo -v q >/dev/null)
   sed -e "s#@ROOT@#$ROOT#g; s#@DATA@#$DATA#g; s#@WEB_PORT@#$WEB_PORT#g; s#@FCGI_PORT@#$FCGI_PORT#g" "$ROOT/conf/nginx.conf" > "$DATA/nginx.conf"
-  (cd "$ROOT/src" && nohup mono /usr/lib/mono/4.5/fastcgi-mono-server4.exe --applications=/:"$ROOT/src" --socket=tcp:127.0.0.1:$FCGI_PORT > "$DATA/fcgi.log" 2>&1 & echo $! > "$DATA/fcgi.pid")
+  (cd "$ROOT/src"; nohup mono /usr/lib/mono/4.5/fastcgi-mono-server4.exe --applications=/:"$ROOT/src" --socket=tcp:127.0.0.1:$FCGI_PORT > "$DATA/fcgi.log" 2>&1 & echo $! > "$DATA/fcgi.pid")
   (nohup nginx -c "$DATA/nginx.conf" > "$DATA/nginx.log" 2>&1 &)
   for i in $(seq 1 120); do
     [ "$(curl -s -o /dev/null -w "%{http_code}" -m 120 "$SITE_URL/Login.aspx")" = 200 ] && break; sleep 1

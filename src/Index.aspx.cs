@@ -32,7 +32,7 @@ namespace Web
                 else
                 {
 
-                    string authority = Request.Url.Authority.ToLower();
+                    string authority = Request.Url.Host.ToLower();
                     if (authority.Substring(0, 4) == "www.")
                         authority = authority.Substring(4, authority.Length - 4);
                     if (authority.IndexOf("sitehost.example") > 0)

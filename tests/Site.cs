@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.IO;
 using System.Net;
 using System.Text;
@@ -90,6 +91,42 @@ namespace Web.Tests
             var m = Regex.Match(page.Body, @"(\d+)\+(\d+)=\?");
             Assert.True(m.Success, "no captcha question on the page");
             return (int.Parse(m.Groups[1].Value) + int.Parse(m.Groups[2].Value)).ToString();
+        }
+
+        /// <summary>The digits of the captcha image that Manage/CheckCode.aspx puts in this visitor's session: each digit is
+        /// drawn as that page draws it and the closest kept, twice over so each is judged beside its neighbours.</summary>
+        public string CheckCode()
+        {
+            bool[,] shown = Ink(new Bitmap(new MemoryStream(Get("/Manage/CheckCode.aspx").Bytes)));
+            char[] code = "0000".ToCharArray();
+            for (int pass = 0; pass < 2; pass++)
+                for (int i = 0; i < 4; i++)
+                {
+                    int best = int.MaxValue; char keep = code[i];
+                    for (char d = '0'; d <= '9'; d++)
+                    {
+                        code[i] = d;
+                        using (var drawn = new Bitmap(55, 22))
+                        using (var g = Graphics.FromImage(drawn))
+                        using (var font = new Font("Arial", 12, FontStyle.Bold))
+                        {
+                            g.Clear(ColorTranslator.FromHtml("#F0F0F0"));
+                            g.DrawString(new string(code), font, Brushes.Black, new RectangleF(5, 2, 55, 22));
+                            bool[,] ink = Ink(drawn); int diff = 0;
+                            for (int x = 0; x < 55; x++) for (int y = 0; y < 22; y++) if (ink[x, y] != shown[x, y]) diff++;
+                            if (diff < best) { best = diff; keep = d; }
+                        }
+                    }
+                    code[i] = keep;
+                }
+            return new string(code);
+        }
+
+        static bool[,] Ink(Bitmap b)
+        {
+            var ink = new bool[55, 22];
+            for (int x = 0; x < 55; x++) for (int y = 0; y < 22; y++) { var c = b.GetPixel(x, y); ink[x, y] = c.R + c.G + c.B < 300; }
+            return ink;
         }
 
         Response Send(string method, string path, IDictionary<string, string> form, string host)

@@ -7,6 +7,10 @@ namespace DAL
 {
     public static class CorpFriendshipUrlService
     {
-        public static DataSet GetList_1(int userInfo_ID, int languageVersion) { throw new NotImplementedException(); }
+        public static DataSet GetList_1(int userInfo_ID, int languageVersion)
+        {
+            return DbHelper.Query("SELECT Title, Url FROM CorpFriendshipUrl WHERE UserInfo_ID=@UserInfo_ID AND LanguageVersion=@LanguageVersion ORDER BY OrderNum, id",
+                DbHelper.P("@UserInfo_ID", userInfo_ID), DbHelper.P("@LanguageVersion", languageVersion));
+        }
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 
@@ -7,8 +8,24 @@ namespace DAL
 {
     public static class CorpInviteInfoService
     {
-        public static DataSet GetPageSource(int currentPageIndex, int pageSize, Hashtable where) { throw new NotImplementedException(); }
-        public static Model.CorpInviteInfo Get_1(int id, int userInfo_ID) { throw new NotImplementedException(); }
-        public static int RecordCount(Hashtable where) { throw new NotImplementedException(); }
+        /// <summary>一页招聘信息（页码从 1 起），新的在前</summary>
+        public static DataSet GetPageSource(int currentPageIndex, int pageSize, Hashtable where)
+        {
+            List<SqlParameter> parms = new List<SqlParameter>();
+            string sql = "SELECT id, Title, AddDate, CorpInviteInfoClass1_ID, CorpInviteInfoClass2_ID, UserInfo_ID FROM CorpInviteInfo" + DALUtil.Where(where, parms);
+            return DbHelper.Query(sql + DALUtil.Page(currentPageIndex, pageSize, "AddDate DESC, id DESC", parms), parms.ToArray());
+        }
+
+        public static Model.CorpInviteInfo Get_1(int id, int userInfo_ID)
+        {
+            return DbHelper.Get<Model.CorpInviteInfo>("SELECT * FROM CorpInviteInfo WHERE id=@id AND UserInfo_ID=@UserInfo_ID",
+                DbHelper.P("@id", id), DbHelper.P("@UserInfo_ID", userInfo_ID));
+        }
+
+        public static int RecordCount(Hashtable where)
+        {
+            List<SqlParameter> parms = new List<SqlParameter>();
+            return DbHelper.Count("SELECT count(*) FROM CorpInviteInfo" + DALUtil.Where(where, parms), parms.ToArray());
+        }
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 
@@ -7,17 +8,40 @@ namespace DAL
 {
     public static class CorpProductService
     {
-        public static DataSet GetList_1(int userInfo_ID, int languageVersion, int p2, int topCount) { throw new NotImplementedException(); }
+        /// <summary>会员（当前语言）的产品，第 pageIndex 页，每页 pageSize 条</summary>
+        public static DataSet GetList_1(int userInfo_ID, int languageVersion, int pageIndex, int pageSize)
+        {
+            Hashtable where = new Hashtable();
+            where.Add("UserInfo_ID", userInfo_ID);
+            where.Add("LanguageVersion", languageVersion);
+            return GetPageSource(pageIndex, pageSize, where);
+        }
         public static DataSet GetList_2(int id, int userInfo_ID, string fields) { throw new NotImplementedException(); }
         public static DataSet GetList_3(int userInfo_ID, string fields) { throw new NotImplementedException(); }
-        public static DataSet GetPageSource(int currentPageIndex, int pageSize, Hashtable where) { throw new NotImplementedException(); }
-        public static Model.CorpProduct Get_1(int id, int userInfo_ID) { throw new NotImplementedException(); }
-        public static Model.CorpProduct Get_2(int id, int userInfo_ID) { throw new NotImplementedException(); }
+        /// <summary>一页产品（页码从 1 起），按排序号、新的在前</summary>
+        public static DataSet GetPageSource(int currentPageIndex, int pageSize, Hashtable where)
+        {
+            List<SqlParameter> parms = new List<SqlParameter>();
+            string sql = "SELECT id, Title, SimpleDescription, AddDate, UserInfo_ID, CorpProductClass1_ID, CorpProductClass2_ID, CorpProductClass3_ID FROM CorpProduct" + DALUtil.Where(where, parms);
+            return DbHelper.Query(sql + DALUtil.Page(currentPageIndex, pageSize, "OrderNum DESC, id DESC", parms), parms.ToArray());
+        }
+        public static Model.CorpProduct Get_1(int id, int userInfo_ID)
+        {
+            return Get_9(id, userInfo_ID, "*");
+        }
+        public static Model.CorpProduct Get_2(int id, int userInfo_ID)
+        {
+            return Get_9(id, userInfo_ID, "id,Title");
+        }
         public static Model.CorpProduct Get_9(int id, int userInfo_ID, string fields)
         {
             return DbHelper.Get<Model.CorpProduct>("SELECT " + fields + " FROM CorpProduct WHERE id=@id AND UserInfo_ID=@UserInfo_ID",
                 DbHelper.P("@id", id), DbHelper.P("@UserInfo_ID", userInfo_ID));
         }
-        public static int RecordCount(Hashtable where) { throw new NotImplementedException(); }
+        public static int RecordCount(Hashtable where)
+        {
+            List<SqlParameter> parms = new List<SqlParameter>();
+            return DbHelper.Count("SELECT count(*) FROM CorpProduct" + DALUtil.Where(where, parms), parms.ToArray());
+        }
     }
 }

@@ -1,4 +1,6 @@
 using System;
+using System.Collections;
+using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 
@@ -17,6 +19,46 @@ namespace DAL
             p.Direction = ParameterDirection.Input;
             p.Value = value ?? DBNull.Value;
             return p;
+        }
+
+        /// <summary>
+        /// 会员网站列表的条件：UserInfo_ID、LanguageVersion 必有；其余编号列大于 0 时相等；Title 模糊查找
+        /// </summary>
+        public static string Where(Hashtable where, List<SqlParameter> parms)
+        {
+            string sql = " WHERE UserInfo_ID=@UserInfo_ID AND LanguageVersion=@LanguageVersion";
+            foreach (DictionaryEntry de in where)
+            {
+                string key = de.Key.ToString();
+                string value = ConvertToString(de.Value).Trim();
+                int id;
+                if (key == "UserInfo_ID" || key == "LanguageVersion")
+                {
+                    parms.Add(DbHelper.P("@" + key, Convert.ToInt32(de.Value)));
+                }
+                else if (key == "Title")
+                {
+                    if (value != "")
+                    {
+                        sql += " AND Title ILIKE @Title";
+                        parms.Add(DbHelper.P("@Title", "%" + value + "%"));
+                    }
+                }
+                else if (int.TryParse(value, out id) && id > 0)
+                {
+                    sql += " AND " + key + "=@" + key;
+                    parms.Add(DbHelper.P("@" + key, id));
+                }
+            }
+            return sql;
+        }
+
+        /// <summary>排序后取第 pageIndex 页（从 1 起）</summary>
+        public static string Page(int pageIndex, int pageSize, string orderBy, List<SqlParameter> parms)
+        {
+            parms.Add(DbHelper.P("@PageSize", pageSize));
+            parms.Add(DbHelper.P("@PageOffset", (Math.Max(pageIndex, 1) - 1) * pageSize));
+            return " ORDER BY " + orderBy + " LIMIT @PageSize OFFSET @PageOffset";
         }
     }
 }

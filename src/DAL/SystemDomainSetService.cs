@@ -7,6 +7,9 @@ namespace DAL
 {
     public static class SystemDomainSetService
     {
-        public static Model.SystemDomainSet Get_1(int id) { throw new NotImplementedException(); }
+        public static Model.SystemDomainSet Get_1(int id)
+        {
+            return DbHelper.Get<Model.SystemDomainSet>("SELECT * FROM SystemDomainSet WHERE id=@id", DbHelper.P("@id", id));
+        }
     }
 }

@@ -12,7 +12,17 @@ namespace DAL
             return DbHelper.Insert("UserInfo", parms);
         }
 
-        public static Hashtable GetHideValue(string tableName, int userInfo_ID) { throw new NotImplementedException(); }
+        /// <summary>会员在某表隐藏的字段（字段名 → 值）</summary>
+        public static Hashtable GetHideValue(string tableName, int userInfo_ID)
+        {
+            Hashtable ht = new Hashtable(StringComparer.OrdinalIgnoreCase);
+            foreach (DataRow dr in DbHelper.Query("SELECT FieldName, Value FROM UserHideValue WHERE TableName=@TableName AND UserInfo_ID=@UserInfo_ID",
+                DbHelper.P("@TableName", tableName), DbHelper.P("@UserInfo_ID", userInfo_ID)).Tables[0].Rows)
+            {
+                ht[dr["FieldName"].ToString()] = dr["Value"];
+            }
+            return ht;
+        }
 
         /// <summary>会员前台设置值（如 CorpProduct_PageSize），未设置为 0</summary>
         public static int GetUserFrontFunctionSet(string functionName, int userInfo_ID)
@@ -28,8 +38,15 @@ namespace DAL
                 DbHelper.P("@FunctionName", functionName), DbHelper.P("@UserInfo_ID", userInfo_ID));
         }
 
-        public static Model.UserInfo Get_2(string userInfoSubName) { throw new NotImplementedException(); }
-        public static Model.UserInfo Get_3(int userInfo_ID) { throw new NotImplementedException(); }
+        /// <summary>按二级域名（用户名）取会员</summary>
+        public static Model.UserInfo Get_2(string userInfoSubName)
+        {
+            return Get_98(userInfoSubName, "*");
+        }
+        public static Model.UserInfo Get_3(int userInfo_ID)
+        {
+            return Get_99(userInfo_ID, "id,DefaultPageHtmlCode");
+        }
 
         /// <summary>登录：用户名与 MD5 密码</summary>
         public static Model.UserInfo Get_5(string userName, string md5Password)
@@ -38,8 +55,14 @@ namespace DAL
                 DbHelper.P("@UserName", userName), DbHelper.P("@Password", md5Password));
         }
 
-        public static Model.UserInfo Get_8(int userInfo_ID) { throw new NotImplementedException(); }
-        public static Model.UserInfo Get_9(int userInfo_ID) { throw new NotImplementedException(); }
+        public static Model.UserInfo Get_8(int userInfo_ID)
+        {
+            return Get_99(userInfo_ID, "*");
+        }
+        public static Model.UserInfo Get_9(int userInfo_ID)
+        {
+            return Get_99(userInfo_ID, "*");
+        }
 
         public static Model.UserInfo Get_98(string userName, string fields)
         {

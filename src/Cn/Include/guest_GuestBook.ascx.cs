@@ -36,7 +36,8 @@ namespace Web.Cn.Include
 
         protected void Page_Load(object sender, System.EventArgs e)
         {
-            BindSex();
+            if (!IsPostBack)
+                BindSex();
         }
         #endregion
 

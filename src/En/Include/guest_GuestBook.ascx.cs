@@ -42,7 +42,8 @@ namespace Web.En.Include
         /// <param name="e"></param>
         protected void Page_Load(object sender, System.EventArgs e)
         {
-            BindSex();
+            if (!IsPostBack)
+                BindSex();
         }
         #endregion
 

@@ -1,0 +1,6 @@
+<%@ Control Language="C#" AutoEventWireup="true" CodeBehind="Bottom.ascx.cs" Inherits="Web.Cn.Include.Bottom" %>
+<%@ Register Src="~/Cn/Include/SinglePageContent.ascx" TagName="SinglePageContent" TagPrefix="uc1" %>
+<div id="bottom">
+    <uc1:SinglePageContent ID="SinglePageContent1" runat="server" ValueNum="99" />
+    <asp:Literal ID="BottomContent" runat="server" />
+</div>

@@ -1,0 +1,1 @@
+<%@ Control Language="C#" AutoEventWireup="true" CodeBehind="CommonJs.cs" Inherits="Web.UI.CommonJs" %>
