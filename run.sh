@@ -25,7 +25,7 @@ start() {
   fi
   runuser -u postgres -- $PGBIN/pg_ctl -D "$PG" -o "-p $PG_PORT -k $PG -c listen_addresses=127.0.0.1" -l "$PG/server.log" -w start >/dev/null
   psql -h 127.0.0.1 -p $PG_PORT -U postgres -qc "DROP DATABASE IF EXISTS portal" -c "CREATE DATABASE portal" >/dev/null
-  for f in "$ROOT"/db/*.sql; do psql -h 127.0.0.1 -p $PG_PORT -U postgres -d portal -q -v ON_ERROR_STOP=1 -f "$f" >/dev/null; done
+  for f in "$ROOT"/db/*.sql; do psql -h 127.0.0.1 -p $PG_PORT -U postgres -d portal -q -v ON_ERROR_STOP=1 -v web_port=$WEB_PORT -f "$f" >/dev/null; done
   cat > "$ROOT/src/local.config" <<CFG
 <connectionStrings><add name="ConnectionString" connectionString="$DB" /></connectionStrings>
 CFG

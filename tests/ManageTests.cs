@@ -15,40 +15,6 @@ namespace Web.Tests
             return user;
         }
 
-        /// <summary>Reads the digits of a Manage/CheckCode.aspx image by drawing candidates as the page draws them and keeping the closest.</summary>
-        static string ReadCaptcha(byte[] jpeg)
-        {
-            bool[,] shot = Ink(new Bitmap(new MemoryStream(jpeg)));
-            char[] code = "0000".ToCharArray();
-            for (int pass = 0; pass < 2; pass++)
-                for (int i = 0; i < 4; i++)
-                {
-                    int best = int.MaxValue; char keep = code[i];
-                    for (char d = '0'; d <= '9'; d++)
-                    {
-                        code[i] = d;
-                        using (var b = new Bitmap(55, 22))
-                        using (var g = Graphics.FromImage(b))
-                        {
-                            g.Clear(ColorTranslator.FromHtml("#F0F0F0"));
-                            g.DrawString(new string(code), new Font("Arial", 12, FontStyle.Bold), Brushes.Black, new RectangleF(5, 2, 55, 22));
-                            bool[,] ink = Ink(b); int diff = 0;
-                            for (int x = 0; x < 55; x++) for (int y = 0; y < 22; y++) if (ink[x, y] != shot[x, y]) diff++;
-                            if (diff < best) { best = diff; keep = d; }
-                        }
-                    }
-                    code[i] = keep;
-                }
-            return new string(code);
-        }
-
-        static bool[,] Ink(Bitmap b)
-        {
-            var ink = new bool[55, 22];
-            for (int x = 0; x < 55; x++) for (int y = 0; y < 22; y++) { var c = b.GetPixel(x, y); ink[x, y] = c.R + c.G + c.B < 300; }
-            return ink;
-        }
-
         /// <summary>Posts the login form with the given captcha answer, or the one read from the image when null.</summary>
         static Response Login(Browser b, string user, string pwd, string code = null)
         {
@@ -56,8 +22,7 @@ namespace Web.Tests
             Assert.Contains("CheckCode.aspx", page.Body);
             var img = b.Get("/Manage/CheckCode.aspx");
             Assert.Equal("image/jpeg", img.ContentType.ToLower());
-            Assert.Equal(new byte[] { 0xFF, 0xD8 }, new[] { img.Bytes[0], img.Bytes[1] });
-            string digits = ReadCaptcha(img.Bytes);
+            string digits = b.CheckCode();
             if (code == "wrong") code = (int.Parse(digits) + 1) % 10000 + "";
             return b.PostBack("/Manage/index.aspx", page, new Dictionary<string, string> {
                 ["txtUserName"] = user, ["txtPwd"] = pwd, ["checkCode"] = code ?? digits, ["BtnOK.x"] = "1", ["BtnOK.y"] = "1" });
