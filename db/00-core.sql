@@ -22,7 +22,7 @@ CREATE TABLE CorpInfo (
     LanguageVersion int NOT NULL DEFAULT 0,
     Corpname varchar(200),
     RealName varchar(100),
-    Sex varchar(10),
+    Sex varchar(10) NOT NULL DEFAULT '0',
     Address varchar(200),
     Postcode varchar(20),
     Telephone varchar(100),
@@ -33,9 +33,14 @@ CREATE TABLE CorpInfo (
     Url varchar(200),
     RegionProvince_ID int NOT NULL DEFAULT 0,
     RegionCity_ID int NOT NULL DEFAULT 0,
+    BusinessClass1_ID int NOT NULL DEFAULT 0,
+    BusinessClass2_ID int NOT NULL DEFAULT 0,
+    BusinessClass3_ID int NOT NULL DEFAULT 0,
     OptimizerTitle varchar(200),
     OptimizerDescription varchar(500),
     OptimizerKeywords varchar(500),
+    PageHtmlCode text,
+    SiteOpenStaturs int NOT NULL DEFAULT 0,
     AddDate timestamp NOT NULL DEFAULT now()
 );
 

@@ -44,7 +44,7 @@ CREATE TABLE CorpProduct (
     UserInfo_ID int NOT NULL DEFAULT 0,
     LanguageVersion int NOT NULL DEFAULT 0,
     Title varchar(200) NOT NULL,
-    KeyWord varchar(200),
+    KeyWord varchar(200) NOT NULL DEFAULT '',
     SimpleDescription varchar(500),
     Content text,
     MemberPrice int NOT NULL DEFAULT 0,

@@ -5,7 +5,3 @@ CREATE TABLE BuyInfoKeyWords (
     SearchCount int NOT NULL DEFAULT 0
 );
 
--- Buy_Detail.aspx.cs reads CorpInfo.Sex.ToString() (a sex value number): a company saved without one (Register) has 0, not NULL
-ALTER TABLE CorpInfo ALTER COLUMN Sex SET DEFAULT '0';
-UPDATE CorpInfo SET Sex='0' WHERE Sex IS NULL;
-ALTER TABLE CorpInfo ALTER COLUMN Sex SET NOT NULL;

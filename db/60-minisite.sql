@@ -1,10 +1,6 @@
 -- Company mini-sites (Cn/, En/): each member's own sections, pages, products, jobs, news, pictures and banners,
 -- one set per language (LanguageVersion = ValueNum of the 'LanguageVersion' system class: 0 Cn, 1 En)
 
--- the language editions of a company; the En header links to the other editions that are open (SiteOpenStaturs = 8)
-ALTER TABLE CorpInfo ADD COLUMN IF NOT EXISTS PageHtmlCode text;
-ALTER TABLE CorpInfo ADD COLUMN IF NOT EXISTS SiteOpenStaturs int NOT NULL DEFAULT 0;
-
 -- site navigation and section captions (ValueNum: 201 products, 208 product detail, 501 news, 504 details, 701 jobs ...)
 CREATE TABLE CorpSiteSections (id serial PRIMARY KEY, UserInfo_ID int NOT NULL DEFAULT 0, LanguageVersion int NOT NULL DEFAULT 0,
     ValueNum int NOT NULL DEFAULT 0, Title varchar(100), Url varchar(300), Images1 varchar(200), Images2 varchar(200), OrderNum int NOT NULL DEFAULT 0);
