@@ -32,11 +32,7 @@ namespace DAL
         /// <summary>一页，新发布的在前</summary>
         internal static DataSet Page(string sql, SqlParameter[] parms, int currentPageIndex, int pageSize)
         {
-            SqlParameter[] all = new SqlParameter[parms.Length + 2];
-            parms.CopyTo(all, 0);
-            all[parms.Length] = DbHelper.P("@size", pageSize);
-            all[parms.Length + 1] = DbHelper.P("@skip", (Math.Max(currentPageIndex, 1) - 1) * pageSize);
-            return DbHelper.Query(Fields + sql + " ORDER BY b.AddDate DESC, b.id DESC LIMIT @size OFFSET @skip", all);
+            return DbHelper.Page(Fields + sql + " ORDER BY b.AddDate DESC, b.id DESC", currentPageIndex, pageSize, parms);
         }
 
         public static DataSet GetPageSource(int currentPageIndex, int pageSize, Hashtable where)

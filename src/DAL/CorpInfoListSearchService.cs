@@ -41,13 +41,9 @@ namespace DAL
         /// <summary>一页公司：高级别会员在前</summary>
         internal static DataSet Page(string from, SqlParameter[] parms, int currentPageIndex, int pageSize)
         {
-            SqlParameter[] all = new SqlParameter[parms.Length + 2];
-            parms.CopyTo(all, 0);
-            all[parms.Length] = DbHelper.P("@size", pageSize);
-            all[parms.Length + 1] = DbHelper.P("@skip", Math.Max(currentPageIndex - 1, 0) * pageSize);
-            return DbHelper.Query("SELECT c.id, c.UserInfo_ID, c.Corpname, c.OptimizerDescription AS BriefContent, u.UserName, u.MemberTypeStatus,"
+            return DbHelper.Page("SELECT c.id, c.UserInfo_ID, c.Corpname, c.OptimizerDescription AS BriefContent, u.UserName, u.MemberTypeStatus,"
                 + " (SELECT d.DomainName FROM Domain d WHERE d.UserInfo_ID=c.UserInfo_ID ORDER BY d.id LIMIT 1) AS DomainName"
-                + from + " ORDER BY u.MemberTypeStatus DESC, c.id DESC LIMIT @size OFFSET @skip", all);
+                + from + " ORDER BY u.MemberTypeStatus DESC, c.id DESC", currentPageIndex, pageSize, parms);
         }
     }
 }

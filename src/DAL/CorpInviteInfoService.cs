@@ -13,7 +13,7 @@ namespace DAL
         {
             List<SqlParameter> parms = new List<SqlParameter>();
             string sql = "SELECT id, Title, AddDate, CorpInviteInfoClass1_ID, CorpInviteInfoClass2_ID, UserInfo_ID FROM CorpInviteInfo" + DALUtil.Where(where, parms);
-            return DbHelper.Query(sql + DALUtil.Page(currentPageIndex, pageSize, "AddDate DESC, id DESC", parms), parms.ToArray());
+            return DbHelper.Page(sql + " ORDER BY AddDate DESC, id DESC", currentPageIndex, pageSize, parms.ToArray());
         }
 
         public static Model.CorpInviteInfo Get_1(int id, int userInfo_ID)

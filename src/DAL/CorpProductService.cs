@@ -33,7 +33,7 @@ namespace DAL
         {
             List<SqlParameter> parms = new List<SqlParameter>();
             string sql = "SELECT id, Title, SimpleDescription, AddDate, UserInfo_ID, CorpProductClass1_ID, CorpProductClass2_ID, CorpProductClass3_ID FROM CorpProduct" + DALUtil.Where(where, parms);
-            return DbHelper.Query(sql + DALUtil.Page(currentPageIndex, pageSize, "OrderNum DESC, id DESC", parms), parms.ToArray());
+            return DbHelper.Page(sql + " ORDER BY OrderNum DESC, id DESC", currentPageIndex, pageSize, parms.ToArray());
         }
         public static Model.CorpProduct Get_1(int id, int userInfo_ID)
         {

@@ -52,13 +52,5 @@ namespace DAL
             }
             return sql;
         }
-
-        /// <summary>排序后取第 pageIndex 页（从 1 起）</summary>
-        public static string Page(int pageIndex, int pageSize, string orderBy, List<SqlParameter> parms)
-        {
-            parms.Add(DbHelper.P("@PageSize", pageSize));
-            parms.Add(DbHelper.P("@PageOffset", (Math.Max(pageIndex, 1) - 1) * pageSize));
-            return " ORDER BY " + orderBy + " LIMIT @PageSize OFFSET @PageOffset";
-        }
     }
 }

@@ -57,6 +57,16 @@ namespace DAL
             }
         }
 
+        /// <summary>第 currentPageIndex 页（从 1 起），每页 pageSize 行：sql 须已排序</summary>
+        public static DataSet Page(string sql, int currentPageIndex, int pageSize, params SqlParameter[] parms)
+        {
+            SqlParameter[] all = new SqlParameter[parms.Length + 2];
+            parms.CopyTo(all, 0);
+            all[parms.Length] = P("@PageSize", pageSize);
+            all[parms.Length + 1] = P("@PageSkip", (Math.Max(currentPageIndex, 1) - 1) * pageSize);
+            return Query(sql + " LIMIT @PageSize OFFSET @PageSkip", all);
+        }
+
         public static object Scalar(string sql, params SqlParameter[] parms)
         {
             using (NpgsqlConnection conn = new NpgsqlConnection(ConnectionString))

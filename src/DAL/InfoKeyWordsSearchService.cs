@@ -17,8 +17,8 @@ namespace DAL
 
         public static DataSet GetPageSource2(int currentPageIndex, int pageSize, Hashtable where)
         {
-            return DbHelper.Query("SELECT *" + Where + " ORDER BY AddDate DESC, id DESC LIMIT @size OFFSET @skip",
-                Parm(Convert.ToString(where["SearchSerialNumber"])), DbHelper.P("@size", pageSize), DbHelper.P("@skip", (Math.Max(currentPageIndex, 1) - 1) * pageSize));
+            return DbHelper.Page("SELECT *" + Where + " ORDER BY AddDate DESC, id DESC", currentPageIndex, pageSize,
+                Parm(Convert.ToString(where["SearchSerialNumber"])));
         }
     }
 }

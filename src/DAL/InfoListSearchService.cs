@@ -21,11 +21,8 @@ namespace DAL
 
         public static DataSet GetPageSource(int currentPageIndex, int pageSize, Hashtable where)
         {
-            SqlParameter[] parms = Parms(Convert.ToString(where["SearchSerialNumber"]), 0);
-            Array.Resize(ref parms, 6);
-            parms[4] = DbHelper.P("@size", pageSize);
-            parms[5] = DbHelper.P("@skip", (Math.Max(currentPageIndex, 1) - 1) * pageSize);
-            return DbHelper.Query("SELECT *" + Where + " ORDER BY AddDate DESC, id DESC LIMIT @size OFFSET @skip", parms);
+            return DbHelper.Page("SELECT *" + Where + " ORDER BY AddDate DESC, id DESC", currentPageIndex, pageSize,
+                Parms(Convert.ToString(where["SearchSerialNumber"]), 0));
         }
     }
 }

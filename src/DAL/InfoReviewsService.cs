@@ -15,8 +15,8 @@ namespace DAL
         /// <summary>一篇资讯的评论，新的在前</summary>
         public static DataSet GetPageSource(int currentPageIndex, int pageSize, Hashtable where)
         {
-            return DbHelper.Query("SELECT * FROM InfoReviews WHERE Info_ID=@Info_ID ORDER BY AddDate DESC, id DESC LIMIT @size OFFSET @skip",
-                DbHelper.P("@Info_ID", where["Info_ID"]), DbHelper.P("@size", pageSize), DbHelper.P("@skip", (Math.Max(currentPageIndex, 1) - 1) * pageSize));
+            return DbHelper.Page("SELECT * FROM InfoReviews WHERE Info_ID=@Info_ID ORDER BY AddDate DESC, id DESC", currentPageIndex, pageSize,
+                DbHelper.P("@Info_ID", where["Info_ID"]));
         }
 
         public static int RecordCount(Hashtable where)

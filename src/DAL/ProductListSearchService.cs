@@ -39,9 +39,7 @@ namespace DAL
 
         internal static DataSet Page(string where, List<SqlParameter> parms, int currentPageIndex, int pageSize)
         {
-            parms.Add(DbHelper.P("@size", pageSize));
-            parms.Add(DbHelper.P("@skip", (Math.Max(currentPageIndex, 1) - 1) * pageSize));
-            return DbHelper.Query(Fields + From + " WHERE 1=1" + where + " ORDER BY p.id DESC LIMIT @size OFFSET @skip", parms.ToArray());
+            return DbHelper.Page(Fields + From + " WHERE 1=1" + where + " ORDER BY p.id DESC", currentPageIndex, pageSize, parms.ToArray());
         }
 
         internal static int Count(string where, List<SqlParameter> parms)
