@@ -42,40 +42,31 @@ namespace Web.Tests
         }
 
         [Fact]
-        public void CategoryListShowsItsRequestsWithBuyDetailLinks()
+        public void CategoryListFiltersByProvinceAndMemberLevelAndPages()
         {
             int bc1 = Class1();
             int bc2 = Site.Id("INSERT INTO BusinessClass2 (BusinessClass1_ID, Title) VALUES (@p0, @p1)", bc1, Site.Unique("水泵"));
-            int u = Site.Member(Site.Unique("bl"), level: 1);
-            string mine = Site.Unique("求购水泵"), other = Site.Unique("求购阀门");
-            int id = BuyInfo(u, mine, bc1, bc2);
-            BuyInfo(u, other, bc1);
-
-            var body = new Browser().Get("/bl-0-" + bc2 + "-1.html").Body;
-            Assert.Contains(mine, body);
-            Assert.DoesNotContain(other, body);
-            Assert.Contains("<span id=\"QueryNum\">1</span>", body);
-            Assert.Contains("href=\"/bd-" + u + "-" + id + ".html\">联系方式</a>", body);
-            Assert.DoesNotContain("/sd-", body);
-            Assert.Contains(other, new Browser().Get("/bl-" + bc1 + "-1.html").Body);
-        }
-
-        [Fact]
-        public void ListFiltersByProvinceAndMemberLevelAndPages()
-        {
-            int bc1 = Class1();
             int prov = Site.Id("INSERT INTO RegionProvince (Title) VALUES (@p0)", Site.Unique("省"));
             int gold = Site.Member(Site.Unique("gold"), level: 5), plain = Site.Member(Site.Unique("plain"), level: 1);
             Site.Sql("UPDATE CorpInfo SET RegionProvince_ID=@p0 WHERE UserInfo_ID=@p1", prov, gold);
-            string oldest = Site.Unique("最早求购"), goldTitle = Site.Unique("金牌求购");
+            string mine = Site.Unique("求购水泵"), oldest = Site.Unique("最早求购"), goldTitle = Site.Unique("金牌求购");
+            int id = BuyInfo(plain, mine, bc1, bc2);
             BuyInfo(plain, oldest, bc1, daysAgo: 30);
-            for (int i = 0; i < 9; i++) BuyInfo(plain, Site.Unique("求购"), bc1, daysAgo: 1);
+            for (int i = 0; i < 8; i++) BuyInfo(plain, Site.Unique("求购"), bc1, daysAgo: 1);
             BuyInfo(gold, goldTitle, bc1);
 
             var b = new Browser();
+            var body = b.Get("/bl-0-" + bc2 + "-1.html").Body;
+            Assert.Contains(mine, body);
+            Assert.DoesNotContain(goldTitle, body);
+            Assert.Contains("<span id=\"QueryNum\">1</span>", body);
+            Assert.Contains("href=\"/bd-" + plain + "-" + id + ".html\">联系方式</a>", body);
+            Assert.DoesNotContain("/sd-", body);
+
             var list = b.Get("/bl-" + bc1 + "-1.html");
             var page1 = list.Body;
             Assert.Contains("<span id=\"QueryNum\">11</span>", page1);
+            Assert.Contains(goldTitle, page1);
             Assert.DoesNotContain(oldest, page1);
             Assert.Contains("href=\"/bl-" + bc1 + "-0-0-0-0-0-2.html\">2</a>", page1);
             Assert.Contains(oldest, b.Get("/bl-" + bc1 + "-0-0-0-0-0-2.html").Body);
@@ -86,12 +77,11 @@ namespace Web.Tests
             Assert.Equal("/bl-" + bc1 + "-0-0-" + prov + "-1.html", res.Location);
             foreach (var path in new[] { res.Location, "/bl-" + bc1 + "-0-0-0-0-5-1.html" })
             {
-                var body = b.Get(path).Body;
+                body = b.Get(path).Body;
                 Assert.Contains("<span id=\"QueryNum\">1</span>", body);
                 Assert.Contains(goldTitle, body);
             }
         }
-
         [Fact]
         public void KeywordSearchFindsRequestsAndCountsTheSearch()
         {

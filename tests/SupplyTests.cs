@@ -40,72 +40,52 @@ namespace Web.Tests
         }
 
         [Fact]
-        public void CategoryListShowsOnlyItsOffersAndRefusesUnknownCategory()
+        public void CategoryListFiltersPagesAndRefusesUnknownCategory()
         {
             string catA = Site.Unique("CatA"), subA = Site.Unique("SubA");
             int a = Class1(catA), b = Class1(Site.Unique("CatB"));
             int a2 = Site.Id("INSERT INTO BusinessClass2 (BusinessClass1_ID, Title) VALUES (@p0, @p1)", a, subA);
-            int user = Site.Member(Site.Unique("sl"));
-            string mine = Site.Unique("OfferA"), other = Site.Unique("OfferB");
-            int id = Offer(user, mine, a, a2);
-            Offer(user, other, b);
+            int prov = Site.Id("INSERT INTO RegionProvince (Title) VALUES (@p0)", Site.Unique("Prov"));
+            int plain = Site.Member(Site.Unique("fp"), level: 1), gold = Site.Member(Site.Unique("fg"), level: 5);
+            Site.Sql("UPDATE CorpInfo SET RegionProvince_ID=@p0 WHERE UserInfo_ID=@p1", prov, gold);
+            string mine = Site.Unique("OfferA"), golden = Site.Unique("Golden"), prefix = Site.Unique("Paged"), other = Site.Unique("OfferB");
+            int id = Offer(plain, mine, a, a2);
+            for (int i = 1; i <= 10; i++) Offer(plain, prefix + "-" + i.ToString("00"), a);
+            Offer(gold, golden, a);
+            Offer(plain, other, b);
             var br = new Browser();
-            var body = br.Get("/sl-" + a + "-1.html").Body;
-            Assert.Contains("<a id=\"B11_Rep1_ctl00_url1_0\" href=\"/sd-" + user + "-" + id + ".html\">" + mine + "</a>", body);
-            Assert.DoesNotContain(other, body);
-            Assert.Contains("共 1 条", body);
-            Assert.Contains("<a href=\"Sl-0-" + a2 + "-1.html\">" + subA + "</a>", body);
+            var list = br.Get("/sl-" + a + "-1.html");
+            Assert.Contains(golden, list.Body);
+            Assert.DoesNotContain(other, list.Body);
+            Assert.DoesNotContain(prefix + "-01", list.Body);
+            Assert.Contains("共 12 条", list.Body);
+            Assert.Contains("<a href=\"Sl-0-" + a2 + "-1.html\">" + subA + "</a>", list.Body);
+            Assert.Contains("<a href=\"/sl-" + a + "-0-0-0-0-0-2.html\">2</a>", list.Body);
+            var second = br.Get("/sl-" + a + "-0-0-0-0-0-2.html").Body;
+            Assert.Contains(prefix + "-01", second);
+            Assert.Contains(mine, second);
+            Assert.DoesNotContain(prefix + "-02", second);
             // level 2, reached by the sub-category link (capital Sl-)
-            body = br.Get("/Sl-0-" + a2 + "-1.html").Body;
+            var body = br.Get("/Sl-0-" + a2 + "-1.html").Body;
             Assert.Contains("<title>" + subA + "_" + catA + "_供应信息</title>", body);
-            Assert.Contains(mine, body);
+            Assert.Contains("<a id=\"B11_Rep1_ctl00_url1_0\" href=\"/sd-" + plain + "-" + id + ".html\">" + mine + "</a>", body);
+            Assert.Contains("共 1 条", body);
+            // province and member level
+            body = br.Get("/sl-" + a + "-0-0-" + prov + "-1.html").Body;
+            Assert.Contains(golden, body);
+            Assert.DoesNotContain(mine, body);
+            Assert.Contains("共 1 条", body);
+            body = br.Get("/sl-" + a + "-0-0-0-0-5-1.html").Body;
+            Assert.Contains(golden, body);
+            Assert.DoesNotContain(prefix + "-10", body);
+            Assert.Contains("vip_ico_Gold.gif", body);
+            // choosing a level in the list posts back and moves to its address
+            var res = br.PostBack("/sl-" + a + "-1.html", list, new Dictionary<string, string> {
+                ["__EVENTTARGET"] = "B11$ddlMemberTypeStatus", ["B11$ddlMemberTypeStatus"] = "1" });
+            Assert.Equal("/sl-" + a + "-0-0-0-0-1-1.html", res.Location);
             // a category that does not exist: the page's own alert and return to the section home
             Assert.StartsWith("<script type=\"text/javascript\">alert(\"参数不正确，返回首页\");location.href=\"Supply.html\";</script>", br.Get("/sl-0-999999-1.html").Body);
         }
-
-        [Fact]
-        public void ProvinceAndMemberLevelFilters()
-        {
-            int cat = Class1(Site.Unique("CatF"));
-            int prov = Site.Id("INSERT INTO RegionProvince (Title) VALUES (@p0)", Site.Unique("Prov"));
-            int plain = Site.Member(Site.Unique("fp"), level: 1), gold = Site.Member(Site.Unique("fg"), level: 5);
-            Site.Sql("UPDATE CorpInfo SET RegionProvince_ID=@p0 WHERE UserInfo_ID=@p1", prov, plain);
-            string inProv = Site.Unique("InProv"), golden = Site.Unique("Golden");
-            Offer(plain, inProv, cat);
-            Offer(gold, golden, cat);
-            var b = new Browser();
-            var body = b.Get("/sl-" + cat + "-0-0-" + prov + "-1.html").Body;
-            Assert.Contains(inProv, body);
-            Assert.DoesNotContain(golden, body);
-            Assert.Contains("共 1 条", body);
-            var page = b.Get("/sl-" + cat + "-0-0-0-0-5-1.html");
-            Assert.Contains(golden, page.Body);
-            Assert.DoesNotContain(inProv, page.Body);
-            Assert.Contains("vip_ico_Gold.gif", page.Body);
-            // choosing a level in the list posts back and moves to its address
-            var res = b.PostBack("/sl-" + cat + "-1.html", b.Get("/sl-" + cat + "-1.html"), new Dictionary<string, string> {
-                ["__EVENTTARGET"] = "B11$ddlMemberTypeStatus", ["B11$ddlMemberTypeStatus"] = "1" });
-            Assert.Equal("/sl-" + cat + "-0-0-0-0-1-1.html", res.Location);
-        }
-
-        [Fact]
-        public void PagesPastTheFirst()
-        {
-            int cat = Class1(Site.Unique("CatP"));
-            int user = Site.Member(Site.Unique("pg"));
-            string prefix = Site.Unique("Paged");
-            for (int i = 1; i <= 12; i++) Offer(user, prefix + "-" + i.ToString("00"), cat);
-            var b = new Browser();
-            var first = b.Get("/sl-" + cat + "-1.html").Body;
-            Assert.Contains(prefix + "-12", first);
-            Assert.DoesNotContain(prefix + "-02", first);
-            Assert.Contains("<a href=\"/sl-" + cat + "-0-0-0-0-0-2.html\">2</a>", first);
-            var second = b.Get("/sl-" + cat + "-0-0-0-0-0-2.html").Body;
-            Assert.Contains(prefix + "-01", second);
-            Assert.Contains(prefix + "-02", second);
-            Assert.DoesNotContain(prefix + "-03", second);
-        }
-
         [Fact]
         public void KeywordSearchFindsOffersAndCountsTheSearch()
         {

@@ -13,8 +13,9 @@ namespace Common
             Array.Copy(b, k, Math.Min(b.Length, 32));
             RijndaelManaged aes = new RijndaelManaged();
             aes.Key = k;
-            aes.IV = new byte[16];
-            Array.Copy(k, aes.IV, 16);
+            byte[] iv = new byte[16];
+            Array.Copy(k, iv, 16);
+            aes.IV = iv;
             aes.Mode = CipherMode.CBC;
             aes.Padding = PaddingMode.PKCS7;
             return aes;

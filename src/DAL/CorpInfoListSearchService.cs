@@ -17,14 +17,8 @@ namespace DAL
 
         internal static string From(string searchSerialNumber, out SqlParameter[] parms)
         {
-            string[] s = (searchSerialNumber ?? "").Split('-');
-            return From(false, 0, Part(s, 0), Part(s, 1), Part(s, 2), Part(s, 3), Part(s, 4), Part(s, 5), out parms);
-        }
-
-        internal static int Part(string[] s, int i)
-        {
-            int v;
-            return i < s.Length && int.TryParse(s[i], out v) ? v : 0;
+            int[] n = DALUtil.SerialNumber(searchSerialNumber, 6);
+            return From(false, 0, n[0], n[1], n[2], n[3], n[4], n[5], out parms);
         }
 
         /// <summary>公司（中文版资料）及其会员；按关键词查时只取公司名含关键词的公司</summary>
@@ -44,6 +38,50 @@ namespace DAL
             return DbHelper.Page("SELECT c.id, c.UserInfo_ID, c.Corpname, c.OptimizerDescription AS BriefContent, u.UserName, u.MemberTypeStatus,"
                 + " (SELECT d.DomainName FROM Domain d WHERE d.UserInfo_ID=c.UserInfo_ID ORDER BY d.id LIMIT 1) AS DomainName"
                 + from + " ORDER BY u.MemberTypeStatus DESC, c.id DESC", currentPageIndex, pageSize, parms);
+        }
+    }
+
+    public static class CorpInfoListSearchRecordCountService
+    {
+        /// <summary>与 CorpInfoListSearchService.GetPageSource 同一查询的记录数（会员级别取自编号）</summary>
+        public static int CorpInfoListSearchRecordCount(string searchSerialNumber, int memberTypeStatus)
+        {
+            SqlParameter[] parms;
+            string from = CorpInfoListSearchService.From(searchSerialNumber, out parms);
+            return DbHelper.Count("SELECT count(*)" + from, parms);
+        }
+    }
+
+    public static class CorpInfoKeyWordsSearchService
+    {
+        /// <summary>where["SearchSerialNumber"] = "关键词id-省-市[-会员级别]"</summary>
+        public static DataSet GetPageSource2(int currentPageIndex, int pageSize, Hashtable where)
+        {
+            SqlParameter[] parms;
+            string from = From(Convert.ToString(where["SearchSerialNumber"]), out parms);
+            return CorpInfoListSearchService.Page(from, parms, currentPageIndex, pageSize);
+        }
+
+        internal static string From(string searchSerialNumber, out SqlParameter[] parms)
+        {
+            int[] n = DALUtil.SerialNumber(searchSerialNumber, 4);
+            return CorpInfoListSearchService.From(true, n[0], 0, 0, 0, n[1], n[2], n[3], out parms);
+        }
+    }
+
+    public static class CorpInfoKeyWordsSearchRecordCountService
+    {
+        /// <summary>与 CorpInfoKeyWordsSearchService.GetPageSource2 同一查询的记录数（会员级别取自编号）</summary>
+        public static int CorpInfoKeyWordsSearchRecordCount(string searchSerialNumber, int memberTypeStatus)
+        {
+            SqlParameter[] parms;
+            string from = CorpInfoKeyWordsSearchService.From(searchSerialNumber, out parms);
+            return DbHelper.Count("SELECT count(*)" + from, parms);
+        }
+
+        public static Model.CorpInfoKeyWordsSearchRecordCount Get_8(string serialNumber, string fields)
+        {
+            return new Model.CorpInfoKeyWordsSearchRecordCount { RecordCount = CorpInfoKeyWordsSearchRecordCount(serialNumber, 0) };
         }
     }
 }

@@ -13,6 +13,15 @@ namespace DAL
             return value == null || value == DBNull.Value ? "" : value.ToString();
         }
 
+        /// <summary>查询编号 "a-b-c-…" 的前 count 段，不是整数的段为 0；缺的段为 0，缺的末段为 last</summary>
+        internal static int[] SerialNumber(string serialNumber, int count, int last = 0)
+        {
+            string[] s = (serialNumber ?? "").Split('-');
+            int[] n = new int[count];
+            for (int i = 0; i < count; i++) n[i] = i < s.Length ? Common.Util.ConvertToInt(s[i]) : i == count - 1 ? last : 0;
+            return n;
+        }
+
         public static SqlParameter MakeInParam(string paramName, SqlDbType dbType, int size, object value)
         {
             SqlParameter p = new SqlParameter(paramName, dbType, size);

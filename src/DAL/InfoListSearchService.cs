@@ -13,16 +13,54 @@ namespace DAL
         /// <summary>搜索序列号 "一级-二级-三级[-资讯类别]"，缺的段为 0</summary>
         internal static SqlParameter[] Parms(string searchSerialNumber, int infoClass)
         {
-            string[] s = (searchSerialNumber ?? "").Split('-');
-            int[] n = new int[4];
-            for (int i = 0; i < s.Length && i < 4; i++) n[i] = Common.Util.ConvertToInt(s[i]);
-            return new SqlParameter[] { DbHelper.P("@bc1", n[0]), DbHelper.P("@bc2", n[1]), DbHelper.P("@bc3", n[2]), DbHelper.P("@InfoClass", s.Length > 3 ? n[3] : infoClass) };
+            int[] n = DALUtil.SerialNumber(searchSerialNumber, 4, infoClass);
+            return new SqlParameter[] { DbHelper.P("@bc1", n[0]), DbHelper.P("@bc2", n[1]), DbHelper.P("@bc3", n[2]), DbHelper.P("@InfoClass", n[3]) };
         }
 
         public static DataSet GetPageSource(int currentPageIndex, int pageSize, Hashtable where)
         {
             return DbHelper.Page("SELECT *" + Where + " ORDER BY AddDate DESC, id DESC", currentPageIndex, pageSize,
                 Parms(Convert.ToString(where["SearchSerialNumber"]), 0));
+        }
+    }
+
+    public static class InfoListSearchRecordCountService
+    {
+        public static int InfoListSearchRecordCount(string searchSerialNumber, int infoClass)
+        {
+            return DbHelper.Count("SELECT count(*)" + InfoListSearchService.Where, InfoListSearchService.Parms(searchSerialNumber, infoClass));
+        }
+    }
+
+    public static class InfoKeyWordsSearchService
+    {
+        /// <summary>标题含有关键词（搜索序列号为 InfoKeyWords 的 id）的资讯</summary>
+        internal const string Where = " FROM Info WHERE strpos(Title, (SELECT KeyWords FROM InfoKeyWords WHERE id=@InfoKeyWords_ID))>0";
+
+        internal static SqlParameter Parm(string searchSerialNumber)
+        {
+            return DbHelper.P("@InfoKeyWords_ID", DALUtil.SerialNumber(searchSerialNumber, 1)[0]);
+        }
+
+        public static DataSet GetPageSource2(int currentPageIndex, int pageSize, Hashtable where)
+        {
+            return DbHelper.Page("SELECT *" + Where + " ORDER BY AddDate DESC, id DESC", currentPageIndex, pageSize,
+                Parm(Convert.ToString(where["SearchSerialNumber"])));
+        }
+    }
+
+    public static class InfoKeyWordsSearchRecordCountService
+    {
+        public static Model.InfoKeyWordsSearchRecordCount Get_8(string serialNumber, string fields)
+        {
+            Model.InfoKeyWordsSearchRecordCount model = new Model.InfoKeyWordsSearchRecordCount();
+            model.RecordCount = InfoKeyWordsSearchRecordCount(serialNumber);
+            return model;
+        }
+
+        public static int InfoKeyWordsSearchRecordCount(string searchSerialNumber)
+        {
+            return DbHelper.Count("SELECT count(*)" + InfoKeyWordsSearchService.Where, InfoKeyWordsSearchService.Parm(searchSerialNumber));
         }
     }
 }

@@ -20,18 +20,16 @@ namespace DAL
 
         private static readonly string[] Columns = { "p.BusinessClass1_ID", "p.BusinessClass2_ID", "p.BusinessClass3_ID", "c.RegionProvince_ID", "c.RegionCity_ID", "u.MemberTypeStatus" };
 
-        /// <summary>编号从第 skip 段起依次对应 columns，大于 0 的段成为条件</summary>
-        internal static string Filter(string serial, int skip, string[] columns, List<SqlParameter> parms)
+        /// <summary>编号各段从第 skip 段起依次对应 columns，大于 0 的段成为条件</summary>
+        internal static string Filter(int[] n, int skip, string[] columns, List<SqlParameter> parms)
         {
-            string[] parts = (serial ?? "").Split('-');
             string sql = "";
-            for (int i = skip; i < parts.Length && i - skip < columns.Length; i++)
+            for (int i = skip; i < n.Length; i++)
             {
-                int value;
-                if (int.TryParse(parts[i], out value) && value > 0)
+                if (n[i] > 0)
                 {
                     sql += " AND " + columns[i - skip] + "=@s" + i;
-                    parms.Add(DbHelper.P("@s" + i, value));
+                    parms.Add(DbHelper.P("@s" + i, n[i]));
                 }
             }
             return sql;
@@ -49,13 +47,56 @@ namespace DAL
 
         internal static string Where(string serial, List<SqlParameter> parms)
         {
-            return Filter(serial, 0, Columns, parms);
+            return Filter(DALUtil.SerialNumber(serial, Columns.Length), 0, Columns, parms);
         }
 
         public static DataSet GetPageSource(int currentPageIndex, int pageSize, Hashtable where)
         {
             List<SqlParameter> parms = new List<SqlParameter>();
             return Page(Where(Convert.ToString(where["SearchSerialNumber"]), parms), parms, currentPageIndex, pageSize);
+        }
+    }
+
+    public static class ProductListSearchRecordCountService
+    {
+        /// <summary>与 ProductListSearchService.GetPageSource 同一查询的总数（会员级别已在编号末段）</summary>
+        public static int ProductListSearchRecordCount(string searchSerialNumber, int memberTypeStatus)
+        {
+            List<SqlParameter> parms = new List<SqlParameter>();
+            return ProductListSearchService.Count(ProductListSearchService.Where(searchSerialNumber, parms), parms);
+        }
+    }
+
+    /// <summary>
+    /// 供应信息关键词搜索：查询编号 "关键词ID-省-市[-会员级别]"，标题或关键词字段含该关键词的产品
+    /// </summary>
+    public static class ProductKeyWordsSearchService
+    {
+        private static readonly string[] Columns = { "c.RegionProvince_ID", "c.RegionCity_ID", "u.MemberTypeStatus" };
+
+        internal static string Where(string serial, List<SqlParameter> parms)
+        {
+            int[] n = DALUtil.SerialNumber(serial, Columns.Length + 1);
+            parms.Add(DbHelper.P("@kw", n[0]));
+            return " AND EXISTS (SELECT 1 FROM ProductKeyWords k WHERE k.id=@kw"
+                + " AND (strpos(lower(p.Title), lower(k.KeyWords))>0 OR strpos(lower(coalesce(p.KeyWord,'')), lower(k.KeyWords))>0))"
+                + ProductListSearchService.Filter(n, 1, Columns, parms);
+        }
+
+        public static DataSet GetPageSource2(int currentPageIndex, int pageSize, Hashtable where)
+        {
+            List<SqlParameter> parms = new List<SqlParameter>();
+            return ProductListSearchService.Page(Where(Convert.ToString(where["SearchSerialNumber"]), parms), parms, currentPageIndex, pageSize);
+        }
+    }
+
+    public static class ProductKeyWordsSearchRecordCountService
+    {
+        /// <summary>与 ProductKeyWordsSearchService.GetPageSource2 同一查询的总数（会员级别已在编号末段）</summary>
+        public static int ProductKeyWordsSearchRecordCount(string serialNumber, int memberTypeStatus)
+        {
+            List<SqlParameter> parms = new List<SqlParameter>();
+            return ProductListSearchService.Count(ProductKeyWordsSearchService.Where(serialNumber, parms), parms);
         }
     }
 }
