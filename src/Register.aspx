@@ -7,7 +7,7 @@
 <body>
 <form id="form1" runat="server">
     <uc1:Top ID="Top1" runat="server" />
-    <p>用户名：<asp:TextBox ID="UserName" runat="server" /></p>
+    <p>用户名：<asp:TextBox ID="UserName" runat="server" /><span id="UserNameTip"></span></p>
     <p>密码：<asp:TextBox ID="Password" runat="server" TextMode="Password" /></p>
     <p>确认密码：<asp:TextBox ID="ConfirmPassword" runat="server" TextMode="Password" /></p>
     <p>公司名称：<asp:TextBox ID="Corpname" runat="server" /></p>
@@ -19,5 +19,15 @@
     <p><asp:ImageButton ID="RegOK" runat="server" AlternateText="注册" OnClick="RegOK_Click" /></p>
     <uc1:Bottom ID="Bottom1" runat="server" />
 </form>
+<script type="text/javascript">
+    function RegCheck() {
+        var x = new XMLHttpRequest();
+        x.open("POST", "/Register.aspx");
+        x.setRequestHeader("Content-Type", "application/x-www-form-urlencoded");
+        x.onload = function () { document.getElementById("UserNameTip").innerHTML = x.responseText == "1" ? "用户名已存在!请更换" : ""; };
+        x.send("Register_CheckUserName=" + encodeURIComponent(document.getElementById("UserName").value));
+        return true;
+    }
+</script>
 </body>
 </html>

@@ -45,6 +45,21 @@ namespace Web.Tests
         }
 
         [Fact]
+        public void HeaderHasKeywordBoxAndTheSectionsSuggestionPage()
+        {
+            var body = new Browser().Get("/Company.html").Body;
+            Assert.Contains("<input id=\"keyword\" list=\"keywordList\"", body);
+            Assert.Contains("<input id=\"jqkeywordUrl\" value=\"GetCompanyInfoKeyWord\" type=\"hidden\"/>", body);
+        }
+
+        [Fact]
+        public void PagesAndXmlAnswersSayUtf8()
+        {
+            Assert.Equal("text/html; charset=utf-8", new Browser().Get("/Company.html").ContentType);
+            Assert.Equal("text/xml; charset=utf-8", new Browser().Get("/Include/GetCompanyInfoKeyWord.aspx?KeyWord=a").ContentType);
+        }
+
+        [Fact]
         public void ListsShowCompaniesByCategoryRegionAndLevel()
         {
             string u = Site.Unique("");

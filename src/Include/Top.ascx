@@ -10,7 +10,7 @@
         <li id="bbsMenu" runat="server"><a href="/BBS.html">商友</a></li>
     </ul>
     <img id="menuImg" runat="server" alt="" />
-    <table><tr><td id="menuMaintainValue" runat="server">我的询/报价单</td></tr></table>
+    <table><tr><td id="menuMaintainValue" runat="server" Visible="false">我的询/报价单</td></tr></table>
     <select id="SearchType" runat="server">
         <option value="Supply.html">供应</option>
         <option value="Buy.html">求购</option>
@@ -18,5 +18,24 @@
         <option value="Info.html">资讯</option>
         <option value="BBS.html">商友</option>
     </select>
+    <input id="keyword" list="keywordList" autocomplete="off" oninput="TopSuggest(this.value)" /><datalist id="keywordList"></datalist>
+    <input type="button" value="搜索" onclick="TopSearch()" />
     <asp:Literal ID="LijqkeywordUrl" runat="server" />
+    <script type="text/javascript">
+        function TopSearch() {
+            var kw = document.getElementById("keyword").value.trim(), type = document.getElementById("<%= SearchType.ClientID %>").value;
+            var prefix = { "Supply.html": "ss", "Buy.html": "bs", "Company.html": "cs", "Info.html": "is" }[type];
+            if (kw != "") location.href = prefix ? "/" + prefix + "-1-" + encodeURIComponent(kw).replace(/%/g, "$") + ".html" : "/" + type;
+        }
+        function TopSuggest(kw) {
+            var x = new XMLHttpRequest();
+            x.open("GET", "/Include/" + document.getElementById("jqkeywordUrl").value + ".aspx?KeyWord=" + encodeURIComponent(kw));
+            x.onload = function () {
+                var list = document.getElementById("keywordList"), words = x.responseXML ? x.responseXML.getElementsByTagName("word") : [];
+                list.innerHTML = "";
+                for (var i = 0; i < words.length; i++) list.appendChild(new Option(words[i].textContent, words[i].textContent));
+            };
+            x.send();
+        }
+    </script>
 </div>
