@@ -188,6 +188,75 @@ namespace Web.Tests
         }
 
         [Fact]
+        public void ChineseSiteWithNoDefaultUrlOpensItsHome()
+        {
+            int u = NewSite(out string user, 0);
+            int p = Site.Id("INSERT INTO CorpProduct (UserInfo_ID, LanguageVersion, Title) VALUES (@p0, 0, '中文产品')", u);
+            var body = new Browser().Get("/Index.aspx?UserInfo_ID=" + u).Body;
+            Assert.Contains("<title>" + user + "中文_关键词</title>", body);
+            Assert.Contains("<a href=\"/Cn/Product_Detail.aspx?id=" + p + "&amp;UserInfo_ID=" + u + "\">", body);
+        }
+
+        [Fact]
+        public void EnglishProductListShowsOnlyTheEnglishProductsOfAClass()
+        {
+            int u = NewSite(out _);
+            int c1 = Site.Id("INSERT INTO CorpProductClass1 (UserInfo_ID, LanguageVersion, Title) VALUES (@p0, 1, 'Anvils')", u);
+            int p = Site.Id("INSERT INTO CorpProduct (UserInfo_ID, LanguageVersion, Title, CorpProductClass1_ID) VALUES (@p0, 1, 'Big Anvil', @p1)", u, c1);
+            Site.Sql("INSERT INTO CorpProduct (UserInfo_ID, LanguageVersion, Title, CorpProductClass1_ID) VALUES (@p0, 0, '中文砧', @p1), (@p0, 1, 'Loose Hammer', 0)", u, c1);
+            var body = new Browser().Get("/En/Product.aspx?UserInfo_ID=" + u + "&CorpProductClass1_ID=" + c1).Body;
+            Assert.Contains("<a href=\"/En/Product_Detail.aspx?id=" + p + "&amp;UserInfo_ID=" + u + "\">", body);
+            Assert.Contains("Big Anvil</a>", body);
+            Assert.DoesNotContain("中文砧", body);
+            Assert.DoesNotContain("Loose Hammer", body);
+        }
+
+        [Fact]
+        public void EnglishNewsListPagesAMembersNewsAndOpensEachItem()
+        {
+            int u = NewSite(out string user);
+            Section(u, 1, 501, "News");
+            Site.Sql("INSERT INTO UserFrontFunctionSet (UserInfo_ID, FunctionName, Value) VALUES (@p0, 'CorpNews_PageSize', 1)", u);
+            int c1 = Site.Id("INSERT INTO CorpNewsClass1 (UserInfo_ID, LanguageVersion, Title) VALUES (@p0, 1, 'Company news')", u);
+            int c2 = Site.Id("INSERT INTO CorpNewsClass2 (UserInfo_ID, CorpNewsClass1_ID, Title) VALUES (@p0, @p1, 'Factory')", u, c1);
+            int n = Site.Id("INSERT INTO CorpNews (UserInfo_ID, LanguageVersion, CorpNewsClass1_ID, CorpNewsClass2_ID, Title, Content, AddDate) VALUES (@p0, 1, @p1, @p2, 'We moved', '<p>New hall</p>', '2020-05-06')", u, c1, c2);
+            Site.Sql("INSERT INTO CorpNews (UserInfo_ID, LanguageVersion, CorpNewsClass1_ID, Title, AddDate) VALUES (@p0, 1, @p1, 'We opened', '2019-01-01'), (@p0, 0, @p1, '中文新闻', '2021-01-01'), (@p2, 1, 0, 'Alien news', '2021-01-01')", u, c1, NewSite(out _));
+            var b = new Browser();
+            string list = "/En/News.aspx?UserInfo_ID=" + u;
+            var body = b.Get(list).Body;
+            Assert.Contains("<title>News_keys_" + user + " Title</title>", body);
+            Assert.Contains("<a href=\"/En/News_Detail.aspx?id=" + n + "&amp;CorpNewsClass1_ID=" + c1 + "&amp;UserInfo_ID=" + u + "\">We moved</a>", body);
+            Assert.DoesNotContain("We opened", body);
+            Assert.DoesNotContain("中文新闻", body);
+            Assert.DoesNotContain("Alien news", body);
+            Assert.Contains("We opened</a>", b.Get(list + "&page=2").Body);
+            Assert.Contains("<p>New hall</p>", b.Get("/En/News_Detail.aspx?id=" + n + "&CorpNewsClass1_ID=" + c1 + "&UserInfo_ID=" + u).Body);
+
+            body = b.Get(list + "&CorpNewsClass1_ID=" + c1 + "&CorpNewsClass2_ID=" + c2).Body;
+            Assert.Contains("<a href='/En/News.aspx?CorpNewsClass1_ID=" + c1 + "&UserInfo_ID=" + u + "'>Company news</a><em>&gt;&gt;</em>Factory</div>", body);
+            Assert.DoesNotContain("We opened", body);
+        }
+
+        [Fact]
+        public void ChinesePageHeaderLinksStayInCn()
+        {
+            int u = NewSite(out _);
+            Section(u, 0, 2, "关于我们", "SinglePage.aspx?ValueNum=2");
+            var body = new Browser().Get("/Cn/Product.aspx?UserInfo_ID=" + u).Body;
+            Assert.Contains("<a href=\"/Cn/SinglePage.aspx?ValueNum=2&UserInfo_ID=" + u + "\">关于我们</a>", body);
+        }
+
+        [Fact]
+        public void ProductWithNoPictureShowsNoImage()
+        {
+            int u = NewSite(out _);
+            Site.Sql("INSERT INTO CorpProduct (UserInfo_ID, LanguageVersion, Title) VALUES (@p0, 1, 'Bare Anvil')", u);
+            var body = new Browser().Get("/En/Index.aspx?UserInfo_ID=" + u).Body;
+            Assert.Contains("Bare Anvil</a>", body);
+            Assert.DoesNotContain("/File/CorpProductImages/1_\"", body);
+        }
+
+        [Fact]
         public void SinglePageShowsTheEditionsOwnPage()
         {
             int u = NewSite(out string user);

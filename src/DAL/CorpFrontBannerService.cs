@@ -22,7 +22,7 @@ namespace DAL
 
         public static Model.CorpFrontBanner Get_1(int valueNum, int userInfo_ID, int languageVersion)
         {
-            return DbHelper.Get<Model.CorpFrontBanner>("SELECT *" + Where + " ORDER BY OrderNum, id", Parms(valueNum, userInfo_ID, languageVersion));
+            return DbHelper.Find<Model.CorpFrontBanner>("SELECT *" + Where + " ORDER BY OrderNum, id", Parms(valueNum, userInfo_ID, languageVersion));
         }
 
         public static int RecordCount(int valueNum, int userInfo_ID, int languageVersion)

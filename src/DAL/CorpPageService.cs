@@ -9,7 +9,7 @@ namespace DAL
     {
         public static Model.CorpPage Get_1(int userInfo_ID, int languageVersion, int valueNum)
         {
-            return DbHelper.Get<Model.CorpPage>("SELECT * FROM CorpPage WHERE UserInfo_ID=@UserInfo_ID AND LanguageVersion=@LanguageVersion AND ValueNum=@ValueNum",
+            return DbHelper.Find<Model.CorpPage>("SELECT * FROM CorpPage WHERE UserInfo_ID=@UserInfo_ID AND LanguageVersion=@LanguageVersion AND ValueNum=@ValueNum",
                 DbHelper.P("@UserInfo_ID", userInfo_ID), DbHelper.P("@LanguageVersion", languageVersion), DbHelper.P("@ValueNum", valueNum));
         }
     }

@@ -36,7 +36,7 @@ namespace DAL
 
         public static Model.CorpProductClass1 Get_1(int corpProductClass1_ID, int userInfo_ID)
         {
-            return DbHelper.Get<Model.CorpProductClass1>("SELECT * FROM CorpProductClass1 WHERE id=@id AND UserInfo_ID=@UserInfo_ID",
+            return DbHelper.Find<Model.CorpProductClass1>("SELECT * FROM CorpProductClass1 WHERE id=@id AND UserInfo_ID=@UserInfo_ID",
                 DbHelper.P("@id", corpProductClass1_ID), DbHelper.P("@UserInfo_ID", userInfo_ID));
         }
     }

@@ -9,7 +9,8 @@ namespace DAL
     {
         public static Model.CorpProductImages Get_1(int corpProductId, int userInfo_ID)
         {
-            return Get_8(corpProductId, userInfo_ID, "*");
+            Model.CorpProductImages model = Get_8(corpProductId, userInfo_ID, "*");
+            return model.ID > 0 ? model : null;
         }
         public static Model.CorpProductImages Get_8(int corpProductId, int userInfo_ID, string fields)
         {

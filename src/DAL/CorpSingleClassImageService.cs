@@ -16,7 +16,7 @@ namespace DAL
 
         public static Model.CorpSingleClassImage Get_1(int id, int languageVersion, int userInfo_ID)
         {
-            return DbHelper.Get<Model.CorpSingleClassImage>("SELECT * FROM CorpSingleClassImage WHERE id=@id AND LanguageVersion=@LanguageVersion AND UserInfo_ID=@UserInfo_ID",
+            return DbHelper.Find<Model.CorpSingleClassImage>("SELECT * FROM CorpSingleClassImage WHERE id=@id AND LanguageVersion=@LanguageVersion AND UserInfo_ID=@UserInfo_ID",
                 DbHelper.P("@id", id), DbHelper.P("@LanguageVersion", languageVersion), DbHelper.P("@UserInfo_ID", userInfo_ID));
         }
     }

@@ -124,6 +124,13 @@ namespace DAL
             return dt.Rows.Count > 0 ? ToModel<T>(dt.Rows[0]) : new T();
         }
 
+        /// <summary>第一行映射为实体；无行时返回 null</summary>
+        public static T Find<T>(string sql, params SqlParameter[] parms) where T : class, new()
+        {
+            DataTable dt = Query(sql, parms).Tables[0];
+            return dt.Rows.Count > 0 ? ToModel<T>(dt.Rows[0]) : null;
+        }
+
         public static T ToModel<T>(DataRow row) where T : new()
         {
             T model = new T();

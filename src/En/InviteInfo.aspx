@@ -8,7 +8,7 @@
     <asp:Repeater ID="Rep1" runat="server" OnItemDataBound="Rep1_ItemDataBound">
         <HeaderTemplate><ul id="list"></HeaderTemplate>
         <ItemTemplate>
-        <li><%# Eval("Title") %> <%# Eval("AddDate", "{0:yyyy-MM-dd}") %></li>
+        <li><a href="/En/InviteInfo_Detail.aspx?id=<%# Eval("id") %>&amp;CorpInviteInfoClass1_ID=<%# Eval("CorpInviteInfoClass1_ID") %>&amp;UserInfo_ID=<%# Eval("UserInfo_ID") %>"><%# Eval("Title") %></a> <%# Eval("AddDate", "{0:yyyy-MM-dd}") %></li>
         </ItemTemplate>
         <FooterTemplate></ul></FooterTemplate>
     </asp:Repeater>
