@@ -15,6 +15,12 @@ namespace Web
             return Common.Util.ConvertToInt32(HttpContext.Current.Request.QueryString["UserInfo_ID"]);
         }
 
+        /// <summary>当前页面所在目录（Cn、En）</summary>
+        public static string Folder
+        {
+            get { return HttpContext.Current.Request.CurrentExecutionFilePath.TrimStart('/').Split('/')[0]; }
+        }
+
         /// <summary>当前语言版本：页面所在目录（Cn、En）在“LanguageVersion”小类中的值</summary>
         public static int LanguageVersion
         {
@@ -23,11 +29,10 @@ namespace Web
                 HttpContext context = HttpContext.Current;
                 if (context.Items["LanguageVersion"] == null)
                 {
-                    string folder = context.Request.CurrentExecutionFilePath.TrimStart('/').Split('/')[0];
                     int languageVersion = 0;
                     foreach (DataRow dr in DAL.SystemBigClassService.GetList_1("LanguageVersion").Tables[0].Rows)
                     {
-                        if (string.Equals(dr["Title"].ToString(), folder, StringComparison.OrdinalIgnoreCase))
+                        if (string.Equals(dr["Title"].ToString(), Folder, StringComparison.OrdinalIgnoreCase))
                         {
                             languageVersion = Convert.ToInt32(dr["ValueNum"]);
                         }

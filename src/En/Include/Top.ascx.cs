@@ -199,7 +199,7 @@ namespace Web.En.Include
             {
                 if (Url.IndexOf("http://") == -1)
                 {
-                    UrlString = "/" + HttpContext.Current.Request.CurrentExecutionFilePath.TrimStart('/').Split('/')[0] + "/";
+                    UrlString = "/" + BasePage.Folder + "/";
                 }
                 else
                 {
