@@ -1,6 +1,5 @@
 using System;
 using System.Collections;
-using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 
@@ -11,9 +10,7 @@ namespace DAL
         /// <summary>一页新闻（页码从 1 起），新的在前</summary>
         public static DataSet GetPageSource(int currentPageIndex, int pageSize, Hashtable where)
         {
-            List<SqlParameter> parms = new List<SqlParameter>();
-            string sql = "SELECT id, Title, AddDate, CorpNewsClass1_ID, CorpNewsClass2_ID, UserInfo_ID FROM CorpNews" + DALUtil.Where(where, parms);
-            return DbHelper.Page(sql + " ORDER BY AddDate DESC, id DESC", currentPageIndex, pageSize, parms.ToArray());
+            return DALUtil.Page("SELECT id, Title, AddDate, CorpNewsClass1_ID, CorpNewsClass2_ID, UserInfo_ID FROM CorpNews", where, " ORDER BY AddDate DESC, id DESC", currentPageIndex, pageSize);
         }
 
         public static Model.CorpNews Get_1(int id, int userInfo_ID)
@@ -24,8 +21,7 @@ namespace DAL
 
         public static int RecordCount(Hashtable where)
         {
-            List<SqlParameter> parms = new List<SqlParameter>();
-            return DbHelper.Count("SELECT count(*) FROM CorpNews" + DALUtil.Where(where, parms), parms.ToArray());
+            return DALUtil.Count("CorpNews", where);
         }
     }
 }

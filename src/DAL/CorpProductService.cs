@@ -1,6 +1,5 @@
 using System;
 using System.Collections;
-using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 
@@ -31,9 +30,7 @@ namespace DAL
         /// <summary>一页产品（页码从 1 起），按排序号、新的在前</summary>
         public static DataSet GetPageSource(int currentPageIndex, int pageSize, Hashtable where)
         {
-            List<SqlParameter> parms = new List<SqlParameter>();
-            string sql = "SELECT id, Title, SimpleDescription, AddDate, UserInfo_ID, CorpProductClass1_ID, CorpProductClass2_ID, CorpProductClass3_ID FROM CorpProduct" + DALUtil.Where(where, parms);
-            return DbHelper.Page(sql + " ORDER BY OrderNum DESC, id DESC", currentPageIndex, pageSize, parms.ToArray());
+            return DALUtil.Page("SELECT id, Title, SimpleDescription, AddDate, UserInfo_ID, CorpProductClass1_ID, CorpProductClass2_ID, CorpProductClass3_ID FROM CorpProduct", where, " ORDER BY OrderNum DESC, id DESC", currentPageIndex, pageSize);
         }
         public static Model.CorpProduct Get_1(int id, int userInfo_ID)
         {
@@ -50,8 +47,7 @@ namespace DAL
         }
         public static int RecordCount(Hashtable where)
         {
-            List<SqlParameter> parms = new List<SqlParameter>();
-            return DbHelper.Count("SELECT count(*) FROM CorpProduct" + DALUtil.Where(where, parms), parms.ToArray());
+            return DALUtil.Count("CorpProduct", where);
         }
     }
 }

@@ -30,6 +30,20 @@ namespace DAL
             return p;
         }
 
+        /// <summary>会员网站列表的一页：select 所取的行中符合 where 的，按 orderBy 排序</summary>
+        public static DataSet Page(string select, Hashtable where, string orderBy, int currentPageIndex, int pageSize)
+        {
+            List<SqlParameter> parms = new List<SqlParameter>();
+            return DbHelper.Page(select + Where(where, parms) + orderBy, currentPageIndex, pageSize, parms.ToArray());
+        }
+
+        /// <summary>会员网站列表的记录数：表 table 中符合 where 的行</summary>
+        public static int Count(string table, Hashtable where)
+        {
+            List<SqlParameter> parms = new List<SqlParameter>();
+            return DbHelper.Count("SELECT count(*) FROM " + table + Where(where, parms), parms.ToArray());
+        }
+
         /// <summary>
         /// 会员网站列表的条件：UserInfo_ID、LanguageVersion 必有；其余编号列大于 0 时相等；Title 模糊查找
         /// </summary>
