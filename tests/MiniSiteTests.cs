@@ -77,11 +77,30 @@ namespace Web.Tests
             Assert.Contains("All rights kept", body);
             Assert.Contains("<a href='http://127.0.0.1:6021/Index.aspx?UserInfo_ID=" + u + "' target='_brank'>Manage</a>", body);
 
-            // the product search box and the friend-link list
-            Assert.Equal("/Cn/Product.aspx?txtTitle=anvil&UserInfo_ID=" + u, b.PostBack(path, page, new Dictionary<string, string> {
-                ["Index_Right1$keyword"] = "anvil", ["Index_Right1$productImgbtn.x"] = "1", ["Index_Right1$productImgbtn.y"] = "1" }).Location);
+            // the friend-link list
             Assert.Equal("http://partner.example/", b.PostBack(path, page, new Dictionary<string, string> {
                 ["__EVENTTARGET"] = "Index_Right1$FriendLink", ["Index_Right1$FriendLink"] = "http://partner.example/" }).Location);
+        }
+
+        [Fact]
+        public void ClassTreeAndSearchStayInTheShownEdition()
+        {
+            int u = NewSite(out _);
+            int cn = Site.Id("INSERT INTO CorpProductClass1 (UserInfo_ID, LanguageVersion, Title) VALUES (@p0, 0, '铁砧类')", u);
+            int en = Site.Id("INSERT INTO CorpProductClass1 (UserInfo_ID, LanguageVersion, Title) VALUES (@p0, 1, 'Anvils')", u);
+            Site.Sql("INSERT INTO CorpProduct (UserInfo_ID, LanguageVersion, Title, CorpProductClass1_ID) VALUES (@p0, 0, 'Red Anvil', @p1), (@p0, 1, 'Big Anvil', @p2)", u, cn, en);
+            var b = new Browser();
+            string link = "/Cn/Product.aspx?CorpProductClass1_ID=" + cn + "&UserInfo_ID=" + u;
+            Assert.Contains("<a href=\"" + link.Replace("&", "&amp;") + "\">", b.Get("/Cn/Product.aspx?UserInfo_ID=" + u).Body);
+            Assert.Contains("Red Anvil</a>", b.Get(link).Body);
+
+            string home = "/En/Index.aspx?UserInfo_ID=" + u;
+            var found = b.PostBack(home, b.Get(home), new Dictionary<string, string> {
+                ["Index_Right1$keyword"] = "Anvil", ["Index_Right1$productImgbtn.x"] = "1", ["Index_Right1$productImgbtn.y"] = "1" }).Location;
+            Assert.Equal("/En/Product.aspx?txtTitle=Anvil&UserInfo_ID=" + u, found);
+            var body = b.Get(found).Body;
+            Assert.Contains("Big Anvil</a>", body);
+            Assert.DoesNotContain("Red Anvil", body);
         }
 
         [Fact]

@@ -59,7 +59,7 @@ namespace Web.Cn
                     try
                     {
                         string Title = DAL.CorpInviteInfoClass1Service.Get_1(CorpInviteInfoClass1_ID, UserInfo_ID()).Title;
-                        Str.Append("<em>&gt;&gt;</em><a href='/Cn/InviteInfo.aspx?CorpInviteInfoClass1_ID=" + CorpInviteInfoClass1_ID + "&UserInfo_ID=" + UserInfo_ID() + "'>" + Title + "</a>");
+                        Str.Append("<em>&gt;&gt;</em><a href='/" + BasePage.Folder + "/InviteInfo.aspx?CorpInviteInfoClass1_ID=" + CorpInviteInfoClass1_ID + "&UserInfo_ID=" + UserInfo_ID() + "'>" + Title + "</a>");
                     }
                     catch { }
                 }
@@ -68,7 +68,7 @@ namespace Web.Cn
                     try
                     {
                         int QueryUserInfo_ID = Util.ConvertToInt32(Request.QueryString["UserInfo_ID"]);
-                        Str.Append("<em>&gt;&gt;</em><a href='/Cn/InviteInfo.aspx?UserInfo_ID=" + QueryUserInfo_ID + "&CorpInviteInfoClass1_ID=" + CorpInviteInfoClass1_ID + "&CorpInviteInfoClass2_ID=" + CorpInviteInfoClass2_ID + "'>" + DAL.CorpInviteInfoClass2Service.Get_1(CorpInviteInfoClass2_ID, QueryUserInfo_ID).Title + "</a>");
+                        Str.Append("<em>&gt;&gt;</em><a href='/" + BasePage.Folder + "/InviteInfo.aspx?UserInfo_ID=" + QueryUserInfo_ID + "&CorpInviteInfoClass1_ID=" + CorpInviteInfoClass1_ID + "&CorpInviteInfoClass2_ID=" + CorpInviteInfoClass2_ID + "'>" + DAL.CorpInviteInfoClass2Service.Get_1(CorpInviteInfoClass2_ID, QueryUserInfo_ID).Title + "</a>");
                     }
                     catch { }
                 }

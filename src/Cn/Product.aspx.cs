@@ -78,7 +78,7 @@ namespace Web.Cn
                     {
                         string class1name = DAL.CorpProductClass1Service.Get_1(class1id, Util.ConvertToInt32(Request.QueryString["UserInfo_ID"])).Title;
                         ProductClassTitle.Text = class1name;
-                        builder.Append("<em>&gt;&gt;</em><a href='/Cn/Product.aspx?CorpProductClass1_ID=" + class1id + "&UserInfo_ID=" + UserInfo_ID() + "'>" + class1name + "</a>");
+                        builder.Append("<em>&gt;&gt;</em><a href='/" + BasePage.Folder + "/Product.aspx?CorpProductClass1_ID=" + class1id + "&UserInfo_ID=" + UserInfo_ID() + "'>" + class1name + "</a>");
                     }
                     catch { }
                 }
@@ -89,7 +89,7 @@ namespace Web.Cn
                     try
                     {
                         string class2name = DAL.CorpProductClass2Service.Get_1(class2id, Util.ConvertToInt32(Request.QueryString["UserInfo_ID"])).Title;
-                        builder.Append("<em>&gt;&gt;</em><a href='/Cn/Product.aspx?CorpProductClass1_ID=" + class1id + "&CorpProductClass2_ID=" + class2id + "&UserInfo_ID=" + UserInfo_ID() + "'>" + class2name + "</a>");
+                        builder.Append("<em>&gt;&gt;</em><a href='/" + BasePage.Folder + "/Product.aspx?CorpProductClass1_ID=" + class1id + "&CorpProductClass2_ID=" + class2id + "&UserInfo_ID=" + UserInfo_ID() + "'>" + class2name + "</a>");
                     }
                     catch { }
                 }

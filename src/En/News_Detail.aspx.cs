@@ -64,7 +64,7 @@ namespace Web.En
                 try
                 {
                     string Title1 = CorpNewsClass1Service.Get_1(CorpNewsClass1_ID, UserInfo_ID()).Title;
-                    SBuilder.Append("<em>&gt;&gt;</em><a href='/En/News.aspx?CorpNewsClass1_ID=" + CorpNewsClass1_ID + "&UserInfo_ID=" + BasePage.UserInfo_ID() + "'>" + Title1 + "</a>");
+                    SBuilder.Append("<em>&gt;&gt;</em><a href='/" + BasePage.Folder + "/News.aspx?CorpNewsClass1_ID=" + CorpNewsClass1_ID + "&UserInfo_ID=" + BasePage.UserInfo_ID() + "'>" + Title1 + "</a>");
                 }
                 catch
                 { }
@@ -74,7 +74,7 @@ namespace Web.En
                 try
                 {
                     string Title2=DAL.CorpNewsClass2Service.Get_1(CorpNewsClass2_ID,Util.ConvertToInt32(Request.QueryString["UserInfo_ID"])).Title;
-                    SBuilder.Append("<em>&gt;&gt;</em><a href='/En/News.aspx?UserInfo_ID="+HttpUtility.UrlEncode(Request.QueryString["UserInfo_ID"])+"&CorpNewsClass1_ID=" + CorpNewsClass1_ID + "&CorpNewsClass2_ID=" + CorpNewsClass2_ID + "'>"+Title2+"</a>");
+                    SBuilder.Append("<em>&gt;&gt;</em><a href='/" + BasePage.Folder + "/News.aspx?UserInfo_ID="+HttpUtility.UrlEncode(Request.QueryString["UserInfo_ID"])+"&CorpNewsClass1_ID=" + CorpNewsClass1_ID + "&CorpNewsClass2_ID=" + CorpNewsClass2_ID + "'>"+Title2+"</a>");
                    
                 }
                 catch

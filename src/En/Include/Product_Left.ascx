@@ -4,12 +4,12 @@
         <HeaderTemplate><ul></HeaderTemplate>
         <ItemTemplate>
         <li><asp:Literal ID="CorpProductClass1_ID" runat="server" Visible="false" Text='<%# Eval("id") %>' />
-            <a href="/En/Product.aspx?CorpProductClass1_ID=<%# Eval("id") %>&amp;UserInfo_ID=<%# UserInfo_ID() %>"><asp:Literal ID="Title" runat="server" Text='<%# Eval("Title") %>' /></a>
+            <a href="/<%# Web.BasePage.Folder %>/Product.aspx?CorpProductClass1_ID=<%# Eval("id") %>&amp;UserInfo_ID=<%# UserInfo_ID() %>"><asp:Literal ID="Title" runat="server" Text='<%# Eval("Title") %>' /></a>
             <ul>
             <asp:Repeater ID="Rep2" runat="server" OnItemDataBound="Rep2_ItemDataBound">
                 <ItemTemplate>
                 <li><asp:Literal ID="CorpProductClass2_ID" runat="server" Visible="false" Text='<%# Eval("id") %>' />
-                    <a href="/En/Product.aspx?CorpProductClass1_ID=<%# Eval("CorpProductClass1_ID") %>&amp;CorpProductClass2_ID=<%# Eval("id") %>&amp;UserInfo_ID=<%# UserInfo_ID() %>"><asp:Literal ID="Title" runat="server" Text='<%# Eval("Title") %>' /></a><span id="Class31" runat="server" visible="false">+</span>
+                    <a href="/<%# Web.BasePage.Folder %>/Product.aspx?CorpProductClass1_ID=<%# Eval("CorpProductClass1_ID") %>&amp;CorpProductClass2_ID=<%# Eval("id") %>&amp;UserInfo_ID=<%# UserInfo_ID() %>"><asp:Literal ID="Title" runat="server" Text='<%# Eval("Title") %>' /></a><span id="Class31" runat="server" visible="false">+</span>
                     <ul id="Class32" runat="server" visible="false">
                     <asp:Repeater ID="Rep3" runat="server" OnItemDataBound="Rep3_ItemDataBound">
                         <ItemTemplate>

@@ -88,12 +88,12 @@ namespace Web.En.Include
             {
                 int class2id = Util.ConvertToInt(CorpProductClass2_ID.Text);
                 int class1id = DAL.CorpProductClass2Service.Get_9(class2id, UserInfo_ID(), "CorpProductClass1_ID").CorpProductClass1_ID;
-                HLinkClass3.NavigateUrl = "/En/Product.aspx?CorpProductClass1_ID=" + class1id + "&CorpProductClass2_ID=" + class2id + "&CorpProductClass3_ID=" + CorpProductClass3_ID.Text + "&UserInfo_ID=" + UserInfo_ID();
+                HLinkClass3.NavigateUrl = "/" + BasePage.Folder + "/Product.aspx?CorpProductClass1_ID=" + class1id + "&CorpProductClass2_ID=" + class2id + "&CorpProductClass3_ID=" + CorpProductClass3_ID.Text + "&UserInfo_ID=" + UserInfo_ID();
             }
         }
         protected void productImgbtn_Click(object sender, ImageClickEventArgs e)
         {
-            Response.Redirect("/En/Product.aspx?txtTitle=" + keyword.Text + "&UserInfo_ID=" + UserInfo_ID());
+            Response.Redirect("/" + BasePage.Folder + "/Product.aspx?txtTitle=" + keyword.Text + "&UserInfo_ID=" + UserInfo_ID());
         }
 
        
