@@ -97,5 +97,22 @@ namespace Web
             }
             return recordCount;
         }
+
+        /// <summary>
+        /// A stored link for an href attribute: empty unless relative or http(s), attribute-encoded.
+        /// </summary>
+        public static string HrefValue(string url)
+        {
+            if (String.IsNullOrEmpty(url))
+            {
+                return String.Empty;
+            }
+            Uri uri;
+            if (Uri.TryCreate(url.Trim(), UriKind.Absolute, out uri) && uri.Scheme != Uri.UriSchemeHttp && uri.Scheme != Uri.UriSchemeHttps)
+            {
+                return String.Empty;
+            }
+            return HttpUtility.HtmlAttributeEncode(url);
+        }
     }
 }
