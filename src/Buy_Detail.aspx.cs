@@ -51,9 +51,9 @@ namespace Web
                 WebUtil.CheckInfo(model_UserInfo_ID);
                 if (info.ID > 0)
                 {
-                    this.Title.Text = info.Title;
+                    this.Title.Text = HttpUtility.HtmlEncode(info.Title);
                     this.Content.Text = info.Content;
-                    this.CheckJs.Text = WebUtil.Check(model_UserInfo_ID, "CorpProduct", p_id, this.Title.Text, this.Content.Text);
+                    this.CheckJs.Text = WebUtil.Check(model_UserInfo_ID, "CorpProduct", p_id, info.Title, this.Content.Text);
                     this.Units.Text = "/" + info.Units;
                     this.SmallNum.Text = info.SmallNum.ToString();
                     this.MaturityDate.Text = info.MaturityDate.ToString("yyyy-MM-dd");
@@ -80,17 +80,17 @@ namespace Web
 
                 if (iteminfo is Model.CorpInfo && iteminfo.ID > 0)
                 {
-                    this.RealName2.Text = iteminfo.RealName;
+                    this.RealName2.Text = HttpUtility.HtmlEncode(iteminfo.RealName);
                     this.Sex2.Text = DAL.SystemSmallClassService.GetSmallName("Sex", iteminfo.Sex.ToString());
-                    this.Address.Text = iteminfo.Address;
-                    this.Telephone.Text = iteminfo.Telephone;
-                    this.Cellularphone.Text = iteminfo.Cellularphone;
-                    this.Fax.Text = iteminfo.Fax;
-                    this.QQ.Text = iteminfo.Qq;
-                    this.Url.Text = "<a href=\"" + iteminfo.Url + "\" target=\"_blank\">" + iteminfo.Url + "</a>";
+                    this.Address.Text = HttpUtility.HtmlEncode(iteminfo.Address);
+                    this.Telephone.Text = HttpUtility.HtmlEncode(iteminfo.Telephone);
+                    this.Cellularphone.Text = HttpUtility.HtmlEncode(iteminfo.Cellularphone);
+                    this.Fax.Text = HttpUtility.HtmlEncode(iteminfo.Fax);
+                    this.QQ.Text = HttpUtility.HtmlEncode(iteminfo.Qq);
+                    this.Url.Text = "<a href=\"" + WebUtil.HrefValue(iteminfo.Url) + "\" target=\"_blank\">" + HttpUtility.HtmlEncode(iteminfo.Url) + "</a>";
 
                     TitleStr.Text = Title.Text;
-                    LiOptimizer.Text = "<meta name=\"description\" content=\"" + iteminfo.OptimizerDescription + "\" />\n<meta name=\"keywords\" content=\"" + iteminfo.OptimizerKeywords + "\" />";
+                    LiOptimizer.Text = "<meta name=\"description\" content=\"" + HttpUtility.HtmlAttributeEncode(iteminfo.OptimizerDescription) + "\" />\n<meta name=\"keywords\" content=\"" + HttpUtility.HtmlAttributeEncode(iteminfo.OptimizerKeywords) + "\" />";
 
                     int Province_ID = iteminfo.RegionProvince_ID;
                     int City_ID = iteminfo.RegionCity_ID;
@@ -144,8 +144,8 @@ namespace Web
                         if (userinfo.UserName != "")
                         {
                             //个人网站
-                            string CorpUrl = "http://" + userinfo.UserName + ".dordetra.com";
-                            Corpname.Text = "<a href=\"" + CorpUrl + "\" target=\"_blank\">" + iteminfo.Corpname + "</a>";
+                            string CorpUrl = "http://" + HttpUtility.HtmlAttributeEncode(userinfo.UserName) + ".dordetra.com";
+                            Corpname.Text = "<a href=\"" + CorpUrl + "\" target=\"_blank\">" + HttpUtility.HtmlEncode(iteminfo.Corpname) + "</a>";
                             string UserInfo_CartOpenStatusStr = "UserInfo_CartOpenStatus";
                             int UserCartOpenStatus = 0;
                             try { UserCartOpenStatus = DAL.UserInfoService.GetUserFunctionValue(UserInfo_CartOpenStatusStr, model_UserInfo_ID); }

@@ -26,7 +26,7 @@ namespace Web
                 string UserInfoSubName = "";
                 if (Request.QueryString["UserInfo_ID"] != null && Request.QueryString["UserInfo_ID"].Trim() != "")
                 {
-                    UserInfo_ID = System.Convert.ToInt32(Request.QueryString["UserInfo_ID"]);
+                    UserInfo_ID = Common.Util.ConvertToInt(Request.QueryString["UserInfo_ID"]);
                     UserInfoModel = UserInfoService.Get_8(UserInfo_ID);
                 }
                 else
@@ -74,9 +74,9 @@ namespace Web
                             strHeader.Append("<!DOCTYPE html PUBLIC \"-//W3C//DTD XHTML 1.0 Transitional//EN\" \"http://www.w3.org/TR/xhtml1/DTD/xhtml1-transitional.dtd\">\n"
                                     + "<html xmlns=\"http://www.w3.org/1999/xhtml\" >\n"
                                     + "<head>\n"
-                                    + "<title>" + CorpInfoModel.OptimizerTitle + "_" + CorpInfoModel.OptimizerKeywords + "</title>\n"
-                                    + "<meta name=\"description\" content=\"" + CorpInfoModel.OptimizerDescription + "\" />\n"
-                                    + "<meta name=\"keywords\" content=\"" + CorpInfoModel.OptimizerKeywords + "\" />\n"
+                                    + "<title>" + HttpUtility.HtmlEncode(CorpInfoModel.OptimizerTitle) + "_" + HttpUtility.HtmlEncode(CorpInfoModel.OptimizerKeywords) + "</title>\n"
+                                    + "<meta name=\"description\" content=\"" + HttpUtility.HtmlAttributeEncode(CorpInfoModel.OptimizerDescription) + "\" />\n"
+                                    + "<meta name=\"keywords\" content=\"" + HttpUtility.HtmlAttributeEncode(CorpInfoModel.OptimizerKeywords) + "\" />\n"
                                     + "</head><body>\n");
                             DefaultPageText.Text = strHeader.ToString() + UserInfoService.Get_3(UserInfo_ID).DefaultPageHtmlCode + "\n</body>\n</html>";
                         }

@@ -141,12 +141,13 @@ namespace Web
             }
             if (UserInfo_ID != null && UserInfo_ID.Text != "" && Corpname != null && Corpname.Text != "")
             {
+                Corpname.Text = HttpUtility.HtmlEncode(Corpname.Text);
                 //会员ID
                 int userInfoID = Common.Util.ConvertToInt(UserInfo_ID.Text);
                 string UserName = DAL.UserInfoService.Get_99(userInfoID, "UserName").UserName;
                 if (!string.IsNullOrEmpty(UserName))
                 {
-                    UserName = "http://" + UserName + ".dordetra.com";
+                    UserName = "http://" + HttpUtility.HtmlAttributeEncode(UserName) + ".dordetra.com";
                     Corpname.Text = "<a href=\"" + UserName + "\" target=\"_blank\">" + Corpname.Text + "</a>";
                 }
             }

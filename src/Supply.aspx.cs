@@ -38,7 +38,7 @@ namespace Web
             string CheckStr1 = CreateCheckCodeString(); 
             string CheckStr2 = CreateCheckCodeString2(); 
             this.OpeaterCode.Text = CheckStr1 + "+" + CheckStr2 + "=?";
-            this.ViewState["OpeaterCode"] = (Util.ConvertToInt(CheckStr1) + Util.ConvertToInt(CheckStr2)).ToString();
+            Session["OpeaterCode"] = (Util.ConvertToInt(CheckStr1) + Util.ConvertToInt(CheckStr2)).ToString();
         }
 
         private string CreateCheckCodeString()
@@ -60,7 +60,7 @@ namespace Web
         {
             if (this.checkCode.Text.Trim() != "")
             {
-                if (this.ViewState["OpeaterCode"] != null && this.ViewState["OpeaterCode"].ToString().ToLower().Trim() == this.checkCode.Text.ToLower().Trim())
+                if (Session["OpeaterCode"] != null && Session["OpeaterCode"].ToString().ToLower().Trim() == this.checkCode.Text.ToLower().Trim())
                 {
 
                     Model.UserInfo info = DAL.UserInfoService.Get_5(this.txtUserName.Text.Trim(), SecurityHelper.MD5Encrypt(this.txtPwd.Text.Trim()));
@@ -73,12 +73,14 @@ namespace Web
                     else
                     {
                         ScriptHelper.Alert("用户名或者密码错误!");
+                        GetCode();
                     }
 
                 }
                 else
                 {
                     ScriptHelper.Alert("答案填写错误！请重新填写！");
+                    GetCode();
                 }
             }
             else

@@ -157,15 +157,15 @@ namespace Web
                 if (iCorpInfo != null && iCorpInfo.ID > 0)
                 {
 
-                    RealName2.Text = iCorpInfo.RealName;
+                    RealName2.Text = HttpUtility.HtmlEncode(iCorpInfo.RealName);
 
                     Sex2.Text = SystemSmallClassService.GetSmallName("Sex", iCorpInfo.Sex.ToString());
-                    Address.Text = iCorpInfo.Address;
+                    Address.Text = HttpUtility.HtmlEncode(iCorpInfo.Address);
 
-                    Telephone.Text = iCorpInfo.Telephone;
-                    Cellularphone.Text = iCorpInfo.Cellularphone;
-                    Fax.Text = iCorpInfo.Fax;
-                    QQ.Text = iCorpInfo.Qq;
+                    Telephone.Text = HttpUtility.HtmlEncode(iCorpInfo.Telephone);
+                    Cellularphone.Text = HttpUtility.HtmlEncode(iCorpInfo.Cellularphone);
+                    Fax.Text = HttpUtility.HtmlEncode(iCorpInfo.Fax);
+                    QQ.Text = HttpUtility.HtmlEncode(iCorpInfo.Qq);
                     Url.Text = "<a href=\"" + HrefValue(iCorpInfo.Url) + "\" target=\"_blank\">" + HttpUtility.HtmlEncode(iCorpInfo.Url) + "</a>";
                     TitleStr.Text = Title.Text;
                     LiOptimizer.Text = "<meta name=\"description\" content=\"" + HttpUtility.HtmlAttributeEncode(iCorpInfo.OptimizerDescription) + "\" />\n<meta name=\"keywords\" content=\"" + HttpUtility.HtmlAttributeEncode(iCorpInfo.OptimizerKeywords) + "\" />";
@@ -230,7 +230,7 @@ namespace Web
 
                     if (iUserInfo != null && iUserInfo.UserName != "")
                     {
-                        IndexUrl = "http://" + iUserInfo.UserName + ".shop.example";
+                        IndexUrl = "http://" + HttpUtility.HtmlAttributeEncode(iUserInfo.UserName) + ".shop.example";
 
                         Corpname.Text = "<a href=\"" + IndexUrl + "\" target=\"_blank\">" + HttpUtility.HtmlEncode(iCorpInfo.Corpname) + "</a>";
 
@@ -242,7 +242,7 @@ namespace Web
                         }
                         else
                         {
-                            moreProduct.HRef = IndexUrl;
+                            moreProduct.HRef = HttpUtility.HtmlDecode(IndexUrl);
                             Url.Text = "<a href=\"" + IndexUrl + "\" target=\"_blank\">" + IndexUrl + "</a>";
                             WebSiteTitle.Text = "商铺网站";
                         }
@@ -289,7 +289,7 @@ namespace Web
                         string ImgName = ImagesUrl.Substring(ImagesUrl.LastIndexOf("/") + 1);
                         BigImgPath = BigImgPath + "1_" + ImgName;
 
-                        Images.Text = "<a title=\"" + Title.Text + "\" href=\"" + ImageUrl + "\" ><img src=\"" + BigImgPath + "\"  border=\"0\" onerror=\"javascript:this.src='/Images/NoImg.gif'\"/></a>";
+                        Images.Text = "<a title=\"" + Title.Text + "\" href=\"" + ImageUrl + "\" ><img src=\"" + HttpUtility.HtmlAttributeEncode(BigImgPath) + "\"  border=\"0\" onerror=\"javascript:this.src='/Images/NoImg.gif'\"/></a>";
 
                     }
                     else

@@ -91,7 +91,7 @@ namespace Web
 
                     UserInfo iUserInfo = UserInfoService.Get_99(UserInfo_ID, "MemberTypeStatus,UserName");
                     MemberTypeStatus = iUserInfo.MemberTypeStatus;
-                    IndexUrl = "http://" + iUserInfo.UserName + ".shop.example";
+                    IndexUrl = "http://" + HttpUtility.HtmlAttributeEncode(iUserInfo.UserName) + ".shop.example";
                     if (MemberTypeStatus <= 1)
                     {
 
@@ -136,7 +136,7 @@ namespace Web
                         string ImgName = ImagesUrl.Substring(ImagesUrl.LastIndexOf("/") + 1);
                         BigImgPath = BigImgPath + "0_" + ImgName;
 
-                        Images.Text = "<img src=\"" + BigImgPath + "\"  border=\"0\" onerror=\"javascript:this.src='/Images/NoImg.gif'\"/>";
+                        Images.Text = "<img src=\"" + HttpUtility.HtmlAttributeEncode(BigImgPath) + "\"  border=\"0\" onerror=\"javascript:this.src='/Images/NoImg.gif'\"/>";
 
                     }
                     else

@@ -85,11 +85,11 @@ namespace Web
             {
                 _page = 1;
             }
-            // A full page of 25 rows is reported as 300 records so the pager keeps offering later
-            // pages; otherwise the count is exact, e.g. page 3 with 7 rows gives 2*25+7 = 57.
+            // A full page of 25 rows is reported as 300 records past the earlier pages so the pager
+            // keeps offering later pages; otherwise the count is exact, e.g. page 3 with 7 rows gives 2*25+7 = 57.
             if (dsCount == 25)
             {
-                recordCount = 300;
+                recordCount = (_page - 1) * 25 + 300;
             }
             else
             {

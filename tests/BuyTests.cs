@@ -140,6 +140,27 @@ namespace Web.Tests
         }
 
         [Fact]
+        public void DetailShowsRequestAndCompanyTextAsWritten()
+        {
+            string name = Site.Unique("smith&sons");
+            int buyer = Site.Member(name, corpname: "Smith & Sons \"Best\" <Co>");
+            Site.Sql("UPDATE CorpInfo SET RealName='Li \"Wei\"', Address='Room 3 & 4', Url='http://www.buyer.example/?a=1&b=2', OptimizerDescription='Pumps & \"valves\"' WHERE UserInfo_ID=@p0", buyer);
+            string path = "/bd-" + buyer + "-" + BuyInfo(buyer, "Need 12\" <PVC> pipes", Class1()) + ".html";
+            string viewer = Site.Unique("viewer");
+            Site.Member(viewer, level: 3);
+            var b = new Browser();
+            InlineLogin(b, path, viewer, "secret1");
+            var body = b.Get(path).Body;
+            Assert.Contains("<title>Need 12&quot; &lt;PVC&gt; pipes</title>", body);
+            Assert.Contains("<meta name=\"description\" content=\"Pumps &amp; &quot;valves&quot;\" />", body);
+            Assert.Contains("<h1>Need 12&quot; &lt;PVC&gt; pipes</h1>", body);
+            Assert.Contains("<a href=\"http://" + name.Replace("&", "&amp;") + ".dordetra.com\" target=\"_blank\">Smith &amp; Sons &quot;Best&quot; &lt;Co&gt;</a>", body);
+            Assert.Contains("所在地：Room 3 &amp; 4", body);
+            Assert.Contains("Li &quot;Wei&quot;", body);
+            Assert.Contains("<a href=\"http://www.buyer.example/?a=1&amp;b=2\" target=\"_blank\">http://www.buyer.example/?a=1&amp;b=2</a>", body);
+        }
+
+        [Fact]
         public void InlineLoginRefusesWrongAnswerOrPassword()
         {
             int seller = Site.Member(Site.Unique("seller"));

@@ -135,6 +135,17 @@ namespace Web.Tests
             Assert.Contains("评论内容11号", b.Get("/ir-241-" + id + "-2.html").Body);
         }
 
+        [Fact]
+        public void ReviewerCompanyShowsAsWritten()
+        {
+            string name = Site.Unique("smith&sons");
+            int user = Site.Member(name, level: 2);
+            int id = Article(241, Site.Unique("评论"));
+            Site.Sql("INSERT INTO InfoReviews (Info_ID, ReplyUserInfo_ID, Corpname, IPAddress, Content) VALUES (@p0, @p1, 'Smith & Sons \"Best\" <Co>', '10.1.2.3', 'ok')", id, user);
+            Assert.Contains("<a href=\"http://" + name.Replace("&", "&amp;") + ".dordetra.com\" target=\"_blank\">Smith &amp; Sons &quot;Best&quot; &lt;Co&gt;</a>",
+                new Browser().Get("/ir-241-" + id + ".html").Body);
+        }
+
         static Response LogInThroughReviewBox(Browser b, string url, string user)
         {
             var page = b.Get(url);

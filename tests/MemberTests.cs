@@ -51,6 +51,28 @@ namespace Web.Tests
         }
 
         [Fact]
+        public void CaptchaAnswerServesOneTry()
+        {
+            string user = Site.Unique("once");
+            Site.Member(user);
+            var b = new Browser();
+            var page = b.Get("/Login.aspx");
+            string first = Browser.Captcha(page);
+            var fields = new Dictionary<string, string> { ["txtUserName"] = user, ["txtPwd"] = "wrong-password", ["checkCode"] = first, ["BtnOK.x"] = "1", ["BtnOK.y"] = "1" };
+            var res = b.PostBack("/Login.aspx", page, fields);
+            Assert.Contains("用户名或者密码错误", res.Body);
+            // each try asks a new question (one with another answer is awaited)
+            for (int i = 0; i < 20 && Browser.Captcha(res) == first; i++)
+                res = b.PostBack("/Login.aspx", res, fields);
+            // the first form with its answer is not taken again; the question now shown is
+            fields["txtPwd"] = "secret1";
+            res = b.PostBack("/Login.aspx", page, fields);
+            Assert.Contains("答案填写错误", res.Body);
+            fields["checkCode"] = Browser.Captcha(res);
+            Assert.Equal(302, b.PostBack("/Login.aspx", res, fields).Status);
+        }
+
+        [Fact]
         public void RegisterRefusesWrongAnswerAndTakenName()
         {
             string user = Site.Unique("dup");

@@ -164,6 +164,29 @@ namespace Web.Tests
         }
 
         [Fact]
+        public void DetailAndLargeImageShowSellerTextAsWritten()
+        {
+            string name = Site.Unique("smith&sons");
+            int user = Site.Member(name, level: 3, corpname: "Smith & Sons \"Best\" <Co>");
+            Site.Sql("UPDATE CorpInfo SET RealName='Li \"Wei\"', Address='Room 3 & 4', Telephone='010-1234 <ext 5>' WHERE UserInfo_ID=@p0", user);
+            int id = Site.Id("INSERT INTO CorpProduct (UserInfo_ID, Title, Units, Cp_CorpProductImagesUrl) VALUES (@p0, 'Pipe', '根', '/File/CorpProduct/12\" pipe.jpg')", user);
+            var b = new Browser();
+            var body = b.Get("/sd-" + user + "-" + id + ".html").Body;
+            Assert.Contains("<img src=\"/File/CorpProduct/1_12&quot; pipe.jpg\"", body);
+            Assert.Contains("联系人：Li &quot;Wei&quot;", body);
+            Assert.Contains("电话：010-1234 &lt;ext 5&gt;", body);
+            Assert.Contains("地区：Room 3 &amp; 4", body);
+            Assert.Contains("<img src=\"/File/CorpProduct/0_12&quot; pipe.jpg\"", b.Get("/sdi-" + user + "-" + id + "-.html").Body);
+            // a plain member's shop links carry the user name as written
+            Site.Sql("UPDATE UserInfo SET MemberTypeStatus=1 WHERE id=@p0", user);
+            string shop = "http://" + name.Replace("&", "&amp;") + ".shop.example";
+            body = b.Get("/sd-" + user + "-" + id + ".html").Body;
+            Assert.Contains("<a href=\"" + shop + "\" target=\"_blank\">Smith &amp; Sons &quot;Best&quot; &lt;Co&gt;</a>", body);
+            Assert.Contains("href=\"" + shop + "\">更多产品</a>", body);
+            Assert.Contains("<a href=\"" + shop + "\" target=\"_blank\" >进入商铺网站</a>", b.Get("/sdi-" + user + "-" + id + "-.html").Body);
+        }
+
+        [Fact]
         public void MemberUnderReviewGetsTheReviewNotice()
         {
             int user = Site.Member(Site.Unique("rv"), infoCheckStatus: 1);
