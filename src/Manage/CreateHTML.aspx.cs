@@ -86,10 +86,10 @@ namespace Web.Manage
             Uri u = new Uri(URL);
 
             HttpWebRequest req = WebRequest.Create(u) as HttpWebRequest;
-            HttpWebResponse res = req.GetResponse() as HttpWebResponse;
-
             req.Method = "POST";
             req.KeepAlive = false;
+
+            HttpWebResponse res = req.GetResponse() as HttpWebResponse;
 
             using (StreamReader reader = new StreamReader(res.GetResponseStream(), System.Text.Encoding.GetEncoding("UTF-8")))
                 return reader.ReadToEnd();
