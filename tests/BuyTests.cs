@@ -15,9 +15,9 @@ namespace Web.Tests
 
         static string Kw(string keyword) => HttpUtility.UrlEncode(keyword, Encoding.UTF8).Replace("%", "$");
 
-        static Response InlineLogin(Browser b, string path, string user, string pwd, bool rightAnswer = true)
+        static Response InlineLogin(Browser b, string path, string user, string pwd, bool rightAnswer = true, Response page = null)
         {
-            var page = b.Get(path);
+            page = page ?? b.Get(path);
             string answer = rightAnswer ? Browser.Captcha(page) : (int.Parse(Browser.Captcha(page)) + 1).ToString();
             return b.PostBack(path, page, new Dictionary<string, string> {
                 ["LoginViewContact1$txtUserName"] = user, ["LoginViewContact1$txtPwd"] = pwd, ["LoginViewContact1$checkCode"] = answer,
@@ -171,7 +171,10 @@ namespace Web.Tests
             var res = InlineLogin(b, path, user, "secret1", rightAnswer: false);
             Assert.Contains("答案填写错误", res.Body);
             Assert.Contains("LoginViewContact1$txtUserName", res.Body);
-            Assert.Contains("用户名或者密码错误", InlineLogin(b, path, user, "wrong-password").Body);
+            var form = b.Get(path);
+            Assert.Contains("用户名或者密码错误", InlineLogin(b, path, user, "wrong-password", page: form).Body);
+            // that answer served its one try: the same form with the right password is asked anew
+            Assert.Contains("答案填写错误", InlineLogin(b, path, user, "secret1", page: form).Body);
             Assert.Contains("LoginViewContact1$txtUserName", b.Get(path).Body);
 
             res = InlineLogin(b, path, user, "secret1");

@@ -35,7 +35,7 @@ namespace Web.Include.Login
             string CheckCodeOne = CreateCheckCodeString();
             string CheckCodeTwo = CreateCheckCodeString2();
             OpeaterCode.Text = CheckCodeOne + "+" + CheckCodeTwo + "=?";
-            ViewState["OpeaterCode"] = (Util.ConvertToInt(CheckCodeOne) + Util.ConvertToInt(CheckCodeTwo)).ToString();
+            Session["OpeaterCode"] = (Util.ConvertToInt(CheckCodeOne) + Util.ConvertToInt(CheckCodeTwo)).ToString();
         }
 
         //创建计算码
@@ -70,7 +70,7 @@ namespace Web.Include.Login
 
             if (checkCode.Text.Trim() != "")
             {
-                if (ViewState["OpeaterCode"] != null && ViewState["OpeaterCode"].ToString().ToLower().Trim() == checkCode.Text.ToLower().Trim())
+                if (Session["OpeaterCode"] != null && Session["OpeaterCode"].ToString().ToLower().Trim() == checkCode.Text.ToLower().Trim())
                 {
                     Model.UserInfo model = DAL.UserInfoService.Get_5(txtUserName.Text.Trim(), Common.SecurityHelper.MD5Encrypt(txtPwd.Text.Trim()));
                     if (model != null && model.ID > 0)
@@ -82,11 +82,13 @@ namespace Web.Include.Login
                     else
                     {
                         Common.ScriptHelper.Alert("用户名或者密码错误!");
+                        GetCode();
                     }
                 }
                 else
                 {
                     ScriptHelper.Alert("答案填写错误！请重新填写！");
+                    GetCode();
                 }
             }
             else
