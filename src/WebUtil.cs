@@ -100,6 +100,7 @@ namespace Web
 
         /// <summary>
         /// A stored link for an href attribute: empty unless relative or http(s), attribute-encoded.
+        /// A link from the site root stays relative (Mono reads "/x" as an absolute file path).
         /// </summary>
         public static string HrefValue(string url)
         {
@@ -108,7 +109,7 @@ namespace Web
                 return String.Empty;
             }
             Uri uri;
-            if (Uri.TryCreate(url.Trim(), UriKind.Absolute, out uri) && uri.Scheme != Uri.UriSchemeHttp && uri.Scheme != Uri.UriSchemeHttps)
+            if (!url.Trim().StartsWith("/") && Uri.TryCreate(url.Trim(), UriKind.Absolute, out uri) && uri.Scheme != Uri.UriSchemeHttp && uri.Scheme != Uri.UriSchemeHttps)
             {
                 return String.Empty;
             }
