@@ -56,7 +56,7 @@ namespace Web.En
                     {
                         string Url = Util.GetFilePath("CorpSingleClassImage", "2_" + Entity.Images, 1);
                         Literal Title = e.Item.FindControl("Title") as Literal;
-                        images.Text = "<img src=\"" + Url + "\" alt=\"" + Title.Text + "\" border=\"0\"  />";
+                        images.Text = "<img src=\"" + Url + "\" alt=\"" + HttpUtility.HtmlAttributeEncode(Title.Text) + "\" border=\"0\"  />";
                     }
                 }
                 catch { }

@@ -79,6 +79,7 @@ namespace Web.Cn.Include
 
                                 sb.Append("</object>");
                                 banner.Text = sb.ToString();
+                                bl = false;
                                 break;
                             }
                             else if (BannerDt.Rows.Count == 1)
@@ -86,7 +87,7 @@ namespace Web.Cn.Include
                                 if (Url != null && Url != "")
                                 {
 
-                                    banner.Text = "<a href=\"" + Url + "\"><img border=\"0\" src=\"" + path + "\" height=\"" + Height2 + "\" width=\"" + Width2 + "\" /></a>";
+                                    banner.Text = "<a href=\"" + WebUtil.HrefValue(Url) + "\"><img border=\"0\" src=\"" + path + "\" height=\"" + Height2 + "\" width=\"" + Width2 + "\" /></a>";
                                 }
                                 else
                                 {
@@ -145,7 +146,7 @@ namespace Web.Cn.Include
 
                                 if (!string.IsNullOrEmpty(c.Url))
                                 {
-                                    sb.Append("<a href=\"" + c.Url + "\"><img border=\"0\" src=\"" + path + "\" width=\"" + c.Width + "\" height=\"" + c.Height + "\"/></a>");
+                                    sb.Append("<a href=\"" + WebUtil.HrefValue(c.Url) + "\"><img border=\"0\" src=\"" + path + "\" width=\"" + c.Width + "\" height=\"" + c.Height + "\"/></a>");
                                 }
                                 else
                                 {
@@ -223,7 +224,7 @@ namespace Web.Cn.Include
                         href = bannerinfo.Url;
                     }
                     sb.Append("imag_457683233[" + (i + 1) + "]=\"" + bannerinfo.FileName + "\";");
-                    sb.Append("link_457683233[" + (i + 1) + "]=\"" + href + "\";");
+                    sb.Append("link_457683233[" + (i + 1) + "]=\"" + System.Web.HttpUtility.JavaScriptStringEncode(href) + "\";");
                     sb.Append("text_457683233[" + (i + 1) + "]=\"" + bannerinfo.Title + "\";");
                 }
                 sb.Append("var swf_height_457683233=show_text_457683233==1?pic_height_457683233+20:pic_height_457683233;");

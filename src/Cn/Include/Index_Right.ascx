@@ -3,7 +3,7 @@
     <h3><asp:Literal ID="ClassImagePageTitle" runat="server" /></h3>
     <asp:Repeater ID="Rep2" runat="server" OnItemDataBound="Rep2_ItemDataBound">
         <ItemTemplate>
-        <p><asp:Literal ID="id" runat="server" Visible="false" Text='<%# Eval("id") %>' /><asp:Literal ID="images" runat="server" /><br /><asp:Literal ID="Title" runat="server" Text='<%# Eval("Title") %>' /></p>
+        <p><asp:Literal ID="id" runat="server" Visible="false" Text='<%# Eval("id") %>' /><asp:Literal ID="images" runat="server" /><br /><asp:Literal ID="Title" runat="server" Mode="Encode" Text='<%# Eval("Title") %>' /></p>
         </ItemTemplate>
     </asp:Repeater>
     <p><asp:TextBox ID="keyword" runat="server" /><asp:ImageButton ID="productImgbtn" runat="server" AlternateText="搜索" OnClick="productImgbtn_Click" /></p>

@@ -93,6 +93,7 @@ namespace Web.En.Include
                                 flash.Append("<embed wmode=\"transparent\" src=\"" + filepath + "\" quality=\"high\" pluginspage=\"http://www.macromedia.com/go/getflashplayer\" type=\"application/x-shockwave-flash\" width=\"" + width + "\" height=\"" + height + "\"></embed>\n");
                                 flash.Append("</object>");
                                 banner.Text = flash.ToString();
+                                flag = false;
                                 break;//退出循环
 
 
@@ -101,7 +102,7 @@ namespace Web.En.Include
                             {
                                 if (url != null && url != "")
                                 {
-                                    banner.Text = "<a href=\"" + url + "\"><img border=\"0\" src=\"" + filepath + "\" height=\"" + height + "\" width=\"" + width + "\" /></a>";
+                                    banner.Text = "<a href=\"" + WebUtil.HrefValue(url) + "\"><img border=\"0\" src=\"" + filepath + "\" height=\"" + height + "\" width=\"" + width + "\" /></a>";
                                 }
                                 else
                                 {
@@ -172,7 +173,7 @@ namespace Web.En.Include
 
                                     if (!string.IsNullOrEmpty(CorpFrontBannerModel.Url))
                                     {
-                                        SBuilder.Append("<a href=\"" + CorpFrontBannerModel.Url + "\"><img border=\"0\" src=\"" + filepath + "\" width=\"" + CorpFrontBannerModel.Width + "\" height=\"" + CorpFrontBannerModel.Height + "\"/></a>");
+                                        SBuilder.Append("<a href=\"" + WebUtil.HrefValue(CorpFrontBannerModel.Url) + "\"><img border=\"0\" src=\"" + filepath + "\" width=\"" + CorpFrontBannerModel.Width + "\" height=\"" + CorpFrontBannerModel.Height + "\"/></a>");
                                     }
                                     else
                                     {
@@ -280,7 +281,7 @@ namespace Web.En.Include
                         url = CorpFrontBannerModel.Url;
                     }
                     SBuilder.Append("imag_457683233[" + (i + 1) + "]=\"" + CorpFrontBannerModel.FileName + "\";");
-                    SBuilder.Append("link_457683233[" + (i + 1) + "]=\"" + url + "\";");
+                    SBuilder.Append("link_457683233[" + (i + 1) + "]=\"" + HttpUtility.JavaScriptStringEncode(url) + "\";");
                     SBuilder.Append("text_457683233[" + (i + 1) + "]=\"" + CorpFrontBannerModel.Title + "\";");
                 }
 

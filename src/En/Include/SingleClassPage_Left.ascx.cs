@@ -77,7 +77,7 @@ namespace Web.En.Include
                         string CorpSingleClassImageIDEURL = Common.Util.GetFilePath("CorpSingleClassImage", "2_"+Model.Images, 1);
                         Literal Title = e.Item.FindControl("Title") as Literal;
 
-                        images.Text = "<img src=\"" + CorpSingleClassImageIDEURL + "\" alt=\"" + Title.Text + "\" border=\"0\"  />";
+                        images.Text = "<img src=\"" + CorpSingleClassImageIDEURL + "\" alt=\"" + System.Web.HttpUtility.HtmlAttributeEncode(Title.Text) + "\" border=\"0\"  />";
                     }
                 }
                 catch { }
