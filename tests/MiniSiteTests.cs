@@ -323,7 +323,7 @@ namespace Web.Tests
             Assert.Contains("提交成功", b.PostBack(path, page, order).Body);
             Assert.Equal("Ten anvils", Site.Sql("SELECT Title FROM CartOrder WHERE UserInfo_ID=@p0", u));
             Assert.Contains("真实姓名：王五\n联系电话：010-1", (string)Site.Sql("SELECT Content FROM CartOrder WHERE UserInfo_ID=@p0", u));
-            Assert.Contains("需要了解的信息：价格, \n主要内容：十台", (string)Site.Sql("SELECT Content FROM CartOrder WHERE UserInfo_ID=@p0", u));
+            Assert.Contains("需要了解的信息：价格\n主要内容：十台", (string)Site.Sql("SELECT Content FROM CartOrder WHERE UserInfo_ID=@p0", u));
 
             path = "/En/GuestBook.aspx?UserInfo_ID=" + u;
             page = b.Get(path);
@@ -332,6 +332,41 @@ namespace Web.Tests
                 ["GuestBook1$Telephone"] = "020-2", ["GuestBook1$CheckCode"] = code, ["GuestBook1$imgbtnSubmit.x"] = "1", ["GuestBook1$imgbtnSubmit.y"] = "1" });
             Assert.Contains("留言成功", res.Body);
             Assert.Equal("Catalogue|Ann|2|1", Site.Sql("SELECT Title || '|' || RealName || '|' || Sex || '|' || LanguageVersion FROM CartGuestBook WHERE UserInfo_ID=@p0", u));
+
+            path = "/Cn/GuestBook.aspx?UserInfo_ID=" + u;
+            Assert.Contains("留言成功", b.PostBack(path, b.Get(path), new Dictionary<string, string> {
+                ["GuestBook1$Title1"] = "目录", ["GuestBook1$Content"] = "请寄一份", ["GuestBook1$RealName"] = "王五", ["GuestBook1$Sex"] = "2",
+                ["GuestBook1$Telephone"] = "010-1", ["GuestBook1$CheckCode"] = code, ["GuestBook1$imgbtnSubmit.x"] = "1", ["GuestBook1$imgbtnSubmit.y"] = "1" }).Body);
+            Assert.Equal("王五|2|0", Site.Sql("SELECT RealName || '|' || Sex || '|' || LanguageVersion FROM CartGuestBook WHERE UserInfo_ID=@p0 AND Title='目录'", u));
+        }
+
+        [Fact]
+        public void BannerLinksAndPictureTitlesShowAsWritten()
+        {
+            int u = NewSite(out _);
+            string link = "http://shop.example/find?name=Smith & Sons \"Best\"";
+            Site.Sql("INSERT INTO CorpFrontBanner (UserInfo_ID, LanguageVersion, CorpSiteSections_ValueNum, FileName, Url, Width, Height, OrderNum) VALUES " +
+                "(@p0, 1, 5, 'one.jpg', @p1, 900, 120, 1), (@p0, 1, 6, 'a.jpg', @p1, 900, 120, 1), (@p0, 1, 6, 'b.jpg', '', 900, 120, 2), (@p0, 1, 7, 'a.jpg', '', 900, 120, 1), (@p0, 1, 7, 'movie.swf', '', 900, 120, 2)", u, link);
+            var b = new Browser();
+            string home = "/En/Index.aspx?UserInfo_ID=" + u + "&CorpSiteSections_ValueNum=";
+            Assert.Contains("<a href=\"http://shop.example/find?name=Smith &amp; Sons &quot;Best&quot;\"><img border=\"0\" src=\"/File/CorpFrontBanner/one.jpg\"", b.Get(home + 5).Body);
+            Assert.Contains("link_457683233[1]=\"http://shop.example/find?name=Smith & Sons \\\"Best\\\"\";", b.Get(home + 6).Body);
+            var body = b.Get(home + 7).Body;
+            Assert.Contains("<param name=\"movie\" value=\"/File/CorpFrontBanner/movie.swf\" />", body);
+            Assert.DoesNotContain("imag_457683233", body);
+
+            string title = "Smith & Sons \"Best\" <Co>", shown = "alt=\"Smith &amp; Sons &quot;Best&quot; &lt;Co>\" border=\"0\"  /><br />Smith &amp; Sons &quot;Best&quot; &lt;Co&gt;<";
+            Site.Sql("INSERT INTO CorpSingleClassImage (UserInfo_ID, LanguageVersion, CorpSingleClassImageClass1_ValueNum, Title, Images) VALUES (@p0, 1, 1, @p1, 'a.jpg'), (@p0, 1, 3, @p1, 'b.jpg')", u, title);
+            Assert.Contains(shown, b.Get("/En/Index.aspx?UserInfo_ID=" + u).Body);
+            Assert.Contains(shown, b.Get("/En/SingleClassImagePageList.aspx?UserInfo_ID=" + u + "&CorpSingleClassImageClass1_ValueNum=3").Body);
+        }
+
+        [Fact]
+        public void HeaderLinkToAnHttpsSiteStaysAsWritten()
+        {
+            int u = NewSite(out _);
+            Section(u, 1, 7, "Shop", "https://shop.example/");
+            Assert.Contains("<a href=\"https://shop.example/\">Shop</a>", new Browser().Get("/En/Index.aspx?UserInfo_ID=" + u).Body);
         }
     }
 }

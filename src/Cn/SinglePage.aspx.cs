@@ -20,7 +20,7 @@ namespace Web.Cn
                     try
                     {
 
-                        Model.CorpPage Entity = DAL.CorpPageService.Get_1(UserInfo_ID(), LanguageVersion, ValueNum);
+                        Model.CorpPage Entity = DAL.CorpPageService.Get_1(UserInfo_ID(), LanguageVersion, ValueNum) ?? new Model.CorpPage();
                         string Title = Entity.Title;
                         string imageurl = Util.GetFilePath("CorpPage", "0_" + Entity.ColumnsLocationImage_1, 1);
 

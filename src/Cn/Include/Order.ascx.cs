@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Linq;
 using System.Web;
 using System.Web.Security;
 using System.Web.UI;
@@ -100,7 +101,7 @@ namespace Web.Cn.Include
             {
                 if (CheckBoxList1.Items[i].Selected)
                 {
-                    if(i==CheckBoxList1.Items.Count-1)
+                    if(!CheckBoxList1.Items.Cast<ListItem>().Skip(i + 1).Any(item => item.Selected))
                     {
                         MyInformationStr += CheckBoxList1.Items[i].Text;
                     }
@@ -132,7 +133,7 @@ namespace Web.Cn.Include
             QstrBulid.Append("&OrderEmail=" + HttpUtility.UrlEncode(OrderEmail.Text.Trim()));
             QstrBulid.Append("&Title=" + HttpUtility.UrlEncode(Title.Text.Trim()));
             QstrBulid.Append("&Content=" + HttpUtility.UrlEncode(ContentStr));
-            QstrBulid.Append("&UserInfo_ID=" + Request.QueryString["UserInfo_ID"]);
+            QstrBulid.Append("&UserInfo_ID=" + HttpUtility.UrlEncode(Request.QueryString["UserInfo_ID"]));
 
             QstrBulid.Append("&UserName=" + UserName);
             QstrBulid.Append("&Password=" + Password);

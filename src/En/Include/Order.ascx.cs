@@ -85,7 +85,7 @@ namespace Web.En.Include
                         {
                             if (CheckBoxList1.Items[i].Selected)
                             {
-                                if (i == CheckBoxList1.Items.Count - 1)
+                                if (!CheckBoxList1.Items.Cast<ListItem>().Skip(i + 1).Any(item => item.Selected))
                                 {
                                     CheckBoxListValue = CheckBoxListValue + this.CheckBoxList1.Items[i].Text;
                                 }
@@ -109,7 +109,7 @@ namespace Web.En.Include
                         _sendData.Append("&OrderEmail=" + HttpUtility.UrlEncode(OrderEmail.Text.Trim()));
                         _sendData.Append("&Title=" +HttpUtility.UrlEncode(Title.Text.Trim()));
                         _sendData.Append("&Content=" + HttpUtility.UrlEncode(Content));
-                        _sendData.Append("&UserInfo_ID=" + Request.QueryString["UserInfo_ID"]);
+                        _sendData.Append("&UserInfo_ID=" + HttpUtility.UrlEncode(Request.QueryString["UserInfo_ID"]));
                         _sendData.Append("&UserName=" + UserName);
                         _sendData.Append("&Password=" + PassWord);
 

@@ -197,7 +197,7 @@ namespace Web.En.Include
 
             if (IsFormLink == true)
             {
-                if (Url.IndexOf("http://") == -1)
+                if (Url.IndexOf("http://") == -1 && Url.IndexOf("https://") == -1)
                 {
                     UrlString = "/" + BasePage.Folder + "/";
                 }
