@@ -346,11 +346,12 @@ namespace Web.Tests
             int u = NewSite(out _);
             string link = "http://shop.example/find?name=Smith & Sons \"Best\"";
             Site.Sql("INSERT INTO CorpFrontBanner (UserInfo_ID, LanguageVersion, CorpSiteSections_ValueNum, FileName, Url, Width, Height, OrderNum) VALUES " +
-                "(@p0, 1, 5, 'one.jpg', @p1, 900, 120, 1), (@p0, 1, 6, 'a.jpg', @p1, 900, 120, 1), (@p0, 1, 6, 'b.jpg', '', 900, 120, 2), (@p0, 1, 7, 'a.jpg', '', 900, 120, 1), (@p0, 1, 7, 'movie.swf', '', 900, 120, 2)", u, link);
+                "(@p0, 1, 5, 'one.jpg', @p1, 900, 120, 1), (@p0, 1, 6, 'a.jpg', @p1, 900, 120, 1), (@p0, 1, 6, 'b.jpg', '', 900, 120, 2), (@p0, 1, 7, 'a.jpg', '', 900, 120, 1), (@p0, 1, 7, 'movie.swf', '', 900, 120, 2), (@p0, 1, 8, 'one.jpg', '/En/Product.aspx', 900, 120, 1)", u, link);
             var b = new Browser();
             string home = "/En/Index.aspx?UserInfo_ID=" + u + "&CorpSiteSections_ValueNum=";
             Assert.Contains("<a href=\"http://shop.example/find?name=Smith &amp; Sons &quot;Best&quot;\"><img border=\"0\" src=\"/File/CorpFrontBanner/one.jpg\"", b.Get(home + 5).Body);
             Assert.Contains("link_457683233[1]=\"http://shop.example/find?name=Smith & Sons \\\"Best\\\"\";", b.Get(home + 6).Body);
+            Assert.Contains("<a href=\"/En/Product.aspx\"><img", b.Get(home + 8).Body);
             var body = b.Get(home + 7).Body;
             Assert.Contains("<param name=\"movie\" value=\"/File/CorpFrontBanner/movie.swf\" />", body);
             Assert.DoesNotContain("imag_457683233", body);
