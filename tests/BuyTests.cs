@@ -96,7 +96,7 @@ namespace Web.Tests
             Assert.Contains("<span id=\"QueryNum\">1</span>", body);
             Assert.Contains("href=\"/bd-" + u + "-" + id + ".html\">" + title + "</a>", body);
             Assert.DoesNotContain("/sd-", body);
-            Assert.Contains("<a href=\"bs-1-" + Kw(related) + ".html\">" + related + "</a>", body);
+            Assert.Contains("<a href=\"bs-0-0-0-1-" + Kw(related) + ".html\">" + related + "</a>", body);
             Assert.Equal(5, Site.Sql("SELECT SearchCount FROM BuyInfoKeyWords WHERE id=@p0", kwId));
 
             // a member-level filter that the buyer doesn't have finds nothing; an unknown keyword finds nothing
@@ -104,6 +104,32 @@ namespace Web.Tests
             body = new Browser().Get("/bs-1-" + Kw(title) + ".html").Body;
             Assert.Contains("<span id=\"QueryNum\">0</span>", body);
             Assert.DoesNotContain("/bd-" + u + "-" + id + ".html", body);
+        }
+
+        [Fact]
+        public void RelatedWordAndProvinceAndCityFiltersKeepAKeywordThatBeginsWithDigits()
+        {
+            string kw = Site.Unique("3-way阀门"), related = kw + "配件";
+            Site.Sql("INSERT INTO BuyInfoKeyWords (KeyWords) VALUES (@p0), (@p1)", kw, related);
+            int prov = Site.Id("INSERT INTO RegionProvince (Title) VALUES (@p0)", Site.Unique("省"));
+            int city = Site.Id("INSERT INTO RegionCity (RegionProvince_ID, Title) VALUES (@p0, @p1)", prov, Site.Unique("市"));
+            int u = Site.Member(Site.Unique("bs"));
+            Site.Sql("UPDATE CorpInfo SET RegionProvince_ID=@p1, RegionCity_ID=@p2 WHERE UserInfo_ID=@p0", u, prov, city);
+            BuyInfo(u, "求购" + related, Class1());
+
+            // the related word's link on the keyword's page, then a province, then a city
+            var b = new Browser();
+            string path = "/bs-0-0-0-1-" + Kw(kw) + ".html";
+            foreach (var pick in new[] { null, new[] { "B11$ddlRegionProvince", prov.ToString(), "" }, new[] { "B11$ddlRegionCity", prov.ToString(), city.ToString() } })
+            {
+                var page = b.Get(path);
+                path = pick == null ? "/" + System.Text.RegularExpressions.Regex.Match(page.Body, "href=\"([^\"]+)\">" + related + "<").Groups[1].Value
+                    : b.PostBack(path, page, new Dictionary<string, string> {
+                        ["__EVENTTARGET"] = pick[0], ["B11$ddlRegionProvince"] = pick[1], ["B11$ddlRegionCity"] = pick[2], ["B11$ddlMemberTypeStatus"] = "" }).Location;
+                var body = b.Get(path).Body;
+                Assert.Contains("<title>" + related + "_", body);
+                Assert.Contains("<span id=\"QueryNum\">1</span>", body);
+            }
         }
 
         [Fact]

@@ -129,6 +129,28 @@ namespace Web.Tests
         }
 
         [Fact]
+        public void SearchProvinceAndCityFiltersKeepAKeywordThatBeginsWithDigits()
+        {
+            string kw = Site.Unique("3-way阀门");
+            Site.Sql("INSERT INTO CorpInfoKeyWords (KeyWords) VALUES (@p0)", kw);
+            int prov = Site.Id("INSERT INTO RegionProvince (Title) VALUES (@p0)", Site.Unique("省"));
+            int city = Site.Id("INSERT INTO RegionCity (RegionProvince_ID, Title) VALUES (@p0, @p1)", prov, Site.Unique("市"));
+            Corp(kw + " Co", province: prov, city: city);
+
+            var b = new Browser();
+            string path = "/cs-0-0-0-1-" + Kw(kw) + ".html";
+            foreach (var pick in new[] { new[] { "B11$ddlRegionProvince", prov.ToString(), "" }, new[] { "B11$ddlRegionCity", prov.ToString(), city.ToString() } })
+            {
+                var res = b.PostBack(path, b.Get(path), new System.Collections.Generic.Dictionary<string, string> {
+                    ["__EVENTTARGET"] = pick[0], ["B11$ddlRegionProvince"] = pick[1], ["B11$ddlRegionCity"] = pick[2], ["B11$ddlMemberTypeStatus"] = "" });
+                path = res.Location;
+                res = b.Get(path);
+                Assert.Contains("<title>" + kw + "_", res.Body);
+                Assert.Equal(1, Found(res));
+            }
+        }
+
+        [Fact]
         public void SuggestionsListKeywordsStartingWithTheInput()
         {
             string kw = Site.Unique("sug");

@@ -68,7 +68,7 @@ namespace Web.Include.Buy_Search
             if (((Literal)e.Item.FindControl("KeyWords")) != null && ((Literal)e.Item.FindControl("KeyWords")).Text != "")
             {
                 string KeyWords = Util.ChineseUrlEncode((((Literal)e.Item.FindControl("KeyWords"))).Text);
-                ((Literal)e.Item.FindControl("KeyWords")).Text = "<a href=\"bs-1-" + KeyWords.Replace("%", "$") + ".html\">" + ((Literal)e.Item.FindControl("KeyWords")).Text + "</a>";
+                ((Literal)e.Item.FindControl("KeyWords")).Text = "<a href=\"bs-0-0-0-1-" + KeyWords.Replace("%", "$") + ".html\">" + ((Literal)e.Item.FindControl("KeyWords")).Text + "</a>";
             }
         }
     }

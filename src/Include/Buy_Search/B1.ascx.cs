@@ -192,9 +192,10 @@ namespace Web.Include.Buy_Search
         /// </summary>
         protected void ddlRegionProvince_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // Builds "bs-P-1-Title.html", a shorter form than the pager pattern, and drops any
-            // city and member tier selection. Title is put back into the URL unencoded.
-            string url = "bs-" + ddlRegionProvince.SelectedValue + "-1-" + Request.QueryString["Title"] + ".html";
+            // Builds "bs-P-0-0-1-Title.html", the pager pattern's full form, so a keyword that
+            // begins with digits and a dash is not read as filter parts; any city and member tier
+            // selection is dropped. Title is put back into the URL unencoded.
+            string url = "bs-" + ddlRegionProvince.SelectedValue + "-0-0-1-" + Request.QueryString["Title"] + ".html";
 
             Response.Redirect(url);
         }
@@ -207,8 +208,8 @@ namespace Web.Include.Buy_Search
         protected void ddlRegionCity_SelectedIndexChanged(object sender, EventArgs e)
         {
             // Keeps the province from the query string and starts again at page 1, but drops the
-            // member tier.
-            string url = "bs-" + Request.QueryString["RegionProvince_ID"] + "-" + ddlRegionCity.SelectedValue + "-1-" + Request.QueryString["Title"] + ".html";
+            // member tier (0), in the same full form as the province choice.
+            string url = "bs-" + Request.QueryString["RegionProvince_ID"] + "-" + ddlRegionCity.SelectedValue + "-0-1-" + Request.QueryString["Title"] + ".html";
 
             Response.Redirect(url);
         }

@@ -60,7 +60,7 @@ namespace Web.Include.Company_Search
             if (((Literal)e.Item.FindControl("KeyWords")) != null && ((Literal)e.Item.FindControl("KeyWords")).Text != "")
             {
                 string KeyWords = Util.ChineseUrlEncode((((Literal)e.Item.FindControl("KeyWords"))).Text);
-                ((Literal)e.Item.FindControl("KeyWords")).Text = "<a href=\"cs-1-" + KeyWords.Replace("%", "$") + ".html\">" + ((Literal)e.Item.FindControl("KeyWords")).Text + "</a>";
+                ((Literal)e.Item.FindControl("KeyWords")).Text = "<a href=\"cs-0-0-0-1-" + KeyWords.Replace("%", "$") + ".html\">" + ((Literal)e.Item.FindControl("KeyWords")).Text + "</a>";
             }
         }
 

@@ -129,13 +129,13 @@ namespace Web.Include.Company_Search
 
         protected void ddlRegionProvince_SelectedIndexChanged(object sender, EventArgs e)
         {
-            string Url = "cs-" + ddlRegionProvince.SelectedValue + "-1-" + Request.QueryString["Title"] + ".html";
+            string Url = "cs-" + ddlRegionProvince.SelectedValue + "-0-0-1-" + Request.QueryString["Title"] + ".html";
             Response.Redirect(Url);
         }
 
         protected void ddlRegionCity_SelectedIndexChanged(object sender, EventArgs e)
         {
-            string Url = "cs-" + Request.QueryString["RegionProvince_ID"] + "-" + ddlRegionCity.SelectedValue + "-1-" + Request.QueryString["Title"] + ".html";
+            string Url = "cs-" + Request.QueryString["RegionProvince_ID"] + "-" + ddlRegionCity.SelectedValue + "-0-1-" + Request.QueryString["Title"] + ".html";
             Response.Redirect(Url);
         }
 
