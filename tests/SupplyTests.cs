@@ -105,7 +105,7 @@ namespace Web.Tests
             Assert.Contains(byKeyWord, body);
             Assert.DoesNotContain(unrelated, body);
             Assert.Contains("共 2 条", body);
-            Assert.Contains("<a href=\"SS-1-" + Seg(kw + "厂") + ".html\">" + kw + "厂</a>", body);
+            Assert.Contains("<a href=\"SS-0-0-0-1-" + Seg(kw + "厂") + ".html\">" + kw + "厂</a>", body);
             Assert.Equal(1, Site.Sql("SELECT SearchCount FROM ProductKeyWords WHERE id=@p0", kwId));
             // the province filter narrows the same search, and the count follows it
             body = b.Get("/ss-" + prov + "-1-" + Seg(kw) + ".html").Body;
@@ -113,7 +113,15 @@ namespace Web.Tests
             Assert.DoesNotContain(byKeyWord, body);
             Assert.Contains("共 1 条", body);
             Assert.Equal(2, Site.Sql("SELECT SearchCount FROM ProductKeyWords WHERE id=@p0", kwId));
-            // a word that is not a known keyword finds nothing
+            // picking the province keeps a keyword that begins with digits and a dash whole
+            string dashed = "3-way" + kw;
+            Site.Sql("INSERT INTO ProductKeyWords (KeyWords) VALUES (@p0)", dashed);
+            Offer(user, "Valve " + dashed);
+            var page = b.Get("/ss-0-0-0-1-" + Seg(dashed) + ".html");
+            body = b.Get(b.PostBack("/ss-0-0-0-1-" + Seg(dashed) + ".html", page, new Dictionary<string, string> {
+                ["__EVENTTARGET"] = "B11$ddlRegionProvince", ["B11$ddlRegionProvince"] = prov.ToString(), ["B11$ddlRegionCity"] = "", ["B11$ddlMemberTypeStatus"] = "" }).Location).Body;
+            Assert.Contains("Valve " + dashed, body);
+            Assert.Contains("共 1 条", body);
             body = b.Get("/SS-1-" + Seg(Site.Unique("nokw")) + ".html").Body;
             Assert.Contains("共 0 条", body);
             Assert.DoesNotContain("DivProductStyle", body);

@@ -65,7 +65,7 @@ namespace Web.Include.Supply_Search
             {
                 //获取URL
                 string strURL = Common.Util.ChineseUrlEncode(KeyWords.Text);
-                KeyWords.Text = "<a href=\"SS-1-" + strURL.Replace("%", "$") + ".html\">" + KeyWords.Text + "</a>";
+                KeyWords.Text = "<a href=\"SS-0-0-0-1-" + strURL.Replace("%", "$") + ".html\">" + KeyWords.Text + "</a>";
             }
         }
     }

@@ -159,16 +159,16 @@ namespace Web.Include.Supply_Search
 
         protected void ddlRegionProvince_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // This URL has fewer dash-separated parts than the pattern used for paging: the
-            // selected province, then page 1, then the raw Title.
-            string url = "ss-" + ddlRegionProvince.SelectedValue + "-1-" + Request.QueryString["Title"] + ".html";
+            // The pager pattern's full form: the selected province, no city or member tier, page 1,
+            // then the raw Title, so a keyword that begins with digits and a dash stays whole.
+            string url = "ss-" + ddlRegionProvince.SelectedValue + "-0-0-1-" + Request.QueryString["Title"] + ".html";
             Response.Redirect(url);
         }
         protected void ddlRegionCity_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // Keeps the current province from the query string and resets to page 1 when the city
-            // changes.
-            string url = "ss-" + Request.QueryString["RegionProvince_ID"] + "-" + ddlRegionCity.SelectedValue + "-1-" + Request.QueryString["Title"] + ".html";
+            // Keeps the current province from the query string, drops the member tier (0) and resets
+            // to page 1 when the city changes.
+            string url = "ss-" + Request.QueryString["RegionProvince_ID"] + "-" + ddlRegionCity.SelectedValue + "-0-1-" + Request.QueryString["Title"] + ".html";
             Response.Redirect(url);
         }
         protected void ddlMemberTypeStatus_SelectedIndexChanged(object sender, EventArgs e)
