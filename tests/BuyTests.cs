@@ -47,7 +47,7 @@ namespace Web.Tests
             int bc1 = Class1();
             int bc2 = Site.Id("INSERT INTO BusinessClass2 (BusinessClass1_ID, Title) VALUES (@p0, @p1)", bc1, Site.Unique("水泵"));
             int prov = Site.Id("INSERT INTO RegionProvince (Title) VALUES (@p0)", Site.Unique("省"));
-            int gold = Site.Member(Site.Unique("gold"), level: 5), plain = Site.Member(Site.Unique("plain"), level: 1);
+            int gold = Site.Member(Site.Unique("gold"), level: 5), plain = Site.Member(Site.Unique("plain"), level: 1, corpname: "Lee & Sons");
             Site.Sql("UPDATE CorpInfo SET RegionProvince_ID=@p0 WHERE UserInfo_ID=@p1", prov, gold);
             string mine = Site.Unique("求购水泵"), oldest = Site.Unique("最早求购"), goldTitle = Site.Unique("金牌求购");
             int id = BuyInfo(plain, mine, bc1, bc2);
@@ -58,6 +58,7 @@ namespace Web.Tests
             var b = new Browser();
             var body = b.Get("/bl-0-" + bc2 + "-1.html").Body;
             Assert.Contains(mine, body);
+            Assert.Contains("Lee &amp; Sons", body);
             Assert.DoesNotContain(goldTitle, body);
             Assert.Contains("<span id=\"QueryNum\">1</span>", body);
             Assert.Contains("href=\"/bd-" + plain + "-" + id + ".html\">联系方式</a>", body);

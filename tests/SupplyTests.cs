@@ -46,7 +46,7 @@ namespace Web.Tests
             int a = Class1(catA), b = Class1(Site.Unique("CatB"));
             int a2 = Site.Id("INSERT INTO BusinessClass2 (BusinessClass1_ID, Title) VALUES (@p0, @p1)", a, subA);
             int prov = Site.Id("INSERT INTO RegionProvince (Title) VALUES (@p0)", Site.Unique("Prov"));
-            int plain = Site.Member(Site.Unique("fp"), level: 1), gold = Site.Member(Site.Unique("fg"), level: 5);
+            int plain = Site.Member(Site.Unique("fp"), level: 1), gold = Site.Member(Site.Unique("fg"), level: 5, corpname: "Gold & Sons");
             Site.Sql("UPDATE CorpInfo SET RegionProvince_ID=@p0 WHERE UserInfo_ID=@p1", prov, gold);
             string mine = Site.Unique("OfferA"), golden = Site.Unique("Golden"), prefix = Site.Unique("Paged"), other = Site.Unique("OfferB");
             int id = Offer(plain, mine, a, a2);
@@ -56,6 +56,7 @@ namespace Web.Tests
             var br = new Browser();
             var list = br.Get("/sl-" + a + "-1.html");
             Assert.Contains(golden, list.Body);
+            Assert.Contains("Gold &amp; Sons", list.Body);
             Assert.DoesNotContain(other, list.Body);
             Assert.DoesNotContain(prefix + "-01", list.Body);
             Assert.Contains("共 12 条", list.Body);

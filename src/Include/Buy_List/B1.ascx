@@ -7,7 +7,7 @@
 </p>
 <asp:Repeater ID="Rep1" runat="server" OnItemDataBound="Rep1_ItemDataBound">
     <ItemTemplate><div id="DivProductStyle" runat="server">
-        <a id="url1" runat="server"><asp:Literal ID="Title" runat="server" Text='<%# Eval("Title") %>' /></a> <%# Eval("Corpname") %> <%# Eval("AddDate", "{0:yyyy-MM-dd}") %>
+        <a id="url1" runat="server"><asp:Literal ID="Title" runat="server" Mode="Encode" Text='<%# Eval("Title") %>' /></a> <%# HttpUtility.HtmlEncode(Eval("Corpname")) %> <%# Eval("AddDate", "{0:yyyy-MM-dd}") %>
         <p><asp:Literal ID="BriefContent" runat="server" Text='<%# Common.Util.ChearHTML(Eval("Content") as string) %>' /></p>
         <asp:Literal ID="MemberTypeStatusTable" runat="server" /> <asp:Literal ID="MemberTypeStatusContact" runat="server" />
         <asp:Literal ID="UserInfo_ID" runat="server" Visible="false" Text='<%# Eval("UserInfo_ID") %>' /><asp:Literal ID="CorpBuyInfo_ID" runat="server" Visible="false" Text='<%# Eval("CorpBuyInfo_ID") %>' /><asp:Literal ID="UserName" runat="server" Visible="false" Text='<%# Eval("UserName") %>' /><asp:Literal ID="MemberTypeStatus" runat="server" Visible="false" Text='<%# Eval("MemberTypeStatus") %>' />

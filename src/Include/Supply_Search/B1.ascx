@@ -5,8 +5,8 @@
 <asp:DropDownList ID="ddlMemberTypeStatus" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlMemberTypeStatus_SelectedIndexChanged" /></p>
 <asp:Repeater ID="Rep1" runat="server" OnItemDataBound="Rep1_ItemDataBound">
     <ItemTemplate><div id="DivProductStyle" runat="server">
-        <a id="url1" runat="server"><asp:Literal ID="Title" runat="server" Text='<%# Eval("Title") %>' /></a>
-        <a id="url3" runat="server" target="_blank"><asp:Literal ID="Corpname" runat="server" Text='<%# Eval("Corpname") %>' /></a>
+        <a id="url1" runat="server"><asp:Literal ID="Title" runat="server" Mode="Encode" Text='<%# Eval("Title") %>' /></a>
+        <a id="url3" runat="server" target="_blank"><asp:Literal ID="Corpname" runat="server" Mode="Encode" Text='<%# Eval("Corpname") %>' /></a>
         <asp:Literal ID="MemberTypeStatusTable" runat="server" />
         <p><asp:Literal ID="BriefContent" runat="server" Text='<%# Eval("BriefContent") %>' /> <a id="url2" runat="server">详细</a></p>
         <asp:Literal ID="MemberTypeStatusContact" runat="server" />
