@@ -88,7 +88,7 @@ namespace Web.Tests
             int u = NewSite(out _);
             int cn = Site.Id("INSERT INTO CorpProductClass1 (UserInfo_ID, LanguageVersion, Title) VALUES (@p0, 0, '铁砧类')", u);
             int en = Site.Id("INSERT INTO CorpProductClass1 (UserInfo_ID, LanguageVersion, Title) VALUES (@p0, 1, 'Anvils')", u);
-            Site.Sql("INSERT INTO CorpProduct (UserInfo_ID, LanguageVersion, Title, CorpProductClass1_ID) VALUES (@p0, 0, 'Red Anvil', @p1), (@p0, 1, 'Big Anvil', @p2)", u, cn, en);
+            Site.Sql("INSERT INTO CorpProduct (UserInfo_ID, LanguageVersion, Title, CorpProductClass1_ID) VALUES (@p0, 0, 'Red Anvil', @p1), (@p0, 1, 'Big Anvil & Co', @p2)", u, cn, en);
             var b = new Browser();
             string link = "/Cn/Product.aspx?CorpProductClass1_ID=" + cn + "&UserInfo_ID=" + u;
             Assert.Contains("<a href=\"" + link.Replace("&", "&amp;") + "\">", b.Get("/Cn/Product.aspx?UserInfo_ID=" + u).Body);
@@ -96,10 +96,10 @@ namespace Web.Tests
 
             string home = "/En/Index.aspx?UserInfo_ID=" + u;
             var found = b.PostBack(home, b.Get(home), new Dictionary<string, string> {
-                ["Index_Right1$keyword"] = "Anvil", ["Index_Right1$productImgbtn.x"] = "1", ["Index_Right1$productImgbtn.y"] = "1" }).Location;
-            Assert.Equal("/En/Product.aspx?txtTitle=Anvil&UserInfo_ID=" + u, found);
+                ["Index_Right1$keyword"] = "Anvil & Co", ["Index_Right1$productImgbtn.x"] = "1", ["Index_Right1$productImgbtn.y"] = "1" }).Location;
+            Assert.Equal("/En/Product.aspx?txtTitle=Anvil+%26+Co&UserInfo_ID=" + u, found);
             var body = b.Get(found).Body;
-            Assert.Contains("Big Anvil</a>", body);
+            Assert.Contains("Big Anvil &amp; Co</a>", body);
             Assert.DoesNotContain("Red Anvil", body);
         }
 

@@ -165,7 +165,7 @@ namespace Web.Cn
                         Literal Title = e.Item.FindControl("Title") as Literal;
                         if (Title != null && Title.Text != "")
                         {
-                            Images.Text = "<img src=\"" + imagego + "\" alt=\"" + Title.Text + "\" border=\"0\"/>";
+                            Images.Text = "<img src=\"" + imagego + "\" alt=\"" + System.Web.HttpUtility.HtmlAttributeEncode(Title.Text) + "\" border=\"0\"/>";
                             Title.Text = Util.SubString(Title.Text, 18);
                         }
 

@@ -63,7 +63,7 @@ namespace Web.En
                         Literal Title = e.Item.FindControl("Title") as Literal;
                         if (Title != null && Title.Text != "")
                         {
-                            Images.Text = "<img src=\"" + ImagFileName + "\" alt=\"" + Title.Text + "\" border=\"0\"  />";
+                            Images.Text = "<img src=\"" + ImagFileName + "\" alt=\"" + HttpUtility.HtmlAttributeEncode(Title.Text) + "\" border=\"0\"  />";
                             Title.Text = Util.SubString(Title.Text, 20);
                         }
 

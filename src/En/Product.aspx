@@ -16,7 +16,7 @@
     <asp:Repeater ID="Rep1" runat="server" OnItemDataBound="Rep1_ItemDataBound">
         <ItemTemplate>
         <div class="product"><asp:Literal ID="ID" runat="server" Visible="false" Text='<%# Eval("id") %>' />
-            <a href="/En/Product_Detail.aspx?id=<%# Eval("id") %>&amp;UserInfo_ID=<%# Eval("UserInfo_ID") %>"><asp:Literal ID="Images" runat="server" /><br /><asp:Literal ID="Title" runat="server" Text='<%# Eval("Title") %>' /></a>
+            <a href="/En/Product_Detail.aspx?id=<%# Eval("id") %>&amp;UserInfo_ID=<%# Eval("UserInfo_ID") %>"><asp:Literal ID="Images" runat="server" /><br /><asp:Literal ID="Title" runat="server" Mode="Encode" Text='<%# Eval("Title") %>' /></a>
         </div><asp:Literal ID="ClearStyle" runat="server" />
         </ItemTemplate>
     </asp:Repeater>

@@ -59,7 +59,7 @@ namespace Web.En
                     {
                         string Url = Util.GetFilePath("CorpProductClass1", "2_" + Entity.Images, 1);
                         Literal Title = e.Item.FindControl("Title") as Literal;
-                        images.Text = "<img src=\"" + Url + "\" alt=\"" + Title.Text + "\" border=\"0\"  />";
+                        images.Text = "<img src=\"" + Url + "\" alt=\"" + HttpUtility.HtmlAttributeEncode(Title.Text) + "\" border=\"0\"  />";
                     }
                 }
                 catch { }

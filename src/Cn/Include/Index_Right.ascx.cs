@@ -81,7 +81,7 @@ namespace Web.Cn.Include
         //搜索
         protected void productImgbtn_Click(object sender, ImageClickEventArgs e)
         {
-            Response.Redirect("/" + BasePage.Folder + "/Product.aspx?txtTitle=" + this.keyword.Text + "&UserInfo_ID=" + UserInfo_ID() + "");
+            Response.Redirect("/" + BasePage.Folder + "/Product.aspx?txtTitle=" + HttpUtility.UrlEncode(this.keyword.Text) + "&UserInfo_ID=" + UserInfo_ID() + "");
         }
         //友情链接菜单
         protected void FriendLink_SelectedIndexChanged(object sender,EventArgs  e)

@@ -93,7 +93,7 @@ namespace Web.En.Include
         }
         protected void productImgbtn_Click(object sender, ImageClickEventArgs e)
         {
-            Response.Redirect("/" + BasePage.Folder + "/Product.aspx?txtTitle=" + keyword.Text + "&UserInfo_ID=" + UserInfo_ID());
+            Response.Redirect("/" + BasePage.Folder + "/Product.aspx?txtTitle=" + System.Web.HttpUtility.UrlEncode(keyword.Text) + "&UserInfo_ID=" + UserInfo_ID());
         }
 
        
