@@ -134,10 +134,13 @@ namespace Web.Tests
             string kw = Site.Unique("sug");
             foreach (var w in new[] { kw + "a", kw + "b", "x" + kw })
                 Site.Sql("INSERT INTO CorpInfoKeyWords (KeyWords) VALUES (@p0)", w);
+            Corp("Smith " + kw + "a Co.");
             var res = new Browser().Get("/Include/GetCompanyInfoKeyWord.aspx?KeyWord=" + kw);
             Assert.StartsWith("text/xml", res.ContentType);
-            var words = XDocument.Parse(res.Body.Trim()).Root.Elements("word").Select(e => e.Value).OrderBy(w => w).ToArray();
-            Assert.Equal(new[] { kw + "a", kw + "b" }, words);
+            var words = XDocument.Parse(res.Body.Trim()).Root.Elements("word").OrderBy(e => e.Value).ToArray();
+            Assert.Equal(new[] { kw + "a", kw + "b" }, words.Select(e => e.Value));
+            // each word carries the number of companies its search finds
+            Assert.Equal(new[] { "1", "0" }, words.Select(e => (string)e.Attribute("record")));
             Assert.Equal("", new Browser().Get("/Include/GetCompanyInfoKeyWord.aspx").Body);
         }
     }

@@ -175,11 +175,35 @@ namespace Web.Tests
         }
 
         [Fact]
+        public void ColumnTitlesAndBannersShowStoredTextLiterally()
+        {
+            string title = Site.Unique("Smith & Sons \"Best\" <Co>"), link = "http://example.com/?a=" + Site.Unique("n") + "&b=\"2\"";
+            Site.Sql("INSERT INTO WebColumnsInfo (WebColumnsClass2_ID, Title, Url, OrderNum) VALUES (45, @p0, @p1, -100)", title, link);
+            Assert.Contains("<h4><a href=\"" + HttpUtility.HtmlAttributeEncode(link) + "\" target=\"_blank\">Smith &amp; Sons &quot;Best&quot; &lt;Co&gt;", new Browser().Get("/Infos.aspx").Body);
+
+            // the industry page's banner (ads column 41): one banner, with no end date, links to its stored address
+            Site.Sql("INSERT INTO AdsColumnsClass2 (id, Title, Width, Height) VALUES (41, 'banner', 300, 100) ON CONFLICT DO NOTHING");
+            Site.Sql("DELETE FROM AdsColumnsInfo WHERE AdsColumnsClass2_ID=41");
+            Site.Sql("INSERT INTO AdsColumnsInfo (AdsColumnsClass2_ID, Title, Url, FileName, OrderNum) VALUES (41, @p0, @p1, 'a.jpg', 1)", title, link);
+            string page = "/InfoTrade_Class1.aspx?BusinessClass1_ID=" + Industry()[0];
+            Assert.Contains("<a href=\"" + HttpUtility.HtmlAttributeEncode(link) + "\" target=\"_blank\" ><img border=\"0\" src=\"/File/AdsColumnsInfo/a.jpg\"", new Browser().Get(page).Body);
+
+            // more banners make a slideshow that skips the expired one and keeps the titles whole
+            Site.Sql("INSERT INTO AdsColumnsInfo (AdsColumnsClass2_ID, Title, Url, FileName, EndDate, OrderNum) VALUES (41, 'old', 'o.html', 'old.jpg', now() - interval '1 day', 2), (41, 'next', 'n.html', 'c.jpg', now() + interval '1 day', 3)");
+            string body = new Browser().Get(page).Body;
+            Assert.Contains("text_457683233[1]=\"" + HttpUtility.JavaScriptStringEncode(title) + "\";", body);
+            Assert.Contains("imag_457683233[2]=\"/File/AdsColumnsInfo/c.jpg\";", body);
+            Assert.DoesNotContain("old.jpg", body);
+            Assert.Contains("texts_457683233+(\"|\"+escape(text_457683233[i]))", body);
+        }
+
+        [Fact]
         public void KeywordSuggestionsAreEscapedXml()
         {
             string p = Site.Unique("sug");
             Site.Sql("INSERT INTO InfoKeyWords (KeyWords) VALUES (@p0), (@p1), (@p2)", p + "A&B", p + "<x>", "x" + p);
             Site.Sql("INSERT INTO BBSKeyWords (KeyWords) VALUES (@p0)", p + "论坛");
+            Article(241, "Smith " + p + "A&B news");
             var b = new Browser();
 
             var info = b.Get("/Include/GetInfoKeyWord.aspx?KeyWord=" + p);
@@ -189,9 +213,13 @@ namespace Web.Tests
             var words = doc.SelectNodes("/xml/word");
             Assert.Equal(2, words.Count);
             Assert.Contains(p + "A&B", new[] { words[0].InnerText, words[1].InnerText });
+            // each word carries the number of articles its search finds
+            foreach (XmlElement w in words)
+                Assert.Equal(w.InnerText == p + "A&B" ? "1" : "0", w.GetAttribute("record"));
 
             doc.LoadXml(b.Get("/Include/GetBBSKeyWord.aspx?KeyWord=" + p).Body);
             Assert.Equal(p + "论坛", doc.SelectSingleNode("/xml/word").InnerText);
+            Assert.Equal("0", ((XmlElement)doc.SelectSingleNode("/xml/word")).GetAttribute("record"));
         }
     }
 }

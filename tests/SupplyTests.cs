@@ -179,14 +179,30 @@ namespace Web.Tests
         }
 
         [Fact]
+        public void FocusAdsWriteTheirPictureScriptWhateverTheirCount()
+        {
+            Site.Sql("DELETE FROM AdsColumnsInfo WHERE AdsColumnsClass2_ID=4");
+            string title = Site.Unique("Smith & Sons \"Best\" <Co>");
+            Site.Sql("INSERT INTO AdsColumnsInfo (AdsColumnsClass2_ID, Title, Url, OrderNum) VALUES (4, 'no picture', 'a.html', 1)");
+            Site.Sql("INSERT INTO AdsColumnsInfo (AdsColumnsClass2_ID, Title, Url, FileName, OrderNum) VALUES (4, @p0, 'b.html', 'b.jpg', 2)", title);
+            string body = new Browser().Get("/Supplys.aspx").Body;
+            Assert.Contains("<a href=\"b.html\" target=\"_blank\">" + HttpUtility.HtmlEncode(title) + "</a>", body);
+            // two ads, the first without a picture: the picture script is still opened and closed
+            Assert.Contains("<script language=javascript type=text/javascript>\npicarry[1] = \"/File/AdsColumnsInfo/b.jpg\";\nlnkarry[1] = \"b.html\";\n</script>", body);
+        }
+
+        [Fact]
         public void KeywordSuggestionsAreXml()
         {
             string stem = "sg" + Site.Unique("w");
             Site.Sql("INSERT INTO ProductKeyWords (KeyWords, SearchCount) VALUES (@p0, 1), (@p1, 5), (@p2, 9)", stem + "a", stem + "b&c", "x" + stem);
+            Offer(Site.Member(Site.Unique("sgm")), "Pipes " + stem + "b&c");
             var res = new Browser().Get("/Include/GetProductKeyWord.aspx?KeyWord=" + HttpUtility.UrlEncode(stem.ToUpper()));
             Assert.StartsWith("text/xml", res.ContentType);
             var words = XDocument.Parse(res.Body).Root.Elements("word").Select(w => w.Value).ToList();
             Assert.Equal(new[] { stem + "b&c", stem + "a" }, words);
+            // each word carries the number of offers its search finds
+            Assert.Equal(new[] { "1", "0" }, XDocument.Parse(res.Body).Root.Elements("word").Select(w => (string)w.Attribute("record")));
             Assert.Equal("", new Browser().Get("/Include/GetProductKeyWord.aspx?KeyWord=").Body);
         }
     }

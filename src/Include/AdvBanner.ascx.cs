@@ -58,7 +58,7 @@ namespace Web.Include
                         int pic_width = w;
                         int pic_height = h;
                         //根据Banner结束时间判断此Banner是否可见
-                        if (Convert.ToDateTime(dr["EndDate"]) < DateTime.Now)
+                        if (dr["EndDate"] != DBNull.Value && Convert.ToDateTime(dr["EndDate"]) < DateTime.Now)
                         {
                             banner.Visible = false;
                         }
@@ -70,10 +70,10 @@ namespace Web.Include
                             {
                                 StringBuilder content = new StringBuilder();
                                 content.Append("<object classid=\"clsid:D27CDB6E-AE6D-11cf-96B8-444553540000\" codebase=\"http://download.macromedia.com/pub/shockwave/cabs/flash/swflash.cab#version=7,0,19,0\" width=\"" + pic_width + "\" height=\"" + pic_height + "\">\n");
-                                content.Append("<param name=\"movie\" value=\"" + path + "\" />\n");
+                                content.Append("<param name=\"movie\" value=\"" + HttpUtility.HtmlAttributeEncode(path) + "\" />\n");
                                 content.Append("<param name=\"quality\" value=\"high\" />\n");
                                 content.Append("<param name=\"wmode\" value=\"transparent\">\n");
-                                content.Append("<embed wmode=\"transparent\" src=\"" + path + "\" quality=\"high\" pluginspage=\"http://www.macromedia.com/go/getflashplayer\" type=\"application/x-shockwave-flash\" width=\"" + pic_width + "\" height=\"" + pic_height + "\"></embed>\n");
+                                content.Append("<embed wmode=\"transparent\" src=\"" + HttpUtility.HtmlAttributeEncode(path) + "\" quality=\"high\" pluginspage=\"http://www.macromedia.com/go/getflashplayer\" type=\"application/x-shockwave-flash\" width=\"" + pic_width + "\" height=\"" + pic_height + "\"></embed>\n");
                                 content.Append("</object>");
 
                                 banner.Text = content.ToString();
@@ -85,11 +85,11 @@ namespace Web.Include
                                 {
                                     if (Url != null && Url != "")
                                     {
-                                        banner.Text = "<a href=\"" + Url + "\" target=\"_blank\" ><img border=\"0\" src=\"" + path + "\" height=\"" + pic_height + "\" width=\"" + pic_width + "\" /></a>";
+                                        banner.Text = "<a href=\"" + WebUtil.HrefValue(Url) + "\" target=\"_blank\" ><img border=\"0\" src=\"" + HttpUtility.HtmlAttributeEncode(path) + "\" height=\"" + pic_height + "\" width=\"" + pic_width + "\" /></a>";
                                     }
                                     else
                                     {
-                                        banner.Text = "<img border=\"0\" src=\"" + path + "\" height=\"" + pic_height + "\" width=\"" + pic_width + "\" />";
+                                        banner.Text = "<img border=\"0\" src=\"" + HttpUtility.HtmlAttributeEncode(path) + "\" height=\"" + pic_height + "\" width=\"" + pic_width + "\" />";
                                     }
                                     break;
                                 }
@@ -131,12 +131,14 @@ namespace Web.Include
                 sb.Append("var imag_457683233=new Array();");
                 sb.Append("var link_457683233=new Array();");
                 sb.Append("var text_457683233=new Array();");
+                int n = 0;
                 for (int i = 0; i < dt.Rows.Count; i++)
                 {
-                    if (Convert.ToDateTime(dt.Rows[i]["EndDate"]) < DateTime.Now)
+                    if (dt.Rows[i]["EndDate"] != DBNull.Value && Convert.ToDateTime(dt.Rows[i]["EndDate"]) < DateTime.Now)
                     {
-                        banner.Visible = false;
+                        continue;
                     }
+                    n++;
 
                     string filelink = "javascript:;";
                     string imageurl = Common.Util.GetFilePath("AdsColumnsInfo", dt.Rows[i]["FileName"].ToString(), 1);
@@ -145,21 +147,22 @@ namespace Web.Include
                     {
                         filelink = dt.Rows[i]["Url"].ToString().Trim();
                     }
-                    sb.Append("imag_457683233[" + (i + 1) + "]=\"" + imageurl + "\";");
-                    sb.Append("link_457683233[" + (i + 1) + "]=\"" + filelink + "\";");
-                    sb.Append("text_457683233[" + (i + 1) + "]=\"" + title + "\";");
+                    sb.Append("imag_457683233[" + n + "]=\"" + HttpUtility.JavaScriptStringEncode(HttpUtility.HtmlAttributeEncode(imageurl)) + "\";");
+                    sb.Append("link_457683233[" + n + "]=\"" + HttpUtility.JavaScriptStringEncode(filelink) + "\";");
+                    sb.Append("text_457683233[" + n + "]=\"" + HttpUtility.JavaScriptStringEncode(title) + "\";");
                 }
+                banner.Visible = n > 0;
 
                 sb.Append("var swf_height_457683233=show_text_457683233==1?pic_height_457683233+20:pic_height_457683233;");
                 sb.Append("var pics_457683233=\"\", links_457683233=\"\", texts_457683233=\"\";");
                 sb.Append("for(var i=1; i<imag_457683233.length; i++){");
                 sb.Append("pics_457683233=pics_457683233+(\"|\"+imag_457683233[i]);");
                 sb.Append("links_457683233=links_457683233+(\"|\"+escape(link_457683233[i]));");
-                sb.Append("texts_457683233=texts_457683233+(\"|\"+text_457683233[i]);}");
+                sb.Append("texts_457683233=texts_457683233+(\"|\"+escape(text_457683233[i]));}");
                 sb.Append("pics_457683233=pics_457683233.substring(1);");
                 sb.Append("links_457683233=links_457683233.substring(1);");
                 sb.Append("texts_457683233=texts_457683233.substring(1);");
-                sb.Append("document.write('<object classid=\"clsid:d27cdb6e-ae6d-11cf-96b8-444553540000\" codebase=\"http://fpdownload.macromedia.com/pub/shockwave/cabs/flash/swflash.cabversion=6,0,0,0\" width=\"'+ pic_width_457683233 +'\" height=\"'+ swf_height_457683233 +'\">');");
+                sb.Append("document.write('<object classid=\"clsid:d27cdb6e-ae6d-11cf-96b8-444553540000\" codebase=\"http://fpdownload.macromedia.com/pub/shockwave/cabs/flash/swflash.cab#version=6,0,0,0\" width=\"'+ pic_width_457683233 +'\" height=\"'+ swf_height_457683233 +'\">');");
                 sb.Append("document.write('<param name=\"movie\" value=\"/swf/focus.swf\">');");
                 sb.Append("document.write('<param name=\"quality\" value=\"high\"><param name=\"wmode\" value=\"transparent\">');");
                 sb.Append("document.write('<param name=\"FlashVars\" value=\"pics='+pics_457683233+'&links='+links_457683233+'&texts='+texts_457683233+'&pic_width='+pic_width_457683233+'&pic_height='+pic_height_457683233+'&show_text='+show_text_457683233+'&txtcolor='+txtcolor_457683233+'&bgcolor='+bgcolor_457683233+'&button_pos='+button_pos_457683233+'&stop_time='+stop_time_457683233+'\">');");

@@ -673,12 +673,12 @@ namespace Web.Include
                     // Blank URLs become "javascript:;", so every slide has a non-empty link entry
                     // and the three lists stay aligned.
                     if (banner.Url != null && banner.Url.Trim() != "") tLinkURL = banner.Url;
-                    // HtmlEncode first, because the value ends up inside an HTML attribute through
-                    // document.write. JavaScriptStringEncode second, because it sits in a JS
-                    // string literal.
+                    // HtmlEncode first, because the file name ends up inside an HTML attribute
+                    // through document.write. JavaScriptStringEncode second, because it sits in a JS
+                    // string literal. The title is escape()d by the script below instead.
                     sbBanner.Append("imag_457683233[" + (i + 1) + "]=\"" + HttpUtility.JavaScriptStringEncode(HttpUtility.HtmlEncode(banner.FileName)) + "\";");
                     sbBanner.Append("link_457683233[" + (i + 1) + "]=\"" + HttpUtility.JavaScriptStringEncode(tLinkURL) + "\";");
-                    sbBanner.Append("text_457683233[" + (i + 1) + "]=\"" + HttpUtility.JavaScriptStringEncode(HttpUtility.HtmlEncode(banner.Title)) + "\";");
+                    sbBanner.Append("text_457683233[" + (i + 1) + "]=\"" + HttpUtility.JavaScriptStringEncode(banner.Title) + "\";");
                 }
                 // Adds 20 pixels for the caption strip. For example, a height of 200 with
                 // show_text 1 gives 220.
@@ -689,16 +689,16 @@ namespace Web.Include
                 sbBanner.Append("var pics_457683233=\"\", links_457683233=\"\", texts_457683233=\"\";");
                 sbBanner.Append("for(var i=1; i<imag_457683233.length; i++){");
                 sbBanner.Append("pics_457683233=pics_457683233+(\"|\"+imag_457683233[i]);");
-                // escape() keeps "&" and "=" in links from splitting the FlashVars pairs. Pics and
-                // texts are not escaped.
+                // escape() keeps "&" and "=" in links and texts from splitting the FlashVars pairs.
+                // Pics are not escaped.
                 sbBanner.Append("links_457683233=links_457683233+(\"|\"+escape(link_457683233[i]));");
-                sbBanner.Append("texts_457683233=texts_457683233+(\"|\"+text_457683233[i]);");
+                sbBanner.Append("texts_457683233=texts_457683233+(\"|\"+escape(text_457683233[i]));");
                 sbBanner.Append("}");
                 // Drops the leading "|". For example, "|a.jpg|b.jpg" becomes "a.jpg|b.jpg".
                 sbBanner.Append("pics_457683233=pics_457683233.substring(1);");
                 sbBanner.Append("links_457683233=links_457683233.substring(1);");
                 sbBanner.Append("texts_457683233=texts_457683233.substring(1);");
-                sbBanner.Append("document.write('<object classid=\"clsid:d27cdb6e-ae6d-11cf-96b8-444553540000\" codebase=\"http://fpdownload.macromedia.com/pub/shockwave/cabs/flash/swflash.cabversion=6,0,0,0\" width=\"'+ pic_width_457683233 +'\" height=\"'+ swf_height_457683233 +'\">');");
+                sbBanner.Append("document.write('<object classid=\"clsid:d27cdb6e-ae6d-11cf-96b8-444553540000\" codebase=\"http://fpdownload.macromedia.com/pub/shockwave/cabs/flash/swflash.cab#version=6,0,0,0\" width=\"'+ pic_width_457683233 +'\" height=\"'+ swf_height_457683233 +'\">');");
                 sbBanner.Append("document.write('<param name=\"movie\" value=\"/swf/focus.swf\">');");
                 sbBanner.Append("document.write('<param name=\"quality\" value=\"high\"><param name=\"wmode\" value=\"opaque\"><param name=\"wmode\" value=\"transparent\">');");
 

@@ -32,7 +32,7 @@ namespace Web.Include
                     Model.BBSKeyWordsSearchRecordCount model = DAL.BBSKeyWordsSearchRecordCountService.Get_8(Info_KeyWords_ID, "RecordCount");
                     SearchRecordCount = model.RecordCount;
                     if (SearchRecordCount < 0) { SearchRecordCount = 0; }
-                    list.Append("<word record=\"\">").Append(System.Security.SecurityElement.Escape(dtRow["KeyWords"].ToString())).Append("</word>");
+                    list.Append("<word record=\"").Append(SearchRecordCount).Append("\">").Append(System.Security.SecurityElement.Escape(dtRow["KeyWords"].ToString())).Append("</word>");
                 }
                 list.Append("</xml>");
                 Response.Write(list.ToString());

@@ -38,7 +38,7 @@ namespace Web.Include
 
                     if (RecordCount < 0)
                         RecordCount = 0;
-                    str.Append("<word record=" + "\"" + "" + "\"" + ">").Append(System.Security.SecurityElement.Escape(row["KeyWords"].ToString())).Append("</word>");
+                    str.Append("<word record=" + "\"" + RecordCount + "\"" + ">").Append(System.Security.SecurityElement.Escape(row["KeyWords"].ToString())).Append("</word>");
                 }
                 str.Append("</xml>");
                 Response.Write(str.ToString());

@@ -1,10 +1,10 @@
 <%@ Control Language="C#" AutoEventWireup="true" CodeBehind="Info_List.ascx.cs" Inherits="Web.Include.Info.Info_List" %>
 <asp:Literal ID="WebColumnsInfoImage" runat="server" />
 <asp:Repeater ID="Rep1" runat="server" OnItemDataBound="Rep1_ItemDataBound">
-    <ItemTemplate><h4><a href="<%# Eval("Url") %>" target="_blank"><asp:Literal ID="Title" runat="server" Text='<%# Eval("Title") %>' /></a><asp:Literal ID="TitleColor" runat="server" Visible="false" Text='<%# Eval("TitleColor") %>' /></h4></ItemTemplate>
+    <ItemTemplate><h4><a href="<%# Web.WebUtil.HrefValue(Eval("Url") as string) %>" target="_blank"><asp:Literal ID="Title" runat="server" Text='<%# Eval("Title") %>' /></a><asp:Literal ID="TitleColor" runat="server" Visible="false" Text='<%# Eval("TitleColor") %>' /></h4></ItemTemplate>
 </asp:Repeater>
 <ul>
 <asp:Repeater ID="Rep2" runat="server" OnItemDataBound="Rep2_ItemDataBound">
-    <ItemTemplate><li id="ViewLi" runat="server"><a href="<%# Eval("Url") %>" target="_blank"><asp:Literal ID="Title" runat="server" Text='<%# Eval("Title") %>' /></a><asp:Literal ID="TitleColor" runat="server" Visible="false" Text='<%# Eval("TitleColor") %>' /></li></ItemTemplate>
+    <ItemTemplate><li id="ViewLi" runat="server"><a href="<%# Web.WebUtil.HrefValue(Eval("Url") as string) %>" target="_blank"><asp:Literal ID="Title" runat="server" Text='<%# Eval("Title") %>' /></a><asp:Literal ID="TitleColor" runat="server" Visible="false" Text='<%# Eval("TitleColor") %>' /></li></ItemTemplate>
 </asp:Repeater>
 </ul>

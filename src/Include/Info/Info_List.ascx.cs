@@ -55,7 +55,7 @@ namespace Web.Include.Info
                         string FileName = webColumnsInfo.FileName;
                         //  文件路径
                         string FilePath = Util.GetFilePath("WebColumnsInfo", FileName, Enum.Width.W170);
-                        WebColumnsInfoImage.Text="<a href=\"" + webColumnsInfo.Url + "\" target=\"_blank\"><img src=\"" + FilePath + "\" border=\"0\" title=\"" + webColumnsInfo.Title + "\" onerror=\"javascript:this.src='/Images/NoImg60.gif'\"></a>";    
+                        WebColumnsInfoImage.Text="<a href=\"" + WebUtil.HrefValue(webColumnsInfo.Url) + "\" target=\"_blank\"><img src=\"" + HttpUtility.HtmlAttributeEncode(FilePath) + "\" border=\"0\" title=\"" + HttpUtility.HtmlAttributeEncode(webColumnsInfo.Title) + "\" onerror=\"javascript:this.src='/Images/NoImg60.gif'\"></a>";    
                     }
                 }
                 catch
@@ -72,9 +72,9 @@ namespace Web.Include.Info
             if (Title != null && Title.Text != "")
             {
                 if (TitleColor != null && TitleColor.Text != "")
-                    Title.Text = "<font style=\"color:" + TitleColor.Text + "\">" + Util.SubString(Title.Text, 28) + "</font>";
+                    Title.Text = "<font style=\"color:" + HttpUtility.HtmlAttributeEncode(TitleColor.Text) + "\">" + HttpUtility.HtmlEncode(Util.SubString(Title.Text, 28)) + "</font>";
                 else
-                    Title.Text = Util.SubString(Title.Text, 28);
+                    Title.Text = HttpUtility.HtmlEncode(Util.SubString(Title.Text, 28));
             }
         }
 
@@ -90,9 +90,9 @@ namespace Web.Include.Info
             if (Title != null && Title.Text != "")
             {
                 if (TitleColor != null && TitleColor.Text != "")
-                    Title.Text = "<font style=\"color:" + TitleColor.Text + "\">" + Util.SubString(Title.Text, 46) + "</font>";
+                    Title.Text = "<font style=\"color:" + HttpUtility.HtmlAttributeEncode(TitleColor.Text) + "\">" + HttpUtility.HtmlEncode(Util.SubString(Title.Text, 46)) + "</font>";
                 else
-                    Title.Text = Util.SubString(Title.Text, 46);
+                    Title.Text = HttpUtility.HtmlEncode(Util.SubString(Title.Text, 46));
             }
         }
     }

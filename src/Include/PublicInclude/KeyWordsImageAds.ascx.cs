@@ -56,7 +56,7 @@ namespace Web.Include.PublicInclude
                 try
                 {
                     string SearchTitle = string.Empty;
-                    SearchTitle = Request.QueryString["Title"];                    
+                    SearchTitle = Request.QueryString["Title"] ?? "";                    
                     SearchTitle = SearchTitle.Replace("$","%");
                     SearchTitle = Common.Util.ChineseUrlDecode(SearchTitle);                    
                     SearchTitleStr.Text = HttpUtility.HtmlEncode(SearchTitle);

@@ -38,32 +38,28 @@ namespace Web.Include.Supply
             {
                 if (e.Item.ItemIndex == 0)
                 {
-                    Title.Text = "<div class=\"Current\" id=\"tmb" + e.Item.ItemIndex + "\" onmouseover=\"javascript:setfoc(" + e.Item.ItemIndex + ");\" onmouseout=\"javascript:playit();\"><a href=\"" + Url.Text + "\" target=\"_blank\">" + Title.Text + "</a></div>";                    
+                    Title.Text = "<div class=\"Current\" id=\"tmb" + e.Item.ItemIndex + "\" onmouseover=\"javascript:setfoc(" + e.Item.ItemIndex + ");\" onmouseout=\"javascript:playit();\"><a href=\"" + WebUtil.HrefValue(Url.Text) + "\" target=\"_blank\">" + HttpUtility.HtmlEncode(Title.Text) + "</a></div>";                    
                     if (FileName != null && FileName.Text != "")
                     {
                         AdvUrl = Common.Util.GetFilePath("AdsColumnsInfo", FileName.Text, 1);
-                        FirstImg.Text = "<a id=\"foclnk\" href=\"" + Url.Text + "\" target=\"_blank\"><img id=\"focpic\" style=\"position: absolute; z-index:1;\"  alt=\"\" src=\"" + AdvUrl + "\" width=\"471\" height=\"165\" border=\"0\"></a>";
+                        FirstImg.Text = "<a id=\"foclnk\" href=\"" + WebUtil.HrefValue(Url.Text) + "\" target=\"_blank\"><img id=\"focpic\" style=\"position: absolute; z-index:1;\"  alt=\"\" src=\"" + HttpUtility.HtmlAttributeEncode(AdvUrl) + "\" width=\"471\" height=\"165\" border=\"0\"></a>";
                     }
                 }
                 else
                 {
-                    Title.Text = "<div id=\"tmb" + e.Item.ItemIndex + "\" onmouseover=\"javascript:setfoc(" + e.Item.ItemIndex + ");\" onmouseout=\"javascript:playit();\"><a href=\"" + Url.Text + "\" target=\"_blank\">" + Title.Text + "</a></div>";                   
+                    Title.Text = "<div id=\"tmb" + e.Item.ItemIndex + "\" onmouseover=\"javascript:setfoc(" + e.Item.ItemIndex + ");\" onmouseout=\"javascript:playit();\"><a href=\"" + WebUtil.HrefValue(Url.Text) + "\" target=\"_blank\">" + HttpUtility.HtmlEncode(Title.Text) + "</a></div>";                   
                 }
                 if (FileName != null && FileName.Text != "")
                 {
                     int NumIndex = e.Item.ItemIndex;
-                    if (NumIndex == 0)
+                    if (picArrayStr.Length == 0)
                     {
                         picArrayStr.Append("<script language=javascript type=text/javascript>\n");
                     }
                     AdvUrl = Common.Util.GetFilePath("AdsColumnsInfo", FileName.Text, 1);
-                    picArrayStr.Append("picarry[" + NumIndex + "] = \"" + AdvUrl + "\";\n");
-                    picArrayStr.Append("lnkarry[" + NumIndex + "] = \"" + Url.Text + "\";\n");
-                    if (NumIndex == 2)
-                    {
-                        picArrayStr.Append("</script>");
-                        PicArray.Text = picArrayStr.ToString();
-                    }
+                    picArrayStr.Append("picarry[" + NumIndex + "] = \"" + HttpUtility.JavaScriptStringEncode(AdvUrl) + "\";\n");
+                    picArrayStr.Append("lnkarry[" + NumIndex + "] = \"" + HttpUtility.JavaScriptStringEncode(Url.Text) + "\";\n");
+                    PicArray.Text = picArrayStr.ToString() + "</script>";
                 }
             }
         }   
