@@ -223,21 +223,21 @@ namespace Web.Cn.Include
                     {
                         href = bannerinfo.Url;
                     }
-                    sb.Append("imag_457683233[" + (i + 1) + "]=\"" + bannerinfo.FileName + "\";");
+                    sb.Append("imag_457683233[" + (i + 1) + "]=\"" + System.Web.HttpUtility.JavaScriptStringEncode(System.Web.HttpUtility.HtmlEncode(bannerinfo.FileName)) + "\";");
                     sb.Append("link_457683233[" + (i + 1) + "]=\"" + System.Web.HttpUtility.JavaScriptStringEncode(href) + "\";");
-                    sb.Append("text_457683233[" + (i + 1) + "]=\"" + bannerinfo.Title + "\";");
+                    sb.Append("text_457683233[" + (i + 1) + "]=\"" + System.Web.HttpUtility.JavaScriptStringEncode(bannerinfo.Title) + "\";");
                 }
                 sb.Append("var swf_height_457683233=show_text_457683233==1?pic_height_457683233+20:pic_height_457683233;");
                 sb.Append("var pics_457683233=\"\", links_457683233=\"\", texts_457683233=\"\";");
                 sb.Append("for(var i=1; i<imag_457683233.length; i++){");
                 sb.Append("pics_457683233=pics_457683233+(\"|\"+imag_457683233[i]);");
                 sb.Append("links_457683233=links_457683233+(\"|\"+escape(link_457683233[i]));");
-                sb.Append("texts_457683233=texts_457683233+(\"|\"+text_457683233[i]);");
+                sb.Append("texts_457683233=texts_457683233+(\"|\"+escape(text_457683233[i]));");
                 sb.Append("}");
                 sb.Append("pics_457683233=pics_457683233.substring(1);");
                 sb.Append("links_457683233=links_457683233.substring(1);");
                 sb.Append("texts_457683233=texts_457683233.substring(1);");
-                sb.Append("document.write('<object classid=\"clsid:d27cdb6e-ae6d-11cf-96b8-444553540000\" codebase=\"http://fpdownload.macromedia.com/pub/shockwave/cabs/flash/swflash.cabversion=6,0,0,0\" width=\"'+ pic_width_457683233 +'\" height=\"'+ swf_height_457683233 +'\">');");
+                sb.Append("document.write('<object classid=\"clsid:d27cdb6e-ae6d-11cf-96b8-444553540000\" codebase=\"http://fpdownload.macromedia.com/pub/shockwave/cabs/flash/swflash.cab#version=6,0,0,0\" width=\"'+ pic_width_457683233 +'\" height=\"'+ swf_height_457683233 +'\">');");
                 sb.Append("document.write('<param name=\"movie\" value=\"/Cn/swf/focus.swf\">');");
 
                 sb.Append("document.write('<param name=\"quality\" value=\"high\"><param name=\"wmode\" value=\"opaque\"><param name=\"wmode\" value=\"transparent\">');");

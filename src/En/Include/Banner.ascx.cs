@@ -280,9 +280,9 @@ namespace Web.En.Include
                     {
                         url = CorpFrontBannerModel.Url;
                     }
-                    SBuilder.Append("imag_457683233[" + (i + 1) + "]=\"" + CorpFrontBannerModel.FileName + "\";");
+                    SBuilder.Append("imag_457683233[" + (i + 1) + "]=\"" + HttpUtility.JavaScriptStringEncode(HttpUtility.HtmlEncode(CorpFrontBannerModel.FileName)) + "\";");
                     SBuilder.Append("link_457683233[" + (i + 1) + "]=\"" + HttpUtility.JavaScriptStringEncode(url) + "\";");
-                    SBuilder.Append("text_457683233[" + (i + 1) + "]=\"" + CorpFrontBannerModel.Title + "\";");
+                    SBuilder.Append("text_457683233[" + (i + 1) + "]=\"" + HttpUtility.JavaScriptStringEncode(CorpFrontBannerModel.Title) + "\";");
                 }
 
                 SBuilder.Append("var swf_height_457683233=show_text_457683233==1?pic_height_457683233+20:pic_height_457683233;");
@@ -292,13 +292,13 @@ namespace Web.En.Include
                 SBuilder.Append("for(var i=1; i<imag_457683233.length; i++){");
                 SBuilder.Append("pics_457683233=pics_457683233+(\"|\"+imag_457683233[i]);");
                 SBuilder.Append("links_457683233=links_457683233+(\"|\"+escape(link_457683233[i]));");
-                SBuilder.Append("texts_457683233=texts_457683233+(\"|\"+text_457683233[i]);");
+                SBuilder.Append("texts_457683233=texts_457683233+(\"|\"+escape(text_457683233[i]));");
 
                 SBuilder.Append("}");
                 SBuilder.Append("pics_457683233=pics_457683233.substring(1);");
                 SBuilder.Append("links_457683233=links_457683233.substring(1);");
                 SBuilder.Append("texts_457683233=texts_457683233.substring(1);");
-                SBuilder.Append("document.write('<object classid=\"clsid:d27cdb6e-ae6d-11cf-96b8-444553540000\" codebase=\"http://fpdownload.macromedia.com/pub/shockwave/cabs/flash/swflash.cabversion=6,0,0,0\" width=\"'+ pic_width_457683233 +'\" height=\"'+ swf_height_457683233 +'\">');");
+                SBuilder.Append("document.write('<object classid=\"clsid:d27cdb6e-ae6d-11cf-96b8-444553540000\" codebase=\"http://fpdownload.macromedia.com/pub/shockwave/cabs/flash/swflash.cab#version=6,0,0,0\" width=\"'+ pic_width_457683233 +'\" height=\"'+ swf_height_457683233 +'\">');");
                 SBuilder.Append("document.write('<param name=\"movie\" value=\"/En/swf/focus.swf\">');");
                 SBuilder.Append("document.write('<param name=\"quality\" value=\"high\"><param name=\"wmode\" value=\"opaque\"><param name=\"wmode\" value=\"transparent\">');");
                 SBuilder.Append("document.write('<param name=\"FlashVars\" value=\"pics='+pics_457683233+'&links='+links_457683233+'&texts='+texts_457683233+'&pic_width='+pic_width_457683233+'&pic_height='+pic_height_457683233+'&show_text='+show_text_457683233+'&txtcolor='+txtcolor_457683233+'&bgcolor='+bgcolor_457683233+'&button_pos='+button_pos_457683233+'&stop_time='+stop_time_457683233+'\">');");
