@@ -366,8 +366,8 @@ namespace Web.Tests
         public void HeaderLinkToAnHttpsSiteStaysAsWritten()
         {
             int u = NewSite(out _);
-            Section(u, 1, 7, "Shop", "https://shop.example/");
-            Assert.Contains("<a href=\"https://shop.example/\">Shop</a>", new Browser().Get("/En/Index.aspx?UserInfo_ID=" + u).Body);
+            Section(u, 1, 7, "Shop & Co", "https://shop.example/");
+            Assert.Contains("<a href=\"https://shop.example/\">Shop &amp; Co</a>", new Browser().Get("/En/Index.aspx?UserInfo_ID=" + u).Body);
         }
     }
 }

@@ -167,7 +167,7 @@ namespace Web.En.Include
                     catch { }
                     builder.Append("<li id=\"" + _Url + "\" class=\"topnavlia\">");
                     builder.Append( "<a href=\"" + tarurl + "\">");
-                    builder.Append( Title);
+                    builder.Append( HttpUtility.HtmlEncode(Title));
                     builder.Append( "</a>");
                     builder.Append( "</li>");
 
