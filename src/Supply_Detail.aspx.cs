@@ -93,7 +93,7 @@ namespace Web
 
                         String KeyWordEncode = Util.ChineseUrlEncode(KeyWordArray[i]).Replace("%", "$");
 
-                        String Link = "<a href=\"SS-1-" + KeyWordEncode + ".html\">" + HttpUtility.HtmlEncode(KeyWordArray[i]) + "</a> ";
+                        String Link = "<a href=\"SS-0-0-0-1-" + KeyWordEncode + ".html\">" + HttpUtility.HtmlEncode(KeyWordArray[i]) + "</a> ";
 
                         KeyWordSb.Append(Link);
 

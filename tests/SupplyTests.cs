@@ -144,7 +144,7 @@ namespace Web.Tests
             Assert.Contains("价格：120元/吨", body);
             Assert.Contains(corp + "</a></h2>", body);
             Assert.Contains("电话：010-1234", body);
-            Assert.Contains("<a href=\"SS-1-" + Seg("阀门") + ".html\">阀门</a>", body);
+            Assert.Contains("<a href=\"SS-0-0-0-1-" + Seg("阀门") + ".html\">阀门</a>", body);
             Assert.Contains("<a href=\"sl-" + cat + "-1.html\">", body);
             Assert.Contains("<a href=\"/sd-" + user + "-" + other + ".html\">", body);
             Assert.DoesNotContain("<a href=\"/sd-" + user + "-" + id + ".html\">", body);

@@ -25,7 +25,7 @@
         function TopSearch() {
             var kw = document.getElementById("keyword").value.trim(), type = document.getElementById("<%= SearchType.ClientID %>").value;
             var prefix = { "Supply.html": "ss", "Buy.html": "bs", "Company.html": "cs", "Info.html": "is" }[type];
-            if (kw != "") location.href = prefix ? "/" + prefix + "-1-" + encodeURIComponent(kw).replace(/%/g, "$") + ".html" : "/" + type;
+            if (kw != "") location.href = prefix ? "/" + prefix + (prefix == "is" ? "-1-" : "-0-0-0-1-") + encodeURIComponent(kw).replace(/%/g, "$") + ".html" : "/" + type;
         }
         function TopSuggest(kw) {
             var x = new XMLHttpRequest();
