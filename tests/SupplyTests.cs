@@ -21,7 +21,7 @@ namespace Web.Tests
         [Fact]
         public void SectionHomeShowsCategoryBlocksAndColumns()
         {
-            string cat = Site.Unique("Steel"), sub = Site.Unique("Pipe"), news = Site.Unique("News");
+            string cat = Site.Unique("Steel"), sub = Site.Unique("Pipe"), news = Site.Unique("Smith & Sons \"Best\" ");
             int class3 = Site.Id("INSERT INTO WebBusinessClass3 (WebBusinessClass2_ID, Title, Url) VALUES (1, @p0, '77')", cat);
             Site.Sql("INSERT INTO WebBusinessClass4 (WebBusinessClass3_ID, Title, Url) VALUES (@p0, @p1, '0-78')", class3, sub);
             Site.Sql("INSERT INTO WebColumnsInfo (WebColumnsClass2_ID, Title, Url) VALUES (8, @p0, '/n.html')", news);
@@ -31,7 +31,7 @@ namespace Web.Tests
                 var body = b.Get(path).Body;
                 Assert.Contains("<span><a href=\"sl-77-1.html\">" + cat + "</a></span>", body);
                 Assert.Contains("<a href=\"sl-0-78-1.html\">" + sub + "</a>", body);
-                Assert.Contains(news, body);
+                Assert.Contains("<a href=\"/n.html\" target=\"_blank\">" + HttpUtility.HtmlEncode(news) + "</a>", body);
             }
             // Supply.html is the snapshot when there is one, else the same live blocks
             var home = b.Get("/Supply.html");

@@ -37,12 +37,12 @@ namespace Web.Include
             {
                 if (ltlTitleColor != null && ltlTitleColor.Text != "")
                 {
-                    ltlTitle.Text = "<font style=\"color:" + ltlTitleColor.Text + "\">" + Util.SubString(ltlTitle.Text, 38) + "</font>";
+                    ltlTitle.Text = "<font style=\"color:" + HttpUtility.HtmlAttributeEncode(ltlTitleColor.Text) + "\">" + HttpUtility.HtmlEncode(Util.SubString(ltlTitle.Text, 38)) + "</font>";
 
                 }
                 else
                 {
-                    ltlTitle.Text = Util.SubString(ltlTitle.Text, 38);
+                    ltlTitle.Text = HttpUtility.HtmlEncode(Util.SubString(ltlTitle.Text, 38));
                 }
 
             }

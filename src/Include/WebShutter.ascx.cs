@@ -125,9 +125,9 @@ namespace Web.Include
                                 {
                                     if (url != null && url != "")
                                     {
-                                        // The link opens in a new window; the Url is
-                                        // attribute-encoded because it goes inside href.
-                                        banner.Text = "<a href=\"" + HttpUtility.HtmlAttributeEncode(url) + "\" target=\"_blank\" ><img border=\"0\" src=\"" + filePath + "\" height=\"" + fileHeight + "\" width=\"" + fileWidth + "\" /></a>";
+                                        // The link opens in a new window; the Url goes
+                                        // through HrefValue because it goes inside href.
+                                        banner.Text = "<a href=\"" + WebUtil.HrefValue(url) + "\" target=\"_blank\" ><img border=\"0\" src=\"" + filePath + "\" height=\"" + fileHeight + "\" width=\"" + fileWidth + "\" /></a>";
                                     }
                                     else
                                     {
@@ -206,12 +206,12 @@ namespace Web.Include
                         linkUrl = dt.Rows[i]["Url"].ToString().Trim();
                     }
 
-                    // The path and title are HTML-attribute-encoded and then JS-string-encoded,
-                    // because they end up inside a quoted JS string that is written into a
-                    // FlashVars attribute.
+                    // The path is HTML-attribute-encoded and then JS-string-encoded, because it
+                    // ends up inside a quoted JS string that is written into a FlashVars
+                    // attribute. The title is JS-string-encoded and escape()d by the script below.
                     script_content.Append("imag_457683233[" + (i + 1) + "]=\"" + HttpUtility.JavaScriptStringEncode(HttpUtility.HtmlAttributeEncode(fileName)) + "\";");
                     script_content.Append("link_457683233[" + (i + 1) + "]=\"" + HttpUtility.JavaScriptStringEncode(linkUrl) + "\";");
-                    script_content.Append("text_457683233[" + (i + 1) + "]=\"" + HttpUtility.JavaScriptStringEncode(HttpUtility.HtmlAttributeEncode(fileTitle)) + "\";");
+                    script_content.Append("text_457683233[" + (i + 1) + "]=\"" + HttpUtility.JavaScriptStringEncode(fileTitle) + "\";");
                 }
 
                 // Example: with pic_height 200 and show_text 1, the movie is 220 high.
@@ -222,17 +222,17 @@ namespace Web.Include
                 // entry.
                 script_content.Append("for(var i=1; i<imag_457683233.length; i++){");
                 script_content.Append("pics_457683233=pics_457683233+(\"|\"+imag_457683233[i]);");
-                // Links are passed through escape() so that & or = in a URL does not break the
-                // FlashVars query string.
+                // Links and texts are passed through escape() so that & or = in them does not
+                // break the FlashVars query string.
                 script_content.Append("links_457683233=links_457683233+(\"|\"+escape(link_457683233[i]));");
-                script_content.Append("texts_457683233=texts_457683233+(\"|\"+text_457683233[i]);");
+                script_content.Append("texts_457683233=texts_457683233+(\"|\"+escape(text_457683233[i]));");
                 script_content.Append("}");
 
                 script_content.Append("pics_457683233=pics_457683233.substring(1);");
                 script_content.Append("links_457683233=links_457683233.substring(1);");
                 script_content.Append("texts_457683233=texts_457683233.substring(1);");
 
-                script_content.Append("document.write('<object classid=\"clsid:d27cdb6e-ae6d-11cf-96b8-444553540000\" codebase=\"http://fpdownload.macromedia.com/pub/shockwave/cabs/flash/swflash.cabversion=6,0,0,0\" width=\"'+ pic_width_457683233 +'\" height=\"'+ swf_height_457683233 +'\">');");
+                script_content.Append("document.write('<object classid=\"clsid:d27cdb6e-ae6d-11cf-96b8-444553540000\" codebase=\"http://fpdownload.macromedia.com/pub/shockwave/cabs/flash/swflash.cab#version=6,0,0,0\" width=\"'+ pic_width_457683233 +'\" height=\"'+ swf_height_457683233 +'\">');");
                 script_content.Append("document.write('<param name=\"movie\" value=\"/swf/focus.swf\">');");
                 script_content.Append("document.write('<param name=\"quality\" value=\"high\"><param name=\"wmode\" value=\"transparent\">');");
 

@@ -69,11 +69,11 @@ namespace Web.Include.Buy
                 {
                     // Titles are cut to 30 by SubString, a shorter limit than the 34 used in the
                     // other word lists.
-                    Title.Text = "<font style=\"color:" + TitleColor.Text + "\">" + Common.Util.SubString(Title.Text, 30) + "</font>";
+                    Title.Text = "<font style=\"color:" + HttpUtility.HtmlAttributeEncode(TitleColor.Text) + "\">" + HttpUtility.HtmlEncode(Common.Util.SubString(Title.Text, 30)) + "</font>";
                 }
                 else
                 {
-                    Title.Text = Common.Util.SubString(Title.Text, 30);
+                    Title.Text = HttpUtility.HtmlEncode(Common.Util.SubString(Title.Text, 30));
                 }
             }
         }

@@ -46,13 +46,13 @@ namespace Web.Include.Buy
                 //网页标题字体颜色
                 if (TitleColor != null && TitleColor.Text != "")
                 {
-                    // The colour value is copied straight into a style attribute. The title is cut
+                    // The colour value is attribute-encoded into a style attribute. The title is cut
                     // by SubString at 32 whether or not a colour is set.
-                    Title.Text = "<font style=\"color:" + TitleColor.Text + "\">" + Common.Util.SubString(Title.Text, 32) + "</font>";
+                    Title.Text = "<font style=\"color:" + HttpUtility.HtmlAttributeEncode(TitleColor.Text) + "\">" + HttpUtility.HtmlEncode(Common.Util.SubString(Title.Text, 32)) + "</font>";
                 }
                 else //如果标题超过16个汉子就进行切割
                 {
-                    Title.Text = Common.Util.SubString(Title.Text, 32);
+                    Title.Text = HttpUtility.HtmlEncode(Common.Util.SubString(Title.Text, 32));
                 }
             }
         }

@@ -35,11 +35,11 @@ namespace Web.Include.Info
             {
                 if (TitleColor != null && TitleColor.Text != "")
                 {
-                    Title.Text = "<font style=\"color:" + TitleColor.Text + "\">" + Common.Util.SubString(Title.Text, 48) + "</font>";
+                    Title.Text = "<font style=\"color:" + HttpUtility.HtmlAttributeEncode(TitleColor.Text) + "\">" + HttpUtility.HtmlEncode(Common.Util.SubString(Title.Text, 48)) + "</font>";
                 }
                 else
                 {
-                    Title.Text = Common.Util.SubString(Title.Text, 48);
+                    Title.Text = HttpUtility.HtmlEncode(Common.Util.SubString(Title.Text, 48));
                 }
             }
         }
@@ -56,11 +56,11 @@ namespace Web.Include.Info
             {
                 if (TitleColor != null && TitleColor.Text != "")
                 {
-                    Title.Text = "<font style=\"color:" + TitleColor.Text + "\">" + Common.Util.SubString(Title.Text, 58) + "</font>";
+                    Title.Text = "<font style=\"color:" + HttpUtility.HtmlAttributeEncode(TitleColor.Text) + "\">" + HttpUtility.HtmlEncode(Common.Util.SubString(Title.Text, 58)) + "</font>";
                 }
                 else
                 {
-                    Title.Text = Common.Util.SubString(Title.Text, 58);
+                    Title.Text = HttpUtility.HtmlEncode(Common.Util.SubString(Title.Text, 58));
                 }
             }
         }

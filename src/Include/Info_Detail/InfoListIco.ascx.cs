@@ -58,13 +58,13 @@ namespace Web.Include.Info_Detail
             {
                 if (TitleColor != null && TitleColor.Text != "")
                 {
-                    Title.Text = "<font style=\"color:" + TitleColor.Text + "\">" + Util.SubString(Title.Text, 48) + "</font>";
+                    Title.Text = "<font style=\"color:" + HttpUtility.HtmlAttributeEncode(TitleColor.Text) + "\">" + HttpUtility.HtmlEncode(Util.SubString(Title.Text, 48)) + "</font>";
 
                 }
                 else
                 {
 
-                    Title.Text = Util.SubString(Title.Text, 48);
+                    Title.Text = HttpUtility.HtmlEncode(Util.SubString(Title.Text, 48));
                 }
             }
 

@@ -146,7 +146,7 @@ namespace Web.Include.PublicInclude
             if (FileName != null && FileName.Text != "")
             {
                 string ImageUrl = Common.Util.GetFilePath("BusinessImageAds", FileName.Text, 1);
-                FileName.Text = "<a href=\"" + Url.Text + "\" target=\"_blank\" title=\"" + Title.Text + "\"><img src=\"" + ImageUrl + "\" border=\"0\" onerror=\"javascript:this.src='/Images/NoImg.gif'\" width=\"78\" height=\"78\"></a>";
+                FileName.Text = "<a href=\"" + WebUtil.HrefValue(Url.Text) + "\" target=\"_blank\" title=\"" + HttpUtility.HtmlAttributeEncode(Title.Text) + "\"><img src=\"" + HttpUtility.HtmlAttributeEncode(ImageUrl) + "\" border=\"0\" onerror=\"javascript:this.src='/Images/NoImg.gif'\" width=\"78\" height=\"78\"></a>";
             }
         }
     }

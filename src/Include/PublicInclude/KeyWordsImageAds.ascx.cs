@@ -105,11 +105,11 @@ namespace Web.Include.PublicInclude
                 string ImgExtension = System.IO.Path.GetExtension(FileName.Text).Trim();
                 if (ImgExtension == ".swf")//判断是图片还是Flash
                 {                    
-                    FileName.Text = "<embed src=\"" + AdsUrl + "\" width=\"" + RealWidth + "\" height=\"" + RealHeight + "\"></embed>";
+                    FileName.Text = "<embed src=\"" + HttpUtility.HtmlAttributeEncode(AdsUrl) + "\" width=\"" + RealWidth + "\" height=\"" + RealHeight + "\"></embed>";
                 }
                 else
                 {
-                    FileName.Text = "<a href=\"" + TitleUrl.Text + "\" target=\"_blank\"><img src=\"" + AdsUrl + "\" border=\"0\" width=\"" + RealWidth + "\"  title=\"" + Title.Text+ "\"/></a>";                    
+                    FileName.Text = "<a href=\"" + WebUtil.HrefValue(TitleUrl.Text) + "\" target=\"_blank\"><img src=\"" + HttpUtility.HtmlAttributeEncode(AdsUrl) + "\" border=\"0\" width=\"" + RealWidth + "\"  title=\"" + HttpUtility.HtmlAttributeEncode(Title.Text)+ "\"/></a>";                    
                 }
             }
         }

@@ -100,12 +100,12 @@ namespace Web.Include.PublicInclude
                 string extension = Path.GetExtension(FileName.Text).Trim();
                 if (extension == ".swf")
                 {
-                    FileName.Text = "<embed src=\"" + fileurl + "\" width=\"" + Width + "\" height=\"" + Height + "\"></embed>";
+                    FileName.Text = "<embed src=\"" + HttpUtility.HtmlAttributeEncode(fileurl) + "\" width=\"" + Width + "\" height=\"" + Height + "\"></embed>";
 
                 }
                 else
                 {
-                    FileName.Text = "<a href=\"" + Url.Text + "\" target=\"_blank\"><img src=\"" + fileurl + "\" border=\"0\" width=\"" + Width + "\"  title=\"" + Title.Text + "\"/></a>";
+                    FileName.Text = "<a href=\"" + WebUtil.HrefValue(Url.Text) + "\" target=\"_blank\"><img src=\"" + HttpUtility.HtmlAttributeEncode(fileurl) + "\" border=\"0\" width=\"" + Width + "\"  title=\"" + HttpUtility.HtmlAttributeEncode(Title.Text) + "\"/></a>";
                 }
             }
         }

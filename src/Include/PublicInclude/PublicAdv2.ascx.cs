@@ -98,11 +98,11 @@ namespace Web.Include.PublicInclude
                 string extension = System.IO.Path.GetExtension(FileName.Text).Trim();
                 if (extension == ".swf")
                 {
-                    FileName.Text = "<embed src=\"" + pname + "\" width=\"" + width + "\" height=\"" + height + "\"></embed>";
+                    FileName.Text = "<embed src=\"" + HttpUtility.HtmlAttributeEncode(pname) + "\" width=\"" + width + "\" height=\"" + height + "\"></embed>";
                 }
                 else
                 {
-                    FileName.Text = "<a href=\"" + Url.Text + "\" target=\"_blank\"><img src=\"" + pname + "\" border=\"0\" width=\"" + width + "\" title=\"" + Title.Text + "\"/></a>";
+                    FileName.Text = "<a href=\"" + WebUtil.HrefValue(Url.Text) + "\" target=\"_blank\"><img src=\"" + HttpUtility.HtmlAttributeEncode(pname) + "\" border=\"0\" width=\"" + width + "\" title=\"" + HttpUtility.HtmlAttributeEncode(Title.Text) + "\"/></a>";
                 }
             }
         }

@@ -41,8 +41,12 @@ namespace Web.Include.PublicInclude
             {
                 if (ltlTitleColor != null && ltlTitleColor.Text != "")
                 {
-                    ltlTitle.Text = "<font style=\"color:" + ltlTitleColor.Text + "\">" + ltlTitle.Text + "</font>";
+                    ltlTitle.Text = "<font style=\"color:" + HttpUtility.HtmlAttributeEncode(ltlTitleColor.Text) + "\">" + HttpUtility.HtmlEncode(ltlTitle.Text) + "</font>";
 
+                }
+                else
+                {
+                    ltlTitle.Text = HttpUtility.HtmlEncode(ltlTitle.Text);
                 }
             }
         }

@@ -71,11 +71,11 @@ namespace Web.Include.Supply
             {
                 if (TitleColor != null && TitleColor.Text != "")
                 {
-                    Title.Text = "<font style=\"color:" + TitleColor.Text + ";\">" + Common.Util.SubString(Title.Text, 12) + "</font>";
+                    Title.Text = "<font style=\"color:" + HttpUtility.HtmlAttributeEncode(TitleColor.Text) + ";\">" + HttpUtility.HtmlEncode(Common.Util.SubString(Title.Text, 12)) + "</font>";
                 }
                 else
                 {
-                    Title.Text = Common.Util.SubString(Title.Text, 12);
+                    Title.Text = HttpUtility.HtmlEncode(Common.Util.SubString(Title.Text, 12));
                 }
             }
             #region 鍒ゆ柇骞垮憡鏄惁杩囨湡
@@ -106,7 +106,7 @@ namespace Web.Include.Supply
                 // The stored file name is turned into a path under the AdsColumnsInfo folder; a
                 // broken image falls back to the NoImg picture through onerror.
                 string ImageFile = Common.Util.GetFilePath("AdsColumnsInfo", FileName.Text, 1);
-                FileName.Text = "<a href=\"" +Url.Text+ "\" target=\"_blank\" title=\"" + alt + "\"><img src=\"" + ImageFile + "\" border=\"0\" onerror=\"javascript:this.src='/Images/NoImg.gif'\" width=\"78\" height=\"78\"></a>";
+                FileName.Text = "<a href=\"" +WebUtil.HrefValue(Url.Text)+ "\" target=\"_blank\" title=\"" + HttpUtility.HtmlAttributeEncode(alt) + "\"><img src=\"" + HttpUtility.HtmlAttributeEncode(ImageFile) + "\" border=\"0\" onerror=\"javascript:this.src='/Images/NoImg.gif'\" width=\"78\" height=\"78\"></a>";
             }
             #endregion
         }

@@ -50,11 +50,11 @@ namespace Web.Include.Supply
 					if (ltrTitleColor != null && ltrTitleColor.Text != "")
 					{
 						// The title is cut to a length of 30 whether or not a colour is applied.
-						ltrTitle.Text = "<font style=\"color:" + ltrTitleColor.Text + "\">" + Util.SubString(ltrTitle.Text, 30) + "</font>";
+						ltrTitle.Text = "<font style=\"color:" + HttpUtility.HtmlAttributeEncode(ltrTitleColor.Text) + "\">" + HttpUtility.HtmlEncode(Util.SubString(ltrTitle.Text, 30)) + "</font>";
 					}
 					else
 					{
-						ltrTitle.Text = Util.SubString(ltrTitle.Text, 30);
+						ltrTitle.Text = HttpUtility.HtmlEncode(Util.SubString(ltrTitle.Text, 30));
 					}
 				}
 			}

@@ -1,6 +1,6 @@
 <%@ Control Language="C#" AutoEventWireup="true" CodeBehind="B3.ascx.cs" Inherits="Web.Include.Supply.B3" %>
 <ul>
 <asp:Repeater ID="Rep1" runat="server" OnItemDataBound="Rep1_ItemDataBound">
-    <ItemTemplate><li><a href="<%# Eval("Url") %>" target="_blank"><asp:Literal ID="Title" runat="server" Text='<%# Eval("Title") %>' /></a><asp:Literal ID="TitleColor" runat="server" Visible="false" Text='<%# Eval("TitleColor") %>' /></li></ItemTemplate>
+    <ItemTemplate><li><a href="<%# Web.WebUtil.HrefValue(Eval("Url") as string) %>" target="_blank"><asp:Literal ID="Title" runat="server" Text='<%# Eval("Title") %>' /></a><asp:Literal ID="TitleColor" runat="server" Visible="false" Text='<%# Eval("TitleColor") %>' /></li></ItemTemplate>
 </asp:Repeater>
 </ul>

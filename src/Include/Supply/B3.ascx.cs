@@ -31,11 +31,11 @@ namespace Web.Include.Supply
             {
                 if (TitleColor != null && TitleColor.Text != "")
                 {
-                    Title.Text = "<font style=\"color:" + TitleColor.Text + "\">" + Common.Util.SubString(Title.Text, 36) + "</font>";
+                    Title.Text = "<font style=\"color:" + HttpUtility.HtmlAttributeEncode(TitleColor.Text) + "\">" + HttpUtility.HtmlEncode(Common.Util.SubString(Title.Text, 36)) + "</font>";
                 }
                 else
                 {
-                    Title.Text = Common.Util.SubString(Title.Text, 36);
+                    Title.Text = HttpUtility.HtmlEncode(Common.Util.SubString(Title.Text, 36));
                 }
             }
         }

@@ -39,9 +39,9 @@ namespace Web.Include.Supply
             if (Title != null && Title.Text != "")
             {
                 if (TitleColor != null && TitleColor.Text != "")
-                    Title.Text = "<font style=\"color:" + TitleColor.Text + "\">" + Util.SubString(Title.Text, 38) + "</font>";
+                    Title.Text = "<font style=\"color:" + HttpUtility.HtmlAttributeEncode(TitleColor.Text) + "\">" + HttpUtility.HtmlEncode(Util.SubString(Title.Text, 38)) + "</font>";
                 else
-                    Title.Text = Util.SubString(Title.Text, 38);
+                    Title.Text = HttpUtility.HtmlEncode(Util.SubString(Title.Text, 38));
             }
         }
     }

@@ -60,13 +60,13 @@ namespace Web.Include.Supply
             {
                 if (TitleColor != null && TitleColor.Text != "")
                 {
-                    // The colour value is placed into the style attribute as stored, and the title
-                    // is cut to 34 by SubString before it is wrapped.
-                    Title.Text = "<font style=\"color:" + TitleColor.Text + "\">" + Common.Util.SubString(Title.Text, 34) + "</font>";
+                    // The colour value is attribute-encoded into the style attribute, and the title
+                    // is cut to 34 by SubString and encoded before it is wrapped.
+                    Title.Text = "<font style=\"color:" + HttpUtility.HtmlAttributeEncode(TitleColor.Text) + "\">" + HttpUtility.HtmlEncode(Common.Util.SubString(Title.Text, 34)) + "</font>";
                 }
                 else
                 {
-                    Title.Text = Common.Util.SubString(Title.Text, 34);
+                    Title.Text = HttpUtility.HtmlEncode(Common.Util.SubString(Title.Text, 34));
                 }
             }
         }
@@ -84,11 +84,11 @@ namespace Web.Include.Supply
             {
                 if (TitleColor != null && TitleColor.Text != "")
                 {
-                    Title.Text = "<font style=\"color:" + TitleColor.Text + "\">" + Common.Util.SubString(Title.Text, 34) + "</font>";
+                    Title.Text = "<font style=\"color:" + HttpUtility.HtmlAttributeEncode(TitleColor.Text) + "\">" + HttpUtility.HtmlEncode(Common.Util.SubString(Title.Text, 34)) + "</font>";
                 }
                 else
                 {
-                    Title.Text = Common.Util.SubString(Title.Text, 34);
+                    Title.Text = HttpUtility.HtmlEncode(Common.Util.SubString(Title.Text, 34));
                 }
             }
         }

@@ -39,7 +39,7 @@ namespace Web.Include.Supply
             if (FileName != null && FileName.Text != "")
             {
                 string pname = Common.Util.GetFilePath("WebColumnsInfo", FileName.Text, 1);
-                FileName.Text = "<a href=\"" + Url.Text + "\" target=\"_blank\" title=\"" + Title.Text + "\"><img src=\"" + pname + "\" border=\"0\" onerror=\"javascript:this.src='/Images/NoImg.gif'\" width=\"57\" height=\"57\"></a>";
+                FileName.Text = "<a href=\"" + WebUtil.HrefValue(Url.Text) + "\" target=\"_blank\" title=\"" + HttpUtility.HtmlAttributeEncode(Title.Text) + "\"><img src=\"" + HttpUtility.HtmlAttributeEncode(pname) + "\" border=\"0\" onerror=\"javascript:this.src='/Images/NoImg.gif'\" width=\"57\" height=\"57\"></a>";
             }
         }
 

@@ -1,11 +1,11 @@
 <%@ Control Language="C#" AutoEventWireup="true" CodeBehind="M1.ascx.cs" Inherits="Web.Include.Supply.M1" %>
 <ul>
 <asp:Repeater ID="Rep1" runat="server" OnItemDataBound="Rep1_ItemDataBound">
-    <ItemTemplate><li><a href="<%# Eval("Url") %>" target="_blank"><asp:Literal ID="Title" runat="server" Text='<%# Eval("Title") %>' /></a><asp:Literal ID="TitleColor" runat="server" Visible="false" Text='<%# Eval("TitleColor") %>' /></li></ItemTemplate>
+    <ItemTemplate><li><a href="<%# Web.WebUtil.HrefValue(Eval("Url") as string) %>" target="_blank"><asp:Literal ID="Title" runat="server" Text='<%# Eval("Title") %>' /></a><asp:Literal ID="TitleColor" runat="server" Visible="false" Text='<%# Eval("TitleColor") %>' /></li></ItemTemplate>
 </asp:Repeater>
 </ul>
 <ul>
 <asp:Repeater ID="Rep2" runat="server">
-    <ItemTemplate><li><a href="<%# Eval("Url") %>" target="_blank"><%# Eval("Title") %></a></li></ItemTemplate>
+    <ItemTemplate><li><a href="<%# Web.WebUtil.HrefValue(Eval("Url") as string) %>" target="_blank"><%# HttpUtility.HtmlEncode(Eval("Title")) %></a></li></ItemTemplate>
 </asp:Repeater>
 </ul>

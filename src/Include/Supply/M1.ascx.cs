@@ -48,7 +48,9 @@ namespace Web.Include.Supply
             if (Title != null && Title.Text != "")
             {
                 if (TitleColor != null && TitleColor.Text != "")
-                    Title.Text = "<font style=\"color:" + TitleColor.Text + "\">" + Title.Text + "</font>";
+                    Title.Text = "<font style=\"color:" + HttpUtility.HtmlAttributeEncode(TitleColor.Text) + "\">" + HttpUtility.HtmlEncode(Title.Text) + "</font>";
+                else
+                    Title.Text = HttpUtility.HtmlEncode(Title.Text);
             }
         }
     }

@@ -53,13 +53,13 @@ namespace Web.Include.Supply
 			{
 				if (ltrTitle.Text != "")
 				{
+					ltrTitle.Text = HttpUtility.HtmlEncode(ltrTitle.Text);
 					if (ltrTitleColor != null)
 					{
 						if (ltrTitleColor.Text != "")
 						{
-							// The colour text is placed into the style attribute without any
-							// encoding.
-							ltrTitle.Text = "<font style=\"color:" + ltrTitleColor.Text + "\">" + ltrTitle.Text + "</font>";
+							// The colour text is attribute-encoded into the style attribute.
+							ltrTitle.Text = "<font style=\"color:" + HttpUtility.HtmlAttributeEncode(ltrTitleColor.Text) + "\">" + ltrTitle.Text + "</font>";
 						}
 					}
 				}
