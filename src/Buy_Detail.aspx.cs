@@ -54,7 +54,7 @@ namespace Web
                     this.Title.Text = HttpUtility.HtmlEncode(info.Title);
                     this.Content.Text = info.Content;
                     this.CheckJs.Text = WebUtil.Check(model_UserInfo_ID, "CorpProduct", p_id, info.Title, this.Content.Text);
-                    this.Units.Text = "/" + info.Units;
+                    this.Units.Text = "/" + HttpUtility.HtmlEncode(info.Units);
                     this.SmallNum.Text = info.SmallNum.ToString();
                     this.MaturityDate.Text = info.MaturityDate.ToString("yyyy-MM-dd");
                     System.Text.StringBuilder sb = new System.Text.StringBuilder();

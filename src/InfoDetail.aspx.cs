@@ -56,8 +56,8 @@ namespace Web
 
                 if (info.Id > 0)
                 {
-                    PageTitle.Text = info.Title + "_";
-                    Title.Text = info.Title;
+                    PageTitle.Text = HttpUtility.HtmlEncode(info.Title) + "_";
+                    Title.Text = HttpUtility.HtmlEncode(info.Title);
                     Content.Text = OutputBySize(info.Content);
                     AddDate.Text = info.AddDate.ToString("yyyy-MM-dd HH:mm");
                     #region

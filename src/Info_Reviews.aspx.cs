@@ -45,8 +45,8 @@ namespace Web
                 Model.Info infomationMoelSEO = DAL.InfoService.Get_7(informationId, userInfoID, "id,Title,Content,AddDate,BusinessClass1_ID,BusinessClass2_ID,BusinessClass3_ID");
                 if (infomationMoelSEO.Id > 0)
                 {
-                    this.PageTitle.Text = infomationMoelSEO.Title + "_";
-                    this.Title.Text = infomationMoelSEO.Title;
+                    this.PageTitle.Text = HttpUtility.HtmlEncode(infomationMoelSEO.Title) + "_";
+                    this.Title.Text = HttpUtility.HtmlEncode(infomationMoelSEO.Title);
                     int BusinessClass1_ID = infomationMoelSEO.BusinessClass1_ID;
                     int BusinessClass2_ID = infomationMoelSEO.BusinessClass2_ID;
                     int BusinessClass3_ID = infomationMoelSEO.BusinessClass3_ID;

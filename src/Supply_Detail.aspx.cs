@@ -59,8 +59,8 @@ namespace Web
 
 
                     }
-                    Units.Text = "/" + model.Units;
-                    Units2.Text = model.Units;
+                    Units.Text = "/" + HttpUtility.HtmlEncode(model.Units);
+                    Units2.Text = HttpUtility.HtmlEncode(model.Units);
                     SmallNum.Text = model.SmallNum.ToString();
 
 

@@ -140,10 +140,14 @@ namespace Web.Tests
         {
             string name = Site.Unique("smith&sons");
             int user = Site.Member(name, level: 2);
-            int id = Article(241, Site.Unique("评论"));
+            string title = Site.Unique("评论 & 回复");
+            int id = Article(241, title);
             Site.Sql("INSERT INTO InfoReviews (Info_ID, ReplyUserInfo_ID, Corpname, IPAddress, Content) VALUES (@p0, @p1, 'Smith & Sons \"Best\" <Co>', '10.1.2.3', 'ok')", id, user);
-            Assert.Contains("<a href=\"http://" + name.Replace("&", "&amp;") + ".dordetra.com\" target=\"_blank\">Smith &amp; Sons &quot;Best&quot; &lt;Co&gt;</a>",
-                new Browser().Get("/ir-241-" + id + ".html").Body);
+            var body = new Browser().Get("/ir-241-" + id + ".html").Body;
+            Assert.Contains("<a href=\"http://" + name.Replace("&", "&amp;") + ".dordetra.com\" target=\"_blank\">Smith &amp; Sons &quot;Best&quot; &lt;Co&gt;</a>", body);
+            // the article's title too, here and on the article itself
+            Assert.Contains(title.Replace("&", "&amp;") + "</", body);
+            Assert.Contains(title.Replace("&", "&amp;") + "</", new Browser().Get("/id-241-" + id + ".html").Body);
         }
 
         static Response LogInThroughReviewBox(Browser b, string url, string user)
