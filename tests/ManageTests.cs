@@ -60,6 +60,12 @@ namespace Web.Tests
             Assert.Equal(200, res.Status);
             Assert.Contains("用户名或者密码错误", res.Body);
             Assert.Contains("用户名或者密码错误", b.Get("/Manage/index.aspx?UserName=" + user + "&Pwd=wrong").Body);
+            // an answer serves one try: after a wrong password the same answer is refused
+            var page = b.Get("/Manage/index.aspx");
+            var form = new Dictionary<string, string> { ["txtUserName"] = user, ["txtPwd"] = "wrong-password", ["checkCode"] = b.CheckCode(), ["BtnOK.x"] = "1", ["BtnOK.y"] = "1" };
+            Assert.Contains("用户名或者密码错误", b.PostBack("/Manage/index.aspx", page, form).Body);
+            form["txtPwd"] = "staff1";
+            Assert.Contains("验证码输入错误", b.PostBack("/Manage/index.aspx", page, form).Body);
             Assert.Equal("/Manage/index.aspx", b.Get("/Manage/Index2.aspx").Location);
         }
 

@@ -53,11 +53,13 @@ namespace Web.Manage
                     else
                     {
                         Common.ScriptHelper.Alert("用户名或者密码错误!");
+                        Session["checkCode"] = null;
                     }
                 }
                 else
                 {
                     Common.ScriptHelper.Alert("验证码输入错误！请重新输入！");                    
+                    Session["checkCode"] = null;
                 }
             }
             else
