@@ -145,11 +145,11 @@ namespace Web.Tests
             Section(u, 0, 208, "产品详情");
             int c1 = Site.Id("INSERT INTO CorpProductClass1 (UserInfo_ID, Title) VALUES (@p0, '锻造设备')", u);
             int c2 = Site.Id("INSERT INTO CorpProductClass2 (UserInfo_ID, CorpProductClass1_ID, Title) VALUES (@p0, @p1, '小型')", u, c1);
-            int p = Site.Id("INSERT INTO CorpProduct (UserInfo_ID, Title, SimpleDescription, Content, CorpProductClass1_ID, CorpProductClass2_ID) VALUES (@p0, 'Red Anvil', 'Small and red', '<p>Full text</p>', @p1, @p2)", u, c1, c2);
+            int p = Site.Id("INSERT INTO CorpProduct (UserInfo_ID, Title, SimpleDescription, Content, CorpProductClass1_ID, CorpProductClass2_ID) VALUES (@p0, 'Red Anvil & Co', 'Small and red', '<p>Full text</p>', @p1, @p2)", u, c1, c2);
             Site.Sql("INSERT INTO CorpProductImages (CorpProduct_ID, UserInfo_ID, Images) VALUES (@p0, @p1, 'anvil.jpg')", p, u);
             var b = new Browser();
             var body = b.Get("/Cn/Product_Detail.aspx?UserInfo_ID=" + u + "&id=" + p).Body;
-            Assert.Contains("<title>Red Anvil_小型_锻造设备_" + user + "中文</title>", body);
+            Assert.Contains("<title>Red Anvil &amp; Co_小型_锻造设备_" + user + "中文</title>", body);
             Assert.Contains("<img src=\"/File/CorpProductImages/3_anvil.jpg\"", body);
             Assert.Contains("href=\"/File/CorpProductImages/0_anvil.jpg\"", body);
             Assert.Contains("Small and red", body);
@@ -158,9 +158,9 @@ namespace Web.Tests
             Assert.Contains("<a href=\"/Cn/Order.aspx?id=" + p + "&amp;UserInfo_ID=" + u + "\">", body);
             Assert.DoesNotContain("Red Anvil", b.Get("/Cn/Product_Detail.aspx?UserInfo_ID=" + NewSite(out _) + "&id=" + p).Body);
 
-            int e = Site.Id("INSERT INTO CorpProduct (UserInfo_ID, LanguageVersion, Title, CorpProductClass1_ID) VALUES (@p0, 1, 'Blue Anvil', @p1)", u, c1);
+            int e = Site.Id("INSERT INTO CorpProduct (UserInfo_ID, LanguageVersion, Title, CorpProductClass1_ID) VALUES (@p0, 1, 'Blue Anvil & Co', @p1)", u, c1);
             body = b.Get("/En/Product_Detail.aspx?UserInfo_ID=" + u + "&id=" + e).Body;
-            Assert.Contains("<title>Blue Anvil_锻造设备_" + user + " Title</title>", body);
+            Assert.Contains("<title>Blue Anvil &amp; Co_锻造设备_" + user + " Title</title>", body);
             Assert.Contains("<a href='/En/Product.aspx?CorpProductClass1_ID=" + c1 + "&UserInfo_ID=" + u + "'>锻造设备</a>", body);
         }
 

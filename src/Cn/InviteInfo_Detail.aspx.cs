@@ -30,11 +30,11 @@ namespace Web.Cn
                             {
                                 Title = DAL.CorpInviteInfoClass1Service.Get_1(Util.ConvertToInt(Request.QueryString["CorpInviteInfoClass1_ID"]), UserInfo_ID()).Title + "_" + Title;
                             }
-                            OptimizeTitle.Text = "<title>" + Entity.Title + "_" + Title + "_" + GetOptimizerTitle() + "</title>";
+                            OptimizeTitle.Text = "<title>" + HttpUtility.HtmlEncode(Entity.Title) + "_" + Title + "_" + GetOptimizerTitle() + "</title>";
                         }
                         catch { }
                         Content.Text      = Entity.Content;
-                        Title.Text        = Entity.Title;
+                        Title.Text        = HttpUtility.HtmlEncode(Entity.Title);
                         AddDate.Text      = Entity.AddDate.ToString("yyyy-MM-dd");
                
                         PageLoad(Entity.CorpInviteInfoClass1_ID, Entity.CorpInviteInfoClass2_ID);

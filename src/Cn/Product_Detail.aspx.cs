@@ -46,7 +46,7 @@ namespace Web.Cn
                         Content.Text = CorpProductModel.Content;
 
                         //标题
-                        Title.Text = CorpProductModel.Title;
+                        Title.Text = HttpUtility.HtmlEncode(CorpProductModel.Title);
 
                         //简介
                         SimpleDescription.Text = CorpProductModel.SimpleDescription;
@@ -113,7 +113,7 @@ namespace Web.Cn
                         }
                         try
                         {
-                            OptimizeTitle.Text = "<title>" + CorpProductModel.Title + "_" + seoKeywords + "_" + GetOptimizerTitle() + "</title>";
+                            OptimizeTitle.Text = "<title>" + HttpUtility.HtmlEncode(CorpProductModel.Title) + "_" + seoKeywords + "_" + GetOptimizerTitle() + "</title>";
                         }
                         catch { }
                         PathLink.Text = strPath.ToString() + "<em>&gt;&gt;</em>" + GetInsertTitle(208);

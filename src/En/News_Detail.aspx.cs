@@ -36,14 +36,14 @@ namespace Web.En
                         {
                             str=CorpNewsClass1Service.Get_9(Util.ConvertToInt(Request.QueryString["CorpNewsClass1_ID"]),UserInfo_ID(),"Title").Title+"_"+str;
                         }
-                        OptimizeTitle.Text = "<title>" + model.Title + "_" + str+"_"+GetOptimizerTitle() + "</title>";
+                        OptimizeTitle.Text = "<title>" + HttpUtility.HtmlEncode(model.Title) + "_" + str+"_"+GetOptimizerTitle() + "</title>";
                     }
                     catch
                     { }
                     //==========新闻内容优化标题========   
 
                     this.Content.Text = model.Content;
-                    this.Title.Text = model.Title;
+                    this.Title.Text = HttpUtility.HtmlEncode(model.Title);
                     this.AddDate.Text = model.AddDate.ToString("yyyy-MM-dd");
                     PageLoad(model.CorpNewsClass1_ID, model.CorpNewsClass2_ID);
                 }

@@ -40,7 +40,7 @@ namespace Web.En
                     {
                         Model.CorpProduct Model= DAL.CorpProductService.Get_1(id, UserInfo_ID);
                         Content.Text = Model.Content;
-                        Title.Text = Model.Title;
+                        Title.Text = System.Web.HttpUtility.HtmlEncode(Model.Title);
                         SimpleDescription.Text = Model.SimpleDescription;
                         ProductClassTitle.Text = BasePage.GetInsertTitle(201);
 
@@ -94,7 +94,7 @@ namespace Web.En
                         }
                         try
                         {
-                            OptimizeTitle.Text = "<title>" + Model.Title + "_" + OriginalOptimizeTitle + "_" + BasePage.GetOptimizerTitle() + "</title>";
+                            OptimizeTitle.Text = "<title>" + System.Web.HttpUtility.HtmlEncode(Model.Title) + "_" + OriginalOptimizeTitle + "_" + BasePage.GetOptimizerTitle() + "</title>";
                         }
                         catch { }
                         PathLink.Text = PathText.ToString()+"<em>&gt;&gt;</em>"+ GetInsertTitle(208);
