@@ -166,7 +166,7 @@ namespace Web
                     Cellularphone.Text = HttpUtility.HtmlEncode(iCorpInfo.Cellularphone);
                     Fax.Text = HttpUtility.HtmlEncode(iCorpInfo.Fax);
                     QQ.Text = HttpUtility.HtmlEncode(iCorpInfo.Qq);
-                    Url.Text = "<a href=\"" + HrefValue(iCorpInfo.Url) + "\" target=\"_blank\">" + HttpUtility.HtmlEncode(iCorpInfo.Url) + "</a>";
+                    Url.Text = "<a href=\"" + WebUtil.HrefValue(iCorpInfo.Url) + "\" target=\"_blank\">" + HttpUtility.HtmlEncode(iCorpInfo.Url) + "</a>";
                     TitleStr.Text = Title.Text;
                     LiOptimizer.Text = "<meta name=\"description\" content=\"" + HttpUtility.HtmlAttributeEncode(iCorpInfo.OptimizerDescription) + "\" />\n<meta name=\"keywords\" content=\"" + HttpUtility.HtmlAttributeEncode(iCorpInfo.OptimizerKeywords) + "\" />";
 
@@ -237,7 +237,7 @@ namespace Web
 
                         if (MemberTypeStatus > 1)
                         {
-                            moreProduct.HRef = HttpUtility.HtmlDecode(HrefValue(iCorpInfo.Url));
+                            moreProduct.HRef = HttpUtility.HtmlDecode(WebUtil.HrefValue(iCorpInfo.Url));
                             WebSiteTitle.Text = "企业网站";
                         }
                         else
@@ -336,20 +336,6 @@ namespace Web
             }
         }
 
-
-        private static string HrefValue(string url)
-        {
-            if (String.IsNullOrEmpty(url))
-            {
-                return String.Empty;
-            }
-            Uri uri;
-            if (!url.Trim().StartsWith("/") && Uri.TryCreate(url.Trim(), UriKind.Absolute, out uri) && uri.Scheme != Uri.UriSchemeHttp && uri.Scheme != Uri.UriSchemeHttps)
-            {
-                return String.Empty;
-            }
-            return HttpUtility.HtmlAttributeEncode(url);
-        }
 
         protected void Rep1_ItemDataBound(object sender, RepeaterItemEventArgs e)
         {

@@ -24,20 +24,6 @@ namespace Web
             }
         }
 
-        private static string HrefValue(string url)
-        {
-            if (String.IsNullOrEmpty(url))
-            {
-                return String.Empty;
-            }
-            Uri uri;
-            if (!url.Trim().StartsWith("/") && Uri.TryCreate(url.Trim(), UriKind.Absolute, out uri) && uri.Scheme != Uri.UriSchemeHttp && uri.Scheme != Uri.UriSchemeHttps)
-            {
-                return String.Empty;
-            }
-            return HttpUtility.HtmlAttributeEncode(url);
-        }
-
         private void PageBind()
         {
 
@@ -110,8 +96,8 @@ namespace Web
                     {
                         if (MemberTypeStatus > 1)
                         {
-                            WebSiteTitle.Text = "<a href=\"" + HrefValue(iCorpInfo.Url) + "\" target=\"_blank\">进入企业网站</a>";
-                            Corpname.Text = "<a href=\"" + HrefValue(iCorpInfo.Url) + "\" target=\"_blank\">" + HttpUtility.HtmlEncode(iCorpInfo.Corpname) + "</a>";
+                            WebSiteTitle.Text = "<a href=\"" + WebUtil.HrefValue(iCorpInfo.Url) + "\" target=\"_blank\">进入企业网站</a>";
+                            Corpname.Text = "<a href=\"" + WebUtil.HrefValue(iCorpInfo.Url) + "\" target=\"_blank\">" + HttpUtility.HtmlEncode(iCorpInfo.Corpname) + "</a>";
                         }
                         else
                         {
