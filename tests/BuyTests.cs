@@ -199,8 +199,11 @@ namespace Web.Tests
             Assert.Contains("答案填写错误", res.Body);
             Assert.Contains("LoginViewContact1$txtUserName", res.Body);
             var form = b.Get(path);
-            Assert.Contains("用户名或者密码错误", InlineLogin(b, path, user, "wrong-password", page: form).Body);
-            // that answer served its one try: the same form with the right password is asked anew
+            res = InlineLogin(b, path, user, "wrong-password", page: form);
+            Assert.Contains("用户名或者密码错误", res.Body);
+            // that answer served its one try: once a question with another answer is asked, the same form with the right password is refused
+            for (int i = 0; i < 20 && Browser.Captcha(res) == Browser.Captcha(form); i++)
+                res = InlineLogin(b, path, user, "wrong-password", page: res);
             Assert.Contains("答案填写错误", InlineLogin(b, path, user, "secret1", page: form).Body);
             Assert.Contains("LoginViewContact1$txtUserName", b.Get(path).Body);
 
