@@ -27,7 +27,7 @@ namespace Web.Manage
 
         private string CreateCheckCodeString()
         {
-            char[] arr = new char[] { '0', '1', '2', '3', '4', '5', '6', '7', '8', '9' };
+            char[] digits = new char[] { '0', '1', '2', '3', '4', '5', '6', '7', '8', '9' };
             string checkCode = "";
             using (RandomNumberGenerator rng = RandomNumberGenerator.Create())
             {
@@ -35,7 +35,7 @@ namespace Web.Manage
                 for (int i = 0; i < 4; i++)
                 {
                     rng.GetBytes(buffer);
-                    checkCode += arr[BitConverter.ToUInt32(buffer, 0) % (uint)arr.Length];
+                    checkCode += digits[BitConverter.ToUInt32(buffer, 0) % (uint)digits.Length];
                 }
             }
             return checkCode;
@@ -46,13 +46,13 @@ namespace Web.Manage
             int imageW = 55;
             int imageH = 22;
 
-            Font f = new Font("Arial", 12, FontStyle.Bold);
+            Font font = new Font("Arial", 12, FontStyle.Bold);
             SolidBrush brush = new SolidBrush(Color.Black);
             Pen colorLine = new Pen(Color.Gray, 0);
             Pen colorRedLine = new Pen(Color.FromArgb(255, 100, 100), 0);
-            Bitmap nB = new Bitmap(imageW, imageH); 
+            Bitmap image = new Bitmap(imageW, imageH); 
 
-            Graphics gr = Graphics.FromImage(nB); 
+            Graphics gr = Graphics.FromImage(image); 
             gr.Clear(ColorTranslator.FromHtml("#F0F0F0"));
             RectangleF rectf = new RectangleF(5, 2, imageW, imageH);
             Random rnd = new Random();
@@ -69,14 +69,14 @@ namespace Web.Manage
                 gr.DrawLine(colorRedLine, p1, p2);
             }
 
-            gr.DrawString(checkCode, f, brush, rectf); 
+            gr.DrawString(checkCode, font, brush, rectf); 
             MemoryStream ms = new MemoryStream();
-            nB.Save(ms, ImageFormat.Jpeg);  
+            image.Save(ms, ImageFormat.Jpeg);  
             Response.ClearContent();
             Response.ContentType = "image/Jpeg"; 
             Response.BinaryWrite(ms.ToArray());
             gr.Dispose();
-            nB.Dispose();
+            image.Dispose();
 
         }
 
