@@ -22,9 +22,9 @@ namespace Web.Manage.Customer
                 if (Session["UserInfo"]==null||Session["UserInfo"].ToString()=="")
                     return;
                 UserInfo userinfo = Session["UserInfo"] as UserInfo;
-                string LocalUrl = System.Web.HttpContext.Current.Request.Url.Host;
+                string Host = System.Web.HttpContext.Current.Request.Url.Host;
                 string Url = "http://login.portal.example";
-                if (LocalUrl.IndexOf("192.168") > -1 || LocalUrl.IndexOf("localhost") > -1)
+                if (Host.IndexOf("192.168") > -1 || Host.IndexOf("localhost") > -1)
                 {
                     Url = System.Configuration.ConfigurationManager.AppSettings["UserManageUrl"];
                 }
