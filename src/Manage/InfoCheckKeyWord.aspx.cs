@@ -30,8 +30,8 @@ namespace Web.Manage
                 UserName = SecurityHelper.AESDecrypt(UserName.Replace(" ", "+"), key);
                 Password = SecurityHelper.AESDecrypt(Password.Replace(" ", "+"), key);
 
-                Employee model = EmployeeService.Get_1(UserName, Password);
-                if (model.ID <= 0)
+                Employee employee = EmployeeService.Get_1(UserName, Password);
+                if (employee.ID <= 0)
                 {
                     Response.Write("非法操作！");
                     Response.End();
