@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="InfoAll1.aspx.cs" Inherits="Web.Include.Info.InfoAll1" %>
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="InfoAll.aspx.cs" Inherits="Web.Include.Info.InfoAll1" %>
 <%@ Register Src="~/Include/Info/A1.ascx" TagName="A1" TagPrefix="uc1" %>
 <%@ Register Src="~/Include/WebShutter.ascx" TagName="WebShutter" TagPrefix="uc1" %>
 <%@ Register Src="~/Include/Info/B2.ascx" TagName="B2" TagPrefix="uc1" %>
