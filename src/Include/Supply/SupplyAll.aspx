@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="SupplyAll1.ascx.cs" Inherits="Web.Include.Supply.SupplyAll1" %>
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="SupplyAll.aspx.cs" Inherits="Web.Include.Supply.SupplyAll1" %>
 <%@ Register Src="~/Include/Supply/A1.ascx" TagName="A1" TagPrefix="uc1" %>
 <%@ Register Src="~/Include/Supply/B1.ascx" TagName="B1" TagPrefix="uc1" %>
 <%@ Register Src="~/Include/Supply/B2.ascx" TagName="B2" TagPrefix="uc1" %>
