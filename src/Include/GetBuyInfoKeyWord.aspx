@@ -1,1 +1,1 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="GetBuyInfoKeyWord.cs" Inherits="Web.Include.GetBuyInfoKeyWord" %>
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="GetBuyInfoKeyWord.aspx.cs" Inherits="Web.Include.GetBuyInfoKeyWord" %>
