@@ -113,8 +113,8 @@ namespace Web.Include
                 int pic_height = Height;
                 int stop_time = 7000;
                 int show_text = viewText;
-                string b = "000000";
-                string b2 = "ffffff";
+                string txtcolor = "000000";
+                string bgcolor = "ffffff";
 
                 DataTable dt = corpFrontBanner_ds.Tables[0];
 
@@ -126,8 +126,8 @@ namespace Web.Include
                 sb.Append("var button_pos_457683233=1;");
                 sb.Append("var stop_time_457683233=" + stop_time+";");
                 sb.Append("var show_text_457683233=" + show_text + ";");
-                sb.Append("var txtcolor_457683233=\""+ b + "\";");
-                sb.Append("var bgcolor_457683233=\"" + b2 + "\";");
+                sb.Append("var txtcolor_457683233=\""+ txtcolor + "\";");
+                sb.Append("var bgcolor_457683233=\"" + bgcolor + "\";");
                 sb.Append("var imag_457683233=new Array();");
                 sb.Append("var link_457683233=new Array();");
                 sb.Append("var text_457683233=new Array();");
