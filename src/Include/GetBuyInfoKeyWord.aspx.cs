@@ -36,11 +36,10 @@ namespace Web.Include
                     foreach (DataRow row in ds.Tables[0].Rows)
                     {
                         int BuyInfoKeywordsID = Util.ConvertToInt32_2(row["id"]);
-                        int RecordCount = 0;
                         // The "-0-0-0" suffix selects the count with no other filters set.
                         string SerialNumber = BuyInfoKeywordsID + "-0-0-0";
                         Model.BuyInfoKeyWordsSearchRecordCount BuyInfoKeyWordsSearchRecordCount = DAL.BuyInfoKeyWordsSearchRecordCountService.Get_8(SerialNumber, "RecordCount");
-                        RecordCount = BuyInfoKeyWordsSearchRecordCount.RecordCount;
+                        int RecordCount = BuyInfoKeyWordsSearchRecordCount.RecordCount;
                         if (RecordCount < 0)
                         {
                             RecordCount = 0;

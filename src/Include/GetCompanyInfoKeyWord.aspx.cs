@@ -30,11 +30,10 @@ namespace Web.Include
                 foreach (DataRow row in ds.Tables[0].Rows)
                 {
                     int ID = Util.ConvertToInt32_2(row["id"]);
-                    int RecordCount = 0;
                     string SerialNumber = ID + "-0-0-0";
                     //  生成搜索记录缓存
                     CorpInfoKeyWordsSearchRecordCount count = CorpInfoKeyWordsSearchRecordCountService.Get_8(SerialNumber, "RecordCount");
-                    RecordCount = count.RecordCount;
+                    int RecordCount = count.RecordCount;
 
                     if (RecordCount < 0)
                         RecordCount = 0;

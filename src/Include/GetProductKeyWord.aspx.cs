@@ -29,11 +29,10 @@ namespace Web.Include
                 foreach (DataRow row in ds.Tables[0].Rows)
                 {
                     int ID = Util.ConvertToInt32_2(row["id"]);
-                    int RecordCount = 0;
                     string SerialNumber = ID + "-0-0";
                     int MemberTypeStatus = 0;
                     //  生成产品搜索记录缓存
-                    RecordCount = DAL.ProductKeyWordsSearchRecordCountService.ProductKeyWordsSearchRecordCount(SerialNumber, MemberTypeStatus);
+                    int RecordCount = DAL.ProductKeyWordsSearchRecordCountService.ProductKeyWordsSearchRecordCount(SerialNumber, MemberTypeStatus);
 
                     if (RecordCount < 0)
                         RecordCount = 0;
