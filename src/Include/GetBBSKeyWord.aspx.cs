@@ -27,8 +27,8 @@ namespace Web.Include
                 foreach (DataRow dtRow in ds.Tables[0].Rows)
                 {
                     int KeyWords_ID = Util.ConvertToInt32_2(dtRow["id"]);
-                    string Info_KeyWords_ID = KeyWords_ID + "";
-                    Model.BBSKeyWordsSearchRecordCount model = DAL.BBSKeyWordsSearchRecordCountService.Get_8(Info_KeyWords_ID, "RecordCount");
+                    string SerialNumber = KeyWords_ID + "";
+                    Model.BBSKeyWordsSearchRecordCount model = DAL.BBSKeyWordsSearchRecordCountService.Get_8(SerialNumber, "RecordCount");
                     int SearchRecordCount = model.RecordCount;
                     if (SearchRecordCount < 0) { SearchRecordCount = 0; }
                     list.Append("<word record=\"").Append(SearchRecordCount).Append("\">").Append(System.Security.SecurityElement.Escape(dtRow["KeyWords"].ToString())).Append("</word>");
