@@ -30,9 +30,8 @@ namespace Web.Include.Info_Search
                     KeyWords = Util.ChineseUrlDecode(KeyWords);
                     LocationTitle.Text = " <strong>&gt;</strong> <a href=\"javascript:;\">" + HttpUtility.HtmlEncode(KeyWords) + "</a>";
                     InfoKeyWords_ID = DAL.InfoKeyWordsService.Get_8(KeyWords, "id").ID;
-                    string GetInfoKeyWords_ID = string.Empty;
-                    GetInfoKeyWords_ID = InfoKeyWords_ID + "";
-                    int SearchRecordCount = DAL.InfoKeyWordsSearchRecordCountService.InfoKeyWordsSearchRecordCount(GetInfoKeyWords_ID);
+                    string SerialNumber = InfoKeyWords_ID + "";
+                    int SearchRecordCount = DAL.InfoKeyWordsSearchRecordCountService.InfoKeyWordsSearchRecordCount(SerialNumber);
                     if (SearchRecordCount < 0) { SearchRecordCount = 0; }
                     QueryNum.Text = SearchRecordCount + "";
                     if (KeyWords != "")
