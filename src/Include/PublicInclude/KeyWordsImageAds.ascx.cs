@@ -55,8 +55,7 @@ namespace Web.Include.PublicInclude
             {
                 try
                 {
-                    string SearchTitle = string.Empty;
-                    SearchTitle = Request.QueryString["Title"] ?? "";                    
+                    string SearchTitle = Request.QueryString["Title"] ?? "";                    
                     SearchTitle = SearchTitle.Replace("$","%");
                     SearchTitle = Common.Util.ChineseUrlDecode(SearchTitle);                    
                     SearchTitleStr.Text = HttpUtility.HtmlEncode(SearchTitle);
