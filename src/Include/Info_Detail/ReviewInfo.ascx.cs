@@ -29,8 +29,7 @@ namespace Web.Include.Info_Detail
                 int Id = Common.Util.ConvertToInt(Request.QueryString["id"]);
                 if (Session["UserInfo"] != null && Session["UserInfo"].ToString() != "")
                 {
-                    UserInfo userInfo = null;
-                    userInfo = Session["UserInfo"] as UserInfo;
+                    UserInfo userInfo = Session["UserInfo"] as UserInfo;
                     loginTr.Visible = false;
                 }
                 if (Id > 0)
