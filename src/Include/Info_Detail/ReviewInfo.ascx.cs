@@ -97,8 +97,8 @@ namespace Web.Include.Info_Detail
             }
             if (userInfo != null && userInfo.ID > 0)
             {
-                UserInfo Users = DAL.UserInfoService.Get_99(userInfo.ID, "MemberTypeStatus");
-                int MemberStatus = Users.MemberTypeStatus;
+                UserInfo userInfoModel = DAL.UserInfoService.Get_99(userInfo.ID, "MemberTypeStatus");
+                int MemberStatus = userInfoModel.MemberTypeStatus;
                 if (ReContent.Text == "")
                 {
                     ScriptManager.RegisterStartupScript(UpdatePanel1, this.GetType(), "ok1", "alert('请先输入评论内容');", true);
