@@ -63,7 +63,7 @@ namespace Web.Include
             try
             {
                 int businessClass1_ID = Common.Util.ConvertToInt(Request.QueryString["BusinessClass1_ID"]);
-                DataSet ds = new DataSet();
+                DataSet ds;
                 // The per-BusinessClass1 list is used only when the control is flagged for it and
                 // the query string yields a positive ID; otherwise the whole column's list is
                 // read.
