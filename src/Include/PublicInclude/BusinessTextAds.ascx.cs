@@ -62,8 +62,8 @@ namespace Web.Include.PublicInclude
                             }
                             else if (tableId == 4)
                             {
-                                Model.Info informatonMoel = DAL.InfoService.Get_9(id, "BusinessClass1_ID");
-                                BusinessClass1_ID = informatonMoel.BusinessClass1_ID;
+                                Model.Info infoModel = DAL.InfoService.Get_9(id, "BusinessClass1_ID");
+                                BusinessClass1_ID = infoModel.BusinessClass1_ID;
                             }
                         }
                         catch { }
