@@ -39,13 +39,13 @@ namespace Web.Include.Info_Detail
 
                         }
                         Model.UserInfo ui = DAL.UserInfoService.Get_99(UserInfo_ID,"UserName,MemberTypeStatus");
-                        int MemberTypeStates = ui.MemberTypeStatus;
+                        int MemberTypeStatus = ui.MemberTypeStatus;
                         string moreUrl = "http://" + ui.UserName + ".tradeportal.example";
                         moreProduct.HRef = moreUrl;
                         // Members with a MemberTypeStatus above 1 get their own domain as the
                         // link, but only when a non-empty domain name is stored; otherwise the
                         // subdomain link stays.
-                        if (MemberTypeStates > 1)
+                        if (MemberTypeStatus > 1)
                         {
                             string domainurl = "http://www." + DAL.DomainService.Get_2(UserInfo_ID).DomainName;
                             if (DAL.DomainService.Get_2(UserInfo_ID).DomainName != null && DAL.DomainService.Get_2(UserInfo_ID).DomainName != "")
