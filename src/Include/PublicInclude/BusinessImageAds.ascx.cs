@@ -106,7 +106,7 @@ namespace Web.Include.PublicInclude
             Literal Url = e.Item.FindControl("Url") as Literal;
             if (FileName != null && FileName.Text != "")
             {
-                string Img = Util.GetFilePath("BusinessImageAds", FileName.Text, 1); ;
+                string Img = Util.GetFilePath("BusinessImageAds", FileName.Text, 1);
 
                 FileName.Text = "<a href=\"" + WebUtil.HrefValue(Url.Text) + "\" target=\"_blank\" title=\"" + HttpUtility.HtmlAttributeEncode(Title.Text) + "\"><img src=\"" + HttpUtility.HtmlAttributeEncode(Img) + "\" border=\"0\" onerror=\"javascript:this.src='/Images/NoImg.gif'\" width=\"78\" height=\"78\"></a>";
             }
