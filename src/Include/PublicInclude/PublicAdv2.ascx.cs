@@ -94,15 +94,15 @@ namespace Web.Include.PublicInclude
             if (FileName != null && FileName.Text != "")
             {
                 //广告内容
-                string pname = Common.Util.GetFilePath("AdsColumnsInfo", FileName.Text, 1);
+                string fileUrl = Common.Util.GetFilePath("AdsColumnsInfo", FileName.Text, 1);
                 string extension = System.IO.Path.GetExtension(FileName.Text).Trim();
                 if (extension == ".swf")
                 {
-                    FileName.Text = "<embed src=\"" + HttpUtility.HtmlAttributeEncode(pname) + "\" width=\"" + width + "\" height=\"" + height + "\"></embed>";
+                    FileName.Text = "<embed src=\"" + HttpUtility.HtmlAttributeEncode(fileUrl) + "\" width=\"" + width + "\" height=\"" + height + "\"></embed>";
                 }
                 else
                 {
-                    FileName.Text = "<a href=\"" + WebUtil.HrefValue(Url.Text) + "\" target=\"_blank\"><img src=\"" + HttpUtility.HtmlAttributeEncode(pname) + "\" border=\"0\" width=\"" + width + "\" title=\"" + HttpUtility.HtmlAttributeEncode(Title.Text) + "\"/></a>";
+                    FileName.Text = "<a href=\"" + WebUtil.HrefValue(Url.Text) + "\" target=\"_blank\"><img src=\"" + HttpUtility.HtmlAttributeEncode(fileUrl) + "\" border=\"0\" width=\"" + width + "\" title=\"" + HttpUtility.HtmlAttributeEncode(Title.Text) + "\"/></a>";
                 }
             }
         }

@@ -38,8 +38,8 @@ namespace Web.Include.Supply
             Literal FileName = e.Item.FindControl("FileName") as Literal;
             if (FileName != null && FileName.Text != "")
             {
-                string pname = Common.Util.GetFilePath("WebColumnsInfo", FileName.Text, 1);
-                FileName.Text = "<a href=\"" + WebUtil.HrefValue(Url.Text) + "\" target=\"_blank\" title=\"" + HttpUtility.HtmlAttributeEncode(Title.Text) + "\"><img src=\"" + HttpUtility.HtmlAttributeEncode(pname) + "\" border=\"0\" onerror=\"javascript:this.src='/Images/NoImg.gif'\" width=\"57\" height=\"57\"></a>";
+                string imageUrl = Common.Util.GetFilePath("WebColumnsInfo", FileName.Text, 1);
+                FileName.Text = "<a href=\"" + WebUtil.HrefValue(Url.Text) + "\" target=\"_blank\" title=\"" + HttpUtility.HtmlAttributeEncode(Title.Text) + "\"><img src=\"" + HttpUtility.HtmlAttributeEncode(imageUrl) + "\" border=\"0\" onerror=\"javascript:this.src='/Images/NoImg.gif'\" width=\"57\" height=\"57\"></a>";
             }
         }
 
