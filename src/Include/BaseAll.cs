@@ -322,10 +322,9 @@ namespace Web.Include
                 return ("");
             foreach (DataRow dr in ds.Tables[0].Rows)
             {
-                string tTitle = Common.Util.ConvertToString(dr["Content"]);
-                string tTitle2 = tTitle;
-                if (tTitle != null && tTitle.Length > 0 && SubLength > 0) tTitle = Common.Util.SubString(tTitle, SubLength);
-                sb.Append(tTitle);
+                string tContent = Common.Util.ConvertToString(dr["Content"]);
+                if (tContent != null && tContent.Length > 0 && SubLength > 0) tContent = Common.Util.SubString(tContent, SubLength);
+                sb.Append(tContent);
             }
             return sb.ToString();
         }
