@@ -33,27 +33,27 @@ namespace Web.Include
                 return ("");
             // The dot is an HTML entity, so it is appended as-is and not HtmlEncoded like the row
             // values.
-            string ddd = "";
-            if (isDian) ddd = "&middot;";
+            string dot = "";
+            if (isDian) dot = "&middot;";
             foreach (DataRow dr in ds.Tables[0].Rows)
             {
                 string tUrl = Common.Util.ConvertToString(dr["Url"]);
                 string tTitle = Common.Util.ConvertToString(dr["Title"]);
                 // Keeps the full title for the tooltip, while the visible text may be shortened
                 // below.
-                string tTitle2 = tTitle;
+                string tFullTitle = tTitle;
                 // A SubLength of zero or less means no shortening.
                 if (tTitle != null && tTitle.Length > 0 && SubLength > 0) tTitle = Common.Util.SubString(tTitle, SubLength);
                 string tTitleColor = Common.Util.ConvertToString(dr["TitleColor"]);
-                string tTitle_1 = string.Empty;
+                string tTitleStyle = string.Empty;
                 if (!string.IsNullOrEmpty(tTitleColor))
                 {
                     // The colour is encoded because it is placed inside a single-quoted style
                     // attribute.
-                    tTitle_1 = "style='color:" + HttpUtility.HtmlEncode(tTitleColor) + ";'";
+                    tTitleStyle = "style='color:" + HttpUtility.HtmlEncode(tTitleColor) + ";'";
                 }
                 // GetInfoUrl always returns "", so the href is the stored Url alone.
-                sb.Append("<li>" + ddd + "<a " + tTitle_1 + " target='_blank' href=\"" + HttpUtility.HtmlEncode(GetInfoUrl() + tUrl) + "\" title=\"" + HttpUtility.HtmlEncode(tTitle2) + "\">" + HttpUtility.HtmlEncode(tTitle) + "</a></li>\n");
+                sb.Append("<li>" + dot + "<a " + tTitleStyle + " target='_blank' href=\"" + HttpUtility.HtmlEncode(GetInfoUrl() + tUrl) + "\" title=\"" + HttpUtility.HtmlEncode(tFullTitle) + "\">" + HttpUtility.HtmlEncode(tTitle) + "</a></li>\n");
             }
             return sb.ToString();
         }
@@ -80,19 +80,19 @@ namespace Web.Include
             {
                 string tUrl = Common.Util.ConvertToString(dr["Url"]);
                 string tTitle = Common.Util.ConvertToString(dr["Title"]);
-                string tTitle1 = Common.Util.ConvertToString(dr["Class1Title"]);
-                string tUrl1 = Common.Util.ConvertToString(dr["Class1Url"]);
-                string tTitle2 = tTitle;
+                string tClass1Title = Common.Util.ConvertToString(dr["Class1Title"]);
+                string tClass1Url = Common.Util.ConvertToString(dr["Class1Url"]);
+                string tFullTitle = tTitle;
                 if (tTitle != null && tTitle.Length > 0 && SubLength > 0) tTitle = Common.Util.SubString(tTitle, SubLength);
                 string tTitleColor = Common.Util.ConvertToString(dr["TitleColor"]);
-                string tTitle_1 = string.Empty;
+                string tTitleStyle = string.Empty;
                 if (!string.IsNullOrEmpty(tTitleColor))
                 {
-                    tTitle_1 = "style='color:" + HttpUtility.HtmlEncode(tTitleColor) + ";'";
+                    tTitleStyle = "style='color:" + HttpUtility.HtmlEncode(tTitleColor) + ";'";
                 }
                 // The Class1 link has no target, so it opens in the same window, while the item
                 // link opens a new one.
-                sb.Append("<li>[<a href='" + HttpUtility.HtmlEncode(tUrl1) + "'>" + HttpUtility.HtmlEncode(tTitle1) + "</a>] <a " + tTitle_1 + " target='_blank' href=\"" + HttpUtility.HtmlEncode(GetInfoUrl() + tUrl) + "\" title=\"" + HttpUtility.HtmlEncode(tTitle2) + "\">" + HttpUtility.HtmlEncode(tTitle) + "</a></li>\n");
+                sb.Append("<li>[<a href='" + HttpUtility.HtmlEncode(tClass1Url) + "'>" + HttpUtility.HtmlEncode(tClass1Title) + "</a>] <a " + tTitleStyle + " target='_blank' href=\"" + HttpUtility.HtmlEncode(GetInfoUrl() + tUrl) + "\" title=\"" + HttpUtility.HtmlEncode(tFullTitle) + "\">" + HttpUtility.HtmlEncode(tTitle) + "</a></li>\n");
             }
             return sb.ToString();
         }
@@ -117,15 +117,15 @@ namespace Web.Include
             }
             if (ds == null)
                 return ("");
-            string ddd = "";
-            if (isDian) ddd = "&middot;";
+            string dot = "";
+            if (isDian) dot = "&middot;";
             foreach (DataRow dr in ds.Tables[0].Rows)
             {
                 string tUrl = Common.Util.ConvertToString(dr["Url"]);
                 string tTitle = Common.Util.ConvertToString(dr["Title"]);
-                string tTitle2 = tTitle;
+                string tFullTitle = tTitle;
                 if (tTitle != null && tTitle.Length > 0 && SubLength > 0) tTitle = Common.Util.SubString(tTitle, SubLength);
-                sb.Append("<li>" + ddd + "<a target='_blank' href=\"" + HttpUtility.HtmlEncode(tUrl) + "\" title=\"" + HttpUtility.HtmlEncode(tTitle2) + "\">" + HttpUtility.HtmlEncode(tTitle) + "</a></li>\n");
+                sb.Append("<li>" + dot + "<a target='_blank' href=\"" + HttpUtility.HtmlEncode(tUrl) + "\" title=\"" + HttpUtility.HtmlEncode(tFullTitle) + "\">" + HttpUtility.HtmlEncode(tTitle) + "</a></li>\n");
             }
             return sb.ToString();
         }
@@ -160,16 +160,16 @@ namespace Web.Include
                 return ("");
             foreach (DataRow dr in ds.Tables[0].Rows)
             {
-                string tUrl3 = Common.Util.ConvertToString(dr["Url"]);
-                string tImageUrl2 = Common.Util.ConvertToString(dr["FileName"]);
+                string tUrl = Common.Util.ConvertToString(dr["Url"]);
+                string tImageUrl = Common.Util.ConvertToString(dr["FileName"]);
                 // The extension is tested on the resolved path here. GetBanner tests the raw
                 // stored name instead.
-                tImageUrl2 = Common.Util.GetFilePath("WebColumnsInfo", tImageUrl2, 1);
+                tImageUrl = Common.Util.GetFilePath("WebColumnsInfo", tImageUrl, 1);
                 // Rows whose path resolves to null or empty produce no output at all.
-                if (tImageUrl2 != null && tImageUrl2 != "")
+                if (tImageUrl != null && tImageUrl != "")
                 {
-                    string tImageSrc = HttpUtility.HtmlEncode(tImageUrl2);
-                    if (Common.Util.GetExtension(tImageUrl2) == ".swf")
+                    string tImageSrc = HttpUtility.HtmlEncode(tImageUrl);
+                    if (Common.Util.GetExtension(tImageUrl) == ".swf")
                     {
                         // These values go straight into the width and height attributes of both
                         // the object and the embed tag.
@@ -191,8 +191,8 @@ namespace Web.Include
                     }
                     else
                     {
-                        if (tUrl3 != null && tUrl3 != "")
-                            sb.Append("<a target='_blank' href=\"" + HttpUtility.HtmlEncode(tUrl3) + "\"><img src=\"" + tImageSrc + "\" border=\"0\" /></a>");
+                        if (tUrl != null && tUrl != "")
+                            sb.Append("<a target='_blank' href=\"" + HttpUtility.HtmlEncode(tUrl) + "\"><img src=\"" + tImageSrc + "\" border=\"0\" /></a>");
                         else
                             sb.Append("<img src=\"" + tImageSrc + "\" border=\"0\" />");
                     }
@@ -231,10 +231,10 @@ namespace Web.Include
             {
                 string tUrl = Common.Util.ConvertToString(dr["Url"]);
                 string tTitle = Common.Util.ConvertToString(dr["Title"]);
-                string tTitle2 = tTitle;
+                string tFullTitle = tTitle;
                 if (tTitle != null && tTitle.Length > 0 && SubLength > 0) tTitle = Common.Util.SubString(tTitle, SubLength);
 
-                sb.Append("<a target='_blank' href=\"" + HttpUtility.HtmlEncode(GetInfoUrl() + tUrl) + "\" title=\"" + HttpUtility.HtmlEncode(tTitle2) + "\">" + HttpUtility.HtmlEncode(tTitle) + "</a>");
+                sb.Append("<a target='_blank' href=\"" + HttpUtility.HtmlEncode(GetInfoUrl() + tUrl) + "\" title=\"" + HttpUtility.HtmlEncode(tFullTitle) + "\">" + HttpUtility.HtmlEncode(tTitle) + "</a>");
             }
             return sb.ToString();
         }
