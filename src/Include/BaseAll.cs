@@ -437,7 +437,7 @@ namespace Web.Include
                 if (ds != null && ds.Tables[0].Rows.Count > 0)
                 {
                     DataTable dt = ds.Tables[0];
-                    bool flag = false;
+                    bool hasSlides = false;
                     IList<Banner> BannerList = new List<Banner>();
                     foreach (DataRow dr in dt.Rows)
                     {
@@ -468,7 +468,7 @@ namespace Web.Include
                                 sbSwf.Append("</object>");
                                 Result = sbSwf.ToString();
                                 // The loop stops at the first .swf row. If an image row came
-                                // earlier, flag is already true and Shutter below overwrites this
+                                // earlier, hasSlides is already true and Shutter below overwrites this
                                 // Flash markup.
                                 break;
                                 #endregion
@@ -501,7 +501,7 @@ namespace Web.Include
                                     wHeight = Height;
                                     wWidth = Width;
                                     BannerList.Add(banner);
-                                    flag = true;
+                                    hasSlides = true;
 
                                     //图片
 
@@ -509,7 +509,7 @@ namespace Web.Include
                             }
                         }
                     }
-                    if (flag == true)
+                    if (hasSlides)
                     {
                         try
                         {
@@ -556,7 +556,7 @@ namespace Web.Include
                 if (ds != null && ds.Tables[0].Rows.Count > 0)
                 {
                     DataTable dt = ds.Tables[0];
-                    bool flag = false;
+                    bool hasSlides = false;
                     IList<Banner> BannerList = new List<Banner>();
                     foreach (DataRow dr in dt.Rows)
                     {
@@ -607,7 +607,7 @@ namespace Web.Include
                                     wHeight = Height;
                                     wWidth = Width;
                                     BannerList.Add(banner);
-                                    flag = true;
+                                    hasSlides = true;
 
                                     //图片
 
@@ -615,7 +615,7 @@ namespace Web.Include
                             }
                         }
                     }
-                    if (flag == true)
+                    if (hasSlides)
                     {
                         try
                         {
