@@ -30,9 +30,9 @@ namespace Web.Include
                 else
                 {
                     DataSet ds = BuyInfoKeyWordsService.GetList_1(Request.QueryString["KeyWord"], " top 10 id,KeyWords");
-                    StringBuilder StrArray = new StringBuilder();
+                    StringBuilder str = new StringBuilder();
                     Response.ContentType = "text/xml";
-                    StrArray.Append("<?xml version=\"1.0\" encoding=\"UTF-8\" ?><xml>");
+                    str.Append("<?xml version=\"1.0\" encoding=\"UTF-8\" ?><xml>");
                     foreach (DataRow row in ds.Tables[0].Rows)
                     {
                         int BuyInfoKeywordsID = Util.ConvertToInt32_2(row["id"]);
@@ -47,10 +47,10 @@ namespace Web.Include
 
                         // The keyword text is escaped so that markup characters in it cannot break
                         // the XML.
-                        StrArray.Append("<word record=\"").Append(RecordCount).Append("\">").Append(System.Security.SecurityElement.Escape(row["KeyWords"].ToString())).Append("</word>");
+                        str.Append("<word record=\"").Append(RecordCount).Append("\">").Append(System.Security.SecurityElement.Escape(row["KeyWords"].ToString())).Append("</word>");
                     }
-                    StrArray.Append("</xml>");
-                    Response.Write(StrArray.ToString());
+                    str.Append("</xml>");
+                    Response.Write(str.ToString());
                     Response.End();
                 }
             }
