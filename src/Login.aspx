@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="Supply.aspx.cs" Inherits="Web.Login" %>
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="Login.aspx.cs" Inherits="Web.Login" %>
 <%@ Register Src="~/Include/Top.ascx" TagName="Top" TagPrefix="uc1" %>
 <%@ Register Src="~/Include/Bottom.ascx" TagName="Bottom" TagPrefix="uc1" %>
 <!DOCTYPE html>

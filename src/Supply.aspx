@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="Supply.2.aspx.cs" Inherits="Web.Supply" %>
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="Supply.aspx.cs" Inherits="Web.Supply" %>
 <%@ Register Src="~/Include/Top.ascx" TagName="Top" TagPrefix="uc1" %>
 <%@ Register Src="~/Include/BottomIndex.ascx" TagName="BottomIndex" TagPrefix="uc1" %>
 <%@ Register Src="~/Include/Supply/SupplyAll.ascx" TagName="SupplyAll" TagPrefix="uc1" %>
