@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="Search.aspx.cs" Inherits="Web.Company_Search" %>
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="Company_Search.aspx.cs" Inherits="Web.Company_Search" %>
 <%@ Register Src="~/Include/Top.ascx" TagName="Top" TagPrefix="uc1" %>
 <%@ Register Src="~/Include/Company_Search/A1.ascx" TagName="A1" TagPrefix="uc1" %>
 <%@ Register Src="~/Include/Company_Search/B1.ascx" TagName="B1" TagPrefix="uc1" %>

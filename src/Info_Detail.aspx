@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="InfoDetail.aspx.cs" Inherits="Web.Info_Detail" %>
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="Info_Detail.aspx.cs" Inherits="Web.Info_Detail" %>
 <%@ Register Src="~/Include/Top.ascx" TagName="Top" TagPrefix="uc1" %>
 <%@ Register Src="~/Include/Info_Detail/ReviewInfo.ascx" TagName="ReviewInfo" TagPrefix="uc1" %>
 <%@ Register Src="~/Include/Info_Detail/AuthorProduct.ascx" TagName="AuthorProduct" TagPrefix="uc1" %>

@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="InfoList.aspx.cs" Inherits="Web.Info_List" %>
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="Info_List.aspx.cs" Inherits="Web.Info_List" %>
 <%@ Register Src="~/Include/Top.ascx" TagName="Top" TagPrefix="uc1" %>
 <%@ Register Src="~/Include/InfoTrade_Class1/A1.ascx" TagName="A1" TagPrefix="uc1" %>
 <%@ Register Src="~/Include/RightBusinessAdv.ascx" TagName="RightBusinessAdv" TagPrefix="uc1" %>

@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="InfoKw.aspx.cs" Inherits="Web.Info_Search" %>
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="Info_Search.aspx.cs" Inherits="Web.Info_Search" %>
 <%@ Register Src="~/Include/Top.ascx" TagName="Top" TagPrefix="uc1" %>
 <%@ Register Src="~/Include/Info_Search/A1.ascx" TagName="A1" TagPrefix="uc1" %>
 <%@ Register Src="~/Include/RightKeyWordsImageAds.ascx" TagName="RightKeyWordsImageAds" TagPrefix="uc1" %>
