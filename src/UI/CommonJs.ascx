@@ -1,1 +1,1 @@
-<%@ Control Language="C#" AutoEventWireup="true" CodeBehind="CommonJs.cs" Inherits="Web.UI.CommonJs" %>
+<%@ Control Language="C#" AutoEventWireup="true" CodeBehind="CommonJs.ascx.cs" Inherits="Web.UI.CommonJs" %>
