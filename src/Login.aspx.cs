@@ -52,7 +52,7 @@ namespace Web
         private string CreateCheckCodeString2()
         { 
             Random rnd = new Random();
-            return rnd.Next(0, 9).ToString(); ;
+            return rnd.Next(0, 9).ToString();
              
         }
 
@@ -67,8 +67,7 @@ namespace Web
                     if (info is Model.UserInfo && info.ID > 0)
                     {
                         Session["UserInfo"] = info;
-                        string IndexUrl = "/Manage/Customer/UserManage.aspx";
-                        Response.Redirect(IndexUrl); 
+                        Response.Redirect("/Manage/Customer/UserManage.aspx");
                     }
                     else
                     {
