@@ -103,8 +103,7 @@ namespace Web
                 { }
                 #endregion
 
-                Hashtable ht = new Hashtable();
-                ht = where();
+                Hashtable ht = where();
                 string SearchSerialNumber = ht["SearchSerialNumber"].ToString();
                 //绑定页码
                 int infoClass = Common.Util.ConvertToInt(Request.QueryString["InfoClass"]);

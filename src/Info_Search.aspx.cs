@@ -71,8 +71,7 @@ namespace Web
                     }
                     catch { }
 
-                    Hashtable ht = new Hashtable();
-                    ht = where();
+                    Hashtable ht = where();
                     string InfoKeyWordsSearchSerialNumber = ht["SearchSerialNumber"].ToString();
                     int MemberTypeStatus = Common.Util.ConvertToInt(Request.QueryString["MemberTypeStatus"]);
                     // Setting RecordCount lets the pager raise its page change event, and
@@ -84,8 +83,7 @@ namespace Web
         }
         private void BindData()
         {
-            DataSet ds;
-            ds = DAL.InfoKeyWordsSearchService.GetPageSource2(this.pager.CurrentPageIndex, this.pager.PageSize, this.where());
+            DataSet ds = DAL.InfoKeyWordsSearchService.GetPageSource2(this.pager.CurrentPageIndex, this.pager.PageSize, this.where());
             Rep1.DataSource = ds;
             Rep1.DataBind();
         }
@@ -100,9 +98,7 @@ namespace Web
         private Hashtable where()
         {
             Hashtable ht = new Hashtable();
-            string InfoKeyWordsSearchSerialNumber = string.Empty;
-               
-            InfoKeyWordsSearchSerialNumber = InfoKeyWords_ID.ToString();
+            string InfoKeyWordsSearchSerialNumber = InfoKeyWords_ID.ToString();
             ht.Add("SearchSerialNumber", InfoKeyWordsSearchSerialNumber);
             return ht;
         }
