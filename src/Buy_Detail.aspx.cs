@@ -19,8 +19,7 @@ namespace Web
                 this.PageBind();
                 if (Session["UserInfo"] != null && Session["UserInfo"].ToString() != "")
                 {
-                    Model.UserInfo info = null;
-                    info = Session["UserInfo"] as Model.UserInfo;
+                    Model.UserInfo info = Session["UserInfo"] as Model.UserInfo;
                     if (info.MemberTypeStatus >= 3)
                     {
                         this.ContactList.Visible = true;
