@@ -284,8 +284,7 @@ namespace Web
                     djfd.HRef = ImageUrl;
                     if (!String.IsNullOrEmpty(ImagesUrl))
                     {
-                        String BigImgPath = "";
-                        BigImgPath = ImagesUrl.Substring(0, ImagesUrl.LastIndexOf("/") + 1);
+                        String BigImgPath = ImagesUrl.Substring(0, ImagesUrl.LastIndexOf("/") + 1);
                         string ImgName = ImagesUrl.Substring(ImagesUrl.LastIndexOf("/") + 1);
                         BigImgPath = BigImgPath + "1_" + ImgName;
 
@@ -313,8 +312,7 @@ namespace Web
                         djfd.HRef = ImageUrl;
                         if (!String.IsNullOrEmpty(iCorpProductImages.Images))
                         {
-                            String BigImgPath = "";
-                            BigImgPath = Util.GetFilePath_2("CorpProductImages", "1_" + iCorpProductImages.Images, 1);
+                            String BigImgPath = Util.GetFilePath_2("CorpProductImages", "1_" + iCorpProductImages.Images, 1);
                             Images.Text = "<a title=\"" + Title.Text + "\" href=\"" + ImageUrl + "\" ><img src=\"" + BigImgPath + "\"  border=\"0\" onerror=\"javascript:this.src='/Images/NoImg.gif'\"/></a>";
 
                         }
@@ -353,8 +351,7 @@ namespace Web
                         CorpProductImages iCorpProductImages = CorpProductImagesService.Get_8(Util.ConvertToInt(id.Text.Trim()), Util.ConvertToInt(UserInfo_ID.Text), "Images");
                         if (!String.IsNullOrEmpty(iCorpProductImages.Images))
                         {
-                            String BigImgPath = "";
-                            BigImgPath = Util.GetFilePath_2("CorpProductImages", "1_" + iCorpProductImages.Images, 1);
+                            String BigImgPath = Util.GetFilePath_2("CorpProductImages", "1_" + iCorpProductImages.Images, 1);
                             ImagesLiteral.Text = "<img src=\"" + BigImgPath + "\"  border=\"0\"  />";
 
                         }

@@ -117,8 +117,7 @@ namespace Web
                 {
                     if (!String.IsNullOrEmpty(ImagesUrl))
                     {
-                        String BigImgPath = "";
-                        BigImgPath = ImagesUrl.Substring(0, ImagesUrl.LastIndexOf("/") + 1);
+                        String BigImgPath = ImagesUrl.Substring(0, ImagesUrl.LastIndexOf("/") + 1);
                         string ImgName = ImagesUrl.Substring(ImagesUrl.LastIndexOf("/") + 1);
                         BigImgPath = BigImgPath + "0_" + ImgName;
 
@@ -144,8 +143,7 @@ namespace Web
                         CorpProductImages iCorpProductImages = CorpProductImagesService.Get_8(id, UserInfo_ID, "id,Images");
                         if (!String.IsNullOrEmpty(iCorpProductImages.Images))
                         {
-                            String BigImgPath = "";
-                            BigImgPath = Util.GetFilePath_2("CorpProductImages", "0_" + iCorpProductImages.Images, 1);
+                            String BigImgPath = Util.GetFilePath_2("CorpProductImages", "0_" + iCorpProductImages.Images, 1);
                             Images.Text = "<img src=\"" + BigImgPath + "\"  border=\"0\" onerror=\"javascript:this.src='/Images/NoImg.gif'\"/>";
 
                         }
