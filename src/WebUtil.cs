@@ -5,7 +5,6 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
-using System;
 namespace Web
 {
     public class WebUtil
@@ -37,7 +36,6 @@ namespace Web
                 if (um.InfoCheckStatus == 2) { }
                 else
                 {
-                    Model.UserInfo mf = DAL.UserInfoService.Get_99(UserInfo_ID,"InfoCheckStatus");
                     if (InfoCheckTableID > 0)
                     {
                         return Common.Util.CheckInfomationByAdd(InfoCheckTableID, InfoCheckTableName, Title.Replace("\"", "”"), Content.Replace("\"", "”"), UserInfo_ID);
