@@ -193,8 +193,8 @@ namespace Web
             string No1 = CreateCheckCodeString();
             string No2 = CreateCheckCodeString2();
             this.OpeaterCode.Text = No1 +"+"+ No2 + "=?";
-            int txt = Common.Util.ConvertToInt(No1) + Common.Util.ConvertToInt(No2);
-            this.ViewState["OpeaterCode"] = txt.ToString();
+            int answer = Common.Util.ConvertToInt(No1) + Common.Util.ConvertToInt(No2);
+            this.ViewState["OpeaterCode"] = answer.ToString();
         }
         /// <summary>
         /// 产生验证码
@@ -216,9 +216,9 @@ namespace Web
         }
         private string CreateCheckCodeString2()
         {
-            Random checkCode = new Random();
+            Random rand = new Random();
 
-            return checkCode.Next(0, 9).ToString();
+            return rand.Next(0, 9).ToString();
         }
         #endregion
     }
