@@ -131,11 +131,11 @@ namespace Web
             {
                 try
                 {
-                    string str = IPAddress.Text;
-                    string str1 = str.Substring(0, str.IndexOf(".") + 1);
-                    string str2 = str.Remove(0, str.IndexOf(".") + 1);
-                    str2 = str2.Substring(0, str2.IndexOf(".") + 1);
-                    IPAddress.Text = str1 + str2 + "*.*";
+                    string ip = IPAddress.Text;
+                    string firstPart = ip.Substring(0, ip.IndexOf(".") + 1);
+                    string secondPart = ip.Remove(0, ip.IndexOf(".") + 1);
+                    secondPart = secondPart.Substring(0, secondPart.IndexOf(".") + 1);
+                    IPAddress.Text = firstPart + secondPart + "*.*";
                 }
                 catch { }
             }
