@@ -13,11 +13,11 @@ namespace Cart
 
         public void ProcessRequest(HttpContext context)
         {
-            HttpRequest f = context.Request;
+            HttpRequest request = context.Request;
             int id = DbHelper.Insert("CartOrder", new[] {
-                DbHelper.P("@UserInfo_ID", Common.Util.ConvertToInt(f.Form["UserInfo_ID"])), DbHelper.P("@Title", f.Form["Title"]),
-                DbHelper.P("@Content", f.Form["Content"]), DbHelper.P("@OrderRealName", f.Form["OrderRealName"]),
-                DbHelper.P("@OrderTelephone", f.Form["OrderTelephone"]), DbHelper.P("@OrderEmail", f.Form["OrderEmail"]) });
+                DbHelper.P("@UserInfo_ID", Common.Util.ConvertToInt(request.Form["UserInfo_ID"])), DbHelper.P("@Title", request.Form["Title"]),
+                DbHelper.P("@Content", request.Form["Content"]), DbHelper.P("@OrderRealName", request.Form["OrderRealName"]),
+                DbHelper.P("@OrderTelephone", request.Form["OrderTelephone"]), DbHelper.P("@OrderEmail", request.Form["OrderEmail"]) });
             context.Response.Write(id);
         }
     }
@@ -28,12 +28,12 @@ namespace Cart
 
         public void ProcessRequest(HttpContext context)
         {
-            HttpRequest f = context.Request;
+            HttpRequest request = context.Request;
             int id = DbHelper.Insert("CartGuestBook", new[] {
-                DbHelper.P("@UserInfo_ID", Common.Util.ConvertToInt(f.Form["UserInfo_ID"])), DbHelper.P("@LanguageVersion", Common.Util.ConvertToInt(f.Form["LanguageVersion"])),
-                DbHelper.P("@Title", f.Form["Title"]), DbHelper.P("@RealName", f.Form["RealName"]), DbHelper.P("@QQ", f.Form["QQ"]),
-                DbHelper.P("@Content", f.Form["Content"]), DbHelper.P("@Email", f.Form["Email"]), DbHelper.P("@CorpName", f.Form["CorpName"]),
-                DbHelper.P("@Address", f.Form["Address"]), DbHelper.P("@Telephone", f.Form["Telephone"]), DbHelper.P("@Sex", Common.Util.ConvertToInt(f.Form["Sex"])) });
+                DbHelper.P("@UserInfo_ID", Common.Util.ConvertToInt(request.Form["UserInfo_ID"])), DbHelper.P("@LanguageVersion", Common.Util.ConvertToInt(request.Form["LanguageVersion"])),
+                DbHelper.P("@Title", request.Form["Title"]), DbHelper.P("@RealName", request.Form["RealName"]), DbHelper.P("@QQ", request.Form["QQ"]),
+                DbHelper.P("@Content", request.Form["Content"]), DbHelper.P("@Email", request.Form["Email"]), DbHelper.P("@CorpName", request.Form["CorpName"]),
+                DbHelper.P("@Address", request.Form["Address"]), DbHelper.P("@Telephone", request.Form["Telephone"]), DbHelper.P("@Sex", Common.Util.ConvertToInt(request.Form["Sex"])) });
             context.Response.Write(id);
         }
     }
