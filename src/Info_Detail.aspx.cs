@@ -27,7 +27,6 @@ namespace Web
         protected Web.Include.RightBusinessAdv RightBusinessAdv1;
         protected Web.Include.Bottom Bottom1;
 
-        int id = 0;
         protected void Page_Load(object sender, EventArgs e)
         {
             if (!IsPostBack)
