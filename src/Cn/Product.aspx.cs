@@ -64,8 +64,8 @@ namespace Web.Cn
             }
             else if (Request.QueryString["CorpProductStatus_ID"] != null)
             {
-                int thisstatus = Util.ConvertToInt32(Request.QueryString["CorpProductStatus_ID"]);
-                string thisstatustextaa = DAL.CorpProductStatusService.Get_1(thisstatus, LanguageVersion, UserInfo_ID()).Title;
+                int statusId = Util.ConvertToInt32(Request.QueryString["CorpProductStatus_ID"]);
+                string statusTitle = DAL.CorpProductStatusService.Get_1(statusId, LanguageVersion, UserInfo_ID()).Title;
             }
             else
             {
@@ -158,14 +158,14 @@ namespace Web.Cn
             {
                 try
                 {
-                    CorpProductImages ImagesList = DAL.CorpProductImagesService.Get_1(Util.ConvertToInt(Id.Text), UserInfo_ID);
-                    if (ImagesList != null)
+                    CorpProductImages ProductImages = DAL.CorpProductImagesService.Get_1(Util.ConvertToInt(Id.Text), UserInfo_ID);
+                    if (ProductImages != null)
                     {
-                        string imagego = Util.GetFilePath("CorpProductImages", "2_" + ImagesList.Images, 1);
+                        string imageUrl = Util.GetFilePath("CorpProductImages", "2_" + ProductImages.Images, 1);
                         Literal Title = e.Item.FindControl("Title") as Literal;
                         if (Title != null && Title.Text != "")
                         {
-                            Images.Text = "<img src=\"" + imagego + "\" alt=\"" + System.Web.HttpUtility.HtmlAttributeEncode(Title.Text) + "\" border=\"0\"/>";
+                            Images.Text = "<img src=\"" + imageUrl + "\" alt=\"" + System.Web.HttpUtility.HtmlAttributeEncode(Title.Text) + "\" border=\"0\"/>";
                             Title.Text = Util.SubString(Title.Text, 18);
                         }
 
