@@ -74,8 +74,8 @@ namespace Web.Cn
                             try
                             {
                                 string class1name = CorpProductClass1Service.Get_1(CorpProductClass1_ID, UserInfo_ID).Title;
-                                string p1 = "<a href='/Cn/Product.aspx?CorpProductClass1_ID=" + CorpProductClass1_ID + "&UserInfo_ID=" + UserInfo_ID + "'>" + class1name + "</a>";
-                                strPath.Append("<em>&gt;&gt;</em>" + p1);
+                                string class1link = "<a href='/Cn/Product.aspx?CorpProductClass1_ID=" + CorpProductClass1_ID + "&UserInfo_ID=" + UserInfo_ID + "'>" + class1name + "</a>";
+                                strPath.Append("<em>&gt;&gt;</em>" + class1link);
                                 ProductClassTitle.Text = class1name;
                                 seoKeywords = class1name;
                             }
@@ -90,8 +90,8 @@ namespace Web.Cn
                             {
                                 string class2name = CorpProductClass2Service.Get_1(CorpProductClass2_ID, Util.ConvertToInt32(Request.QueryString["UserInfo_ID"])).Title;
 
-                                string p2 = "<a href='/Cn/Product.aspx?CorpProductClass1_ID=" + CorpProductClass1_ID + "&CorpProductClass2_ID=" + CorpProductClass2_ID + "&UserInfo_ID=" + UserInfo_ID + "'>" + class2name + "</a>";
-                                strPath.Append("<em>&gt;&gt;</em>" + p2);
+                                string class2link = "<a href='/Cn/Product.aspx?CorpProductClass1_ID=" + CorpProductClass1_ID + "&CorpProductClass2_ID=" + CorpProductClass2_ID + "&UserInfo_ID=" + UserInfo_ID + "'>" + class2name + "</a>";
+                                strPath.Append("<em>&gt;&gt;</em>" + class2link);
                                 ProductClassTitle.Text = class2name;
                                 seoKeywords = class2name + "_" + seoKeywords;
                             }
