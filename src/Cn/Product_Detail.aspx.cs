@@ -103,10 +103,8 @@ namespace Web.Cn
                         {
                             try
                             {
-                                StringBuilder strClassTitle3 = new StringBuilder();
-                                strClassTitle3.Append("<em>&gt;&gt;</em><a href='/Cn/Product.aspx?CorpProductClass1_ID=" + CorpProductClass1_ID + "&CorpProductClass2_ID=" + CorpProductClass2_ID + "&CorpProductClass3_ID=" + CorpProductClass3_ID + "&UserInfo_ID=" + UserInfo_ID + "'>"
+                                strPath.Append("<em>&gt;&gt;</em><a href='/Cn/Product.aspx?CorpProductClass1_ID=" + CorpProductClass1_ID + "&CorpProductClass2_ID=" + CorpProductClass2_ID + "&CorpProductClass3_ID=" + CorpProductClass3_ID + "&UserInfo_ID=" + UserInfo_ID + "'>"
                                     + CorpProductClass3Service.Get_1(CorpProductClass3_ID, Util.ConvertToInt32(Request.QueryString["UserInfo_ID"])).Title + "</a>");
-                                strPath.Append(strClassTitle3.ToString());
                             }
                             catch
                             { }
