@@ -55,7 +55,7 @@ namespace Web.Cn.Include
                 if (BannerDs != null && BannerDs.Tables[0].Rows.Count > 0)
                 {
                     DataTable BannerDt = BannerDs.Tables[0];
-                    Boolean bl = false;
+                    Boolean showShutter = false;
                     foreach (DataRow dr in BannerDt.Rows)
                     {
                         string FileName = dr["FileName"] as string;
@@ -79,7 +79,7 @@ namespace Web.Cn.Include
 
                                 sb.Append("</object>");
                                 banner.Text = sb.ToString();
-                                bl = false;
+                                showShutter = false;
                                 break;
                             }
                             else if (BannerDt.Rows.Count == 1)
@@ -102,10 +102,10 @@ namespace Web.Cn.Include
                             Height = Height2;
                             Width = Width2;
                             bannerlist.Add(CorpFrontBanner);
-                            bl = true;
+                            showShutter = true;
                         }
                     }
-                    if (bl)
+                    if (showShutter)
                     {
                         try
                         {
