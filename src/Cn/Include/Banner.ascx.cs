@@ -116,11 +116,11 @@ namespace Web.Cn.Include
                 }
                 else
                 {
-                    int Status_ID = 99;
-                    int recordcount = DAL.CorpFrontBannerService.RecordCount(Status_ID, UserInfo_ID, LanguageVersion);
+                    int ValueNum = 99;
+                    int recordcount = DAL.CorpFrontBannerService.RecordCount(ValueNum, UserInfo_ID, LanguageVersion);
                     if (recordcount == 1)
                     {
-                        CorpFrontBanner c = DAL.CorpFrontBannerService.Get_1(Status_ID, UserInfo_ID, LanguageVersion);
+                        CorpFrontBanner c = DAL.CorpFrontBannerService.Get_1(ValueNum, UserInfo_ID, LanguageVersion);
                         if (c != null && c.FileName != null && c.FileName != "")
                         {
                             string path = Util.GetFilePath("CorpFrontBanner", c.FileName, 1);
@@ -159,7 +159,7 @@ namespace Web.Cn.Include
                     else if (recordcount > 1)
                     {
                         IList<CorpFrontBanner> bannerlist1 = new List<CorpFrontBanner>();
-                        DataSet BannerDss = DAL.CorpFrontBannerService.GetList_1(UserInfo_ID, Status_ID, LanguageVersion);
+                        DataSet BannerDss = DAL.CorpFrontBannerService.GetList_1(UserInfo_ID, ValueNum, LanguageVersion);
                         foreach (DataRow dr in BannerDss.Tables[0].Rows)
                         {
                             string FileName = Util.ConvertToString(dr["FileName"]);
