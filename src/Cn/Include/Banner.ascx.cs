@@ -200,8 +200,8 @@ namespace Web.Cn.Include
                 int pic_height = Height;
                 int stop_time = 5000;
                 int show_text = 0;
-                string start_color = "000000";
-                string end_color = "ffffff";
+                string txtcolor = "000000";
+                string bgcolor = "ffffff";
 
                 StringBuilder sb = new StringBuilder();
                 sb.Append("<script type=\"text/javascript\">\n");
@@ -210,8 +210,8 @@ namespace Web.Cn.Include
                 sb.Append("var button_pos_457683233=1;");
                 sb.Append("var stop_time_457683233=" + stop_time + ";");
                 sb.Append("var show_text_457683233=" + show_text + ";");
-                sb.Append("var txtcolor_457683233=\"" + start_color + "\";");
-                sb.Append("var bgcolor_457683233=\"" + end_color + "\";");
+                sb.Append("var txtcolor_457683233=\"" + txtcolor + "\";");
+                sb.Append("var bgcolor_457683233=\"" + bgcolor + "\";");
                 sb.Append("var imag_457683233=new Array();");
                 sb.Append("var link_457683233=new Array();");
                 sb.Append("var text_457683233=new Array();");
