@@ -65,7 +65,7 @@ namespace Web.En.Include
                 if (Ds != null && Ds.Tables[0].Rows.Count > 0)
                 {
                     DataTable Dt = Ds.Tables[0];
-                    bool flag = false;
+                    bool showShutter = false;
                     foreach (DataRow dr in Dt.Rows)
                     {
                         //获取图片名及链接地址
@@ -93,7 +93,7 @@ namespace Web.En.Include
                                 flash.Append("<embed wmode=\"transparent\" src=\"" + filepath + "\" quality=\"high\" pluginspage=\"http://www.macromedia.com/go/getflashplayer\" type=\"application/x-shockwave-flash\" width=\"" + width + "\" height=\"" + height + "\"></embed>\n");
                                 flash.Append("</object>");
                                 banner.Text = flash.ToString();
-                                flag = false;
+                                showShutter = false;
                                 break;//退出循环
 
 
@@ -121,13 +121,13 @@ namespace Web.En.Include
                             CorpFrontBanner_Width = width;
 
                             CorpFrontBannerList.Add(CorpFrontBannerModel);
-                            flag = true;
+                            showShutter = true;
 
                         }
 
 
                     }
-                    if (flag)
+                    if (showShutter)
                     {
                         try
                         {
