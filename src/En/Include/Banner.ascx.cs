@@ -188,15 +188,15 @@ namespace Web.En.Include
                         else if (RecordCount > 1)
                         {
                             IList<CorpFrontBanner> Lists = new List<CorpFrontBanner>();
-                            DataSet dr = CorpFrontBannerService.GetList_1(UserInfo_ID, ValueNum, LanguageVersion);
-                            foreach (DataRow dg in dr.Tables[0].Rows)
+                            DataSet BannerDs = CorpFrontBannerService.GetList_1(UserInfo_ID, ValueNum, LanguageVersion);
+                            foreach (DataRow dr in BannerDs.Tables[0].Rows)
                             {
-                                string FileName = Util.ConvertToString(dg["FileName"]);
+                                string FileName = Util.ConvertToString(dr["FileName"]);
 
                                 string fileName = Util.GetFilePath("CorpFrontBanner", FileName,1);
-                                int Height = Util.ConvertToInt32(dg["Height"]);
-                                int Width = Util.ConvertToInt32(dg["Width"]);
-                                string Url = Util.ConvertToString(dg["Url"]);
+                                int Height = Util.ConvertToInt32(dr["Height"]);
+                                int Width = Util.ConvertToInt32(dr["Width"]);
+                                string Url = Util.ConvertToString(dr["Url"]);
 
                                 if (Util.GetExtension(FileName) != ".swf")
                                 {
