@@ -193,7 +193,7 @@ namespace Web.En.Include
                             {
                                 string FileName = Util.ConvertToString(dr["FileName"]);
 
-                                string fileName = Util.GetFilePath("CorpFrontBanner", FileName,1);
+                                string filepath = Util.GetFilePath("CorpFrontBanner", FileName,1);
                                 int Height = Util.ConvertToInt32(dr["Height"]);
                                 int Width = Util.ConvertToInt32(dr["Width"]);
                                 string Url = Util.ConvertToString(dr["Url"]);
@@ -201,7 +201,7 @@ namespace Web.En.Include
                                 if (Util.GetExtension(FileName) != ".swf")
                                 {
                                     CorpFrontBanner CorpFrontBannerModel = new CorpFrontBanner();
-                                    CorpFrontBannerModel.FileName = fileName;
+                                    CorpFrontBannerModel.FileName = filepath;
                                     CorpFrontBannerModel.Url = Url;
                                     CorpFrontBannerModel.Title = "";
                                     CorpFrontBanner_Height = Height;
