@@ -21,12 +21,12 @@ namespace Web.En.Include
         {
             if (!IsPostBack)
             {
-                string ConstIdString = "UserInfo_ManageStatus";
-                int Status = 0;
+                string ManageFunctionName = "UserInfo_ManageStatus";
+                int ManageStatus = 0;
                 try
                 {
-                    Status = DAL.UserInfoService.GetUserFunctionValue(ConstIdString, UserInfo_ID());
-                    if (Status == 1)
+                    ManageStatus = DAL.UserInfoService.GetUserFunctionValue(ManageFunctionName, UserInfo_ID());
+                    if (ManageStatus == 1)
                     {//管理后台权限
 
                         string UserInfo_ManageUrl = DAL.SystemSmallClassService.Get_2("UserInfo_ManageUrl", "0");
@@ -35,12 +35,12 @@ namespace Web.En.Include
                     }
                 }
                 catch { }
-                string ConstIdString2 = "UserInfo_SupportStatus";
-                int Status2 = 0;
+                string SupportFunctionName = "UserInfo_SupportStatus";
+                int SupportStatus = 0;
                 try
                 {
-                    Status2 = DAL.UserInfoService.GetUserFunctionValue(ConstIdString2, UserInfo_ID());
-                    if (Status2 == 1)
+                    SupportStatus = DAL.UserInfoService.GetUserFunctionValue(SupportFunctionName, UserInfo_ID());
+                    if (SupportStatus == 1)
                     {//客服权限
                         Model.UserInfo ModelUserInfo= DAL.UserInfoService.Get_99(UserInfo_ID(), "Agent_ID");
                         int Agent_ID = ModelUserInfo.Agent_ID;
