@@ -47,9 +47,9 @@ namespace Web.En.Include
 
                         Model.SystemDomainSet DomainSetModel= DAL.SystemDomainSetService.Get_1(1);
 
-                        string str = DomainSetModel.Url + "/Support.aspx?Agent_ID="+ Agent_ID + "&LanguageVersion="+ LanguageVersion;
+                        string url = DomainSetModel.Url + "/Support.aspx?Agent_ID="+ Agent_ID + "&LanguageVersion="+ LanguageVersion;
 
-                        BottomContent.Text = "<script language=\"javascript\" src=\""+ str + "\"></script>" + BottomContent.Text;
+                        BottomContent.Text = "<script language=\"javascript\" src=\""+ url + "\"></script>" + BottomContent.Text;
                     }
                 }
                 catch { }
