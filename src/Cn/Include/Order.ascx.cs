@@ -39,8 +39,7 @@ namespace Web.Cn.Include
                 {
                     if (Session["CorpCustomer"] != null)
                     {
-                        CorpCustomer model =null;
-                        model = Session["CorpCustomer"] as CorpCustomer;
+                        CorpCustomer model = Session["CorpCustomer"] as CorpCustomer;
 
                         int UserInfo_ID = Util.ConvertToInt(Request.QueryString["UserInfo_ID"]);
 

@@ -30,8 +30,7 @@ namespace Web.En.Include
                 {
                     if (Session["CorpCustomer"] != null)
                     {
-                        Model.CorpCustomer Entity = null;
-                        Entity = Session["CorpCustomer"] as Model.CorpCustomer;
+                        Model.CorpCustomer Entity = Session["CorpCustomer"] as Model.CorpCustomer;
 
                         int uid = Util.ConvertToInt(Request.QueryString["UserInfo_ID"]);
                         Model.CorpCustomer CorpCustomerModel = DAL.CorpCustomerService.Get_2(Entity.ID,uid);
