@@ -18,10 +18,10 @@ namespace Web.En.Include
             {
                 try
                 {
-                    int ValueNum = Util.ConvertToInt(Request.QueryString["id"]);
-                    if (ValueNum > 0)
+                    int id = Util.ConvertToInt(Request.QueryString["id"]);
+                    if (id > 0)
                     {
-                        string ProductTitle = DAL.CorpProductService.Get_2(ValueNum, UserInfo_ID()).Title;
+                        string ProductTitle = DAL.CorpProductService.Get_2(id, UserInfo_ID()).Title;
                         this.Title.Text = "我对贵公司发布的“" + ProductTitle + "”很感兴趣";
                     }
                 }
