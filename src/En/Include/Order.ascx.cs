@@ -122,7 +122,7 @@ namespace Web.En.Include
                         newStream.Close();
 
                         HttpWebResponse WebResp = (HttpWebResponse)WebReq.GetResponse();
-                        StreamReader sr = new System.IO.StreamReader((Stream)WebResp.GetResponseStream(), System.Text.Encoding.Default);
+                        StreamReader sr = new System.IO.StreamReader(WebResp.GetResponseStream(), System.Text.Encoding.Default);
 
                         string result = sr.ReadToEnd();
                         sr.Close();
