@@ -28,11 +28,11 @@ namespace Web.En
                 #region 公司简介 230字
                 try
                 {
-                    string CropPageContent=CorpPageService.Get_1( UserInfo_ID(),LanguageVersion,2).Content;
+                    string CorpPageContent=CorpPageService.Get_1( UserInfo_ID(),LanguageVersion,2).Content;
 
-                    CropPageContent = Util.ChearHTML(CropPageContent);
-                    CropPageContent = Util.SubString(CropPageContent, 520);
-                    IndexCompany.Text = CropPageContent;
+                    CorpPageContent = Util.ChearHTML(CorpPageContent);
+                    CorpPageContent = Util.SubString(CorpPageContent, 520);
+                    IndexCompany.Text = CorpPageContent;
                 }
                 catch { }
                 #endregion
