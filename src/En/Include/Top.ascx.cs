@@ -195,7 +195,7 @@ namespace Web.En.Include
                 IsFormLink = true;
             }
 
-            if (IsFormLink == true)
+            if (IsFormLink)
             {
                 if (Url.IndexOf("http://") == -1 && Url.IndexOf("https://") == -1)
                 {
@@ -207,7 +207,7 @@ namespace Web.En.Include
                 }
             }
             UrlString += Url;
-            if (tools == true)
+            if (tools)
             {
                 if (UrlString.IndexOf("UserInfo_ID") == -1)
                 {
