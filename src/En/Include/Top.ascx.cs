@@ -187,7 +187,7 @@ namespace Web.En.Include
             {
                 return UrlString;
             }
-            bool tools = true;
+            bool IsSiteLink = true;
             bool IsFormLink = false;
 
             if ((Url.Length > 1 ? Url.Substring(0, 1).IndexOf("/") : 0) == -1 && (Url.Length > 3 ? Url.Substring(0, 3).IndexOf("../") : 0) == -1)
@@ -203,11 +203,11 @@ namespace Web.En.Include
                 }
                 else
                 {
-                    tools = false;
+                    IsSiteLink = false;
                 }
             }
             UrlString += Url;
-            if (tools)
+            if (IsSiteLink)
             {
                 if (UrlString.IndexOf("UserInfo_ID") == -1)
                 {
