@@ -44,8 +44,8 @@ namespace Web.En.Include
                 catch { }
                 try
                 {
-                    Model.CorpInfo List = DAL.CorpInfoService.Get_1(UserInfo_ID(), LanguageVersion);
-                    if (List == null)
+                    Model.CorpInfo CorpInfoModel = DAL.CorpInfoService.Get_1(UserInfo_ID(), LanguageVersion);
+                    if (CorpInfoModel == null)
                     {
                     }
                     else
