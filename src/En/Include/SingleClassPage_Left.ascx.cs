@@ -74,10 +74,10 @@ namespace Web.En.Include
                     Model.CorpSingleClassImage Model = DAL.CorpSingleClassImageService.Get_1(Common.Util.ConvertToInt(id.Text), LanguageVersion, UserInfo_ID());
                     if(Model!=null)
                     { 
-                        string CorpSingleClassImageIDEURL = Common.Util.GetFilePath("CorpSingleClassImage", "2_"+Model.Images, 1);
+                        string Url = Common.Util.GetFilePath("CorpSingleClassImage", "2_"+Model.Images, 1);
                         Literal Title = e.Item.FindControl("Title") as Literal;
 
-                        images.Text = "<img src=\"" + CorpSingleClassImageIDEURL + "\" alt=\"" + System.Web.HttpUtility.HtmlAttributeEncode(Title.Text) + "\" border=\"0\"  />";
+                        images.Text = "<img src=\"" + Url + "\" alt=\"" + System.Web.HttpUtility.HtmlAttributeEncode(Title.Text) + "\" border=\"0\"  />";
                     }
                 }
                 catch { }
