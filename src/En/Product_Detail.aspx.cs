@@ -49,10 +49,10 @@ namespace Web.En
                             Model.CorpProductImages modelimgs = DAL.CorpProductImagesService.Get_1(id, UserInfo_ID);
                             if (modelimgs != null)
                             { 
-                                string CorpProductImagesIDEURL = Common.Util.GetFilePath("CorpProductImages", "3_"+modelimgs.Images, 1);
-                                Images.Text = "<img src=\"" + CorpProductImagesIDEURL + "\" border=\"0\"  />";
-                                string CorpProductImagesIDEURL2 = Common.Util.GetFilePath("CorpProductImages", "0_" + modelimgs.Images, 1);
-                                ViewBigImg.NavigateUrl = CorpProductImagesIDEURL2;
+                                string imageUrl = Common.Util.GetFilePath("CorpProductImages", "3_"+modelimgs.Images, 1);
+                                Images.Text = "<img src=\"" + imageUrl + "\" border=\"0\"  />";
+                                string bigImageUrl = Common.Util.GetFilePath("CorpProductImages", "0_" + modelimgs.Images, 1);
+                                ViewBigImg.NavigateUrl = bigImageUrl;
                             }
                         }
                         catch { }
