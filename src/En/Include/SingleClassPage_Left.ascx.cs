@@ -35,12 +35,12 @@ namespace Web.En.Include
                     Rep1.DataBind();
                     try
                     {
-                        int ValueNum2 = 1;
-                        string Title = DAL.CorpSingleClassImageClass1Service.Get_9(ValueNum2, LanguageVersion, UserInfo_ID, "Title").Title;
+                        int CorpSingleClassImageClass1_ValueNum = 1;
+                        string Title = DAL.CorpSingleClassImageClass1Service.Get_9(CorpSingleClassImageClass1_ValueNum, LanguageVersion, UserInfo_ID, "Title").Title;
 
                         ClassImagePageTitle.Text = Title;
 
-                        Rep2.DataSource = DAL.CorpSingleClassImageService.GetList_2(LanguageVersion, ValueNum2, UserInfo_ID, 10);
+                        Rep2.DataSource = DAL.CorpSingleClassImageService.GetList_2(LanguageVersion, CorpSingleClassImageClass1_ValueNum, UserInfo_ID, 10);
                         Rep2.DataBind();
                     }
                     catch { }
