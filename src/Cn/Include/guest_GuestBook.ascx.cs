@@ -65,7 +65,7 @@ namespace Web.Cn.Include
         /// <param name="e"></param>
         protected void imgbtnSubmit_Click(object sender, System.Web.UI.ImageClickEventArgs e)
         {
-            if (Request.QueryString["UserInfo_ID"] == null || Request.QueryString["UserInfo_ID"].ToString() == "")
+            if (Request.QueryString["UserInfo_ID"] == null || Request.QueryString["UserInfo_ID"] == "")
             {
                 ScriptHelper.Alert("UserInfo_ID不能为空！");
                 return;

@@ -47,7 +47,7 @@ namespace Web.En.Include
         }
         protected void ImageBtn_Click(object sender, ImageClickEventArgs e)
         {
-            if (Request.QueryString["UserInfo_ID"] == null || Request.QueryString["UserInfo_ID"].ToString() == "")
+            if (Request.QueryString["UserInfo_ID"] == null || Request.QueryString["UserInfo_ID"] == "")
             {
                 ScriptHelper.Alert("UserInfo_ID不能为空！");
             }

@@ -68,7 +68,7 @@ namespace Web.En.Include
         /// <param name="e"></param>
         protected void imgbtnSubmit_Click(object sender, System.Web.UI.ImageClickEventArgs e)
         {
-            if (Request.QueryString["UserInfo_ID"] == null || Request.QueryString["UserInfo_ID"].ToString() == "")
+            if (Request.QueryString["UserInfo_ID"] == null || Request.QueryString["UserInfo_ID"] == "")
             {
                 ScriptHelper.Alert("UserInfo_ID不能为空！");
                 return;
