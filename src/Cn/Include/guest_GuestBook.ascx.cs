@@ -119,9 +119,9 @@ namespace Web.Cn.Include
             requestStream.Close();
             HttpWebResponse myHttpWebResponse = myHttpWebRequest.GetResponse() as HttpWebResponse;
             StreamReader reader = new StreamReader(myHttpWebResponse.GetResponseStream(), Encoding.Default);
-            string item = reader.ReadToEnd();
+            string result = reader.ReadToEnd();
             reader.Close();
-            if (Util.ConvertToInt32(item) > 0)
+            if (Util.ConvertToInt32(result) > 0)
             {
                 ScriptHelper.ShowAndRedirect("留言成功,感谢您的关注！！", Util.getQueryString());
             }
