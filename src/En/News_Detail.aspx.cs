@@ -31,12 +31,12 @@ namespace Web.En
                     //==========新闻内容优化标题========
                     try
                     { 
-                        string str=GetInsertTitle(501);//新闻栏目优化+企业新闻
+                        string sectionTitle=GetInsertTitle(501);//新闻栏目优化+企业新闻
                         if(!string.IsNullOrEmpty(Request.QueryString["CorpNewsClass1_ID"])&&Request.QueryString["CorpNewsClass1_ID"]!="0")
                         {
-                            str=CorpNewsClass1Service.Get_9(Util.ConvertToInt(Request.QueryString["CorpNewsClass1_ID"]),UserInfo_ID(),"Title").Title+"_"+str;
+                            sectionTitle=CorpNewsClass1Service.Get_9(Util.ConvertToInt(Request.QueryString["CorpNewsClass1_ID"]),UserInfo_ID(),"Title").Title+"_"+sectionTitle;
                         }
-                        OptimizeTitle.Text = "<title>" + HttpUtility.HtmlEncode(model.Title) + "_" + str+"_"+GetOptimizerTitle() + "</title>";
+                        OptimizeTitle.Text = "<title>" + HttpUtility.HtmlEncode(model.Title) + "_" + sectionTitle+"_"+GetOptimizerTitle() + "</title>";
                     }
                     catch
                     { }
