@@ -36,19 +36,19 @@ namespace Web.Cn
             {
                 try
                 {
-                    string OptimizeTitle = GetInsertTitle(201);
+                    string seoTitle = GetInsertTitle(201);
 
                     if (!string.IsNullOrEmpty(Request.QueryString["CorpProductClass1_ID"]))
                     {
-                        OptimizeTitle = DAL.CorpProductClass1Service.Get_1(Util.ConvertToInt(Request.QueryString["CorpProductClass1_ID"]), Util.ConvertToInt32(Request.QueryString["UserInfo_ID"])).Title;
+                        seoTitle = DAL.CorpProductClass1Service.Get_1(Util.ConvertToInt(Request.QueryString["CorpProductClass1_ID"]), Util.ConvertToInt32(Request.QueryString["UserInfo_ID"])).Title;
                     }
                     if (!string.IsNullOrEmpty(Request.QueryString["CorpProductClass2_ID"]))
                     {
-                        OptimizeTitle = 
+                        seoTitle = 
                             DAL.CorpProductClass2Service.Get_1(Util.ConvertToInt(Request.QueryString["CorpProductClass2_ID"]), Util.ConvertToInt32(Request.QueryString["UserInfo_ID"])).Title + "_"
-                            + OptimizeTitle;
+                            + seoTitle;
                     }
-                    this.OptimizeTitle.Text = "<title>" + OptimizeTitle +"_"+ GetOptimizerTitle() + "</title>";
+                    this.OptimizeTitle.Text = "<title>" + seoTitle +"_"+ GetOptimizerTitle() + "</title>";
                 }
                 catch { }
                 ProductClassTitle.Text = GetInsertTitle(201);
