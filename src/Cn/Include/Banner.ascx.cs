@@ -60,22 +60,22 @@ namespace Web.Cn.Include
                     {
                         string FileName = dr["FileName"] as string;
                         string Url = dr["Url"] as string;
-                        Int32 Width2 = (Int32)dr["Width"];
-                        Int32 Height2 = (Int32)dr["Height"];
+                        Int32 BannerWidth = (Int32)dr["Width"];
+                        Int32 BannerHeight = (Int32)dr["Height"];
                         if (FileName != null && FileName != "")
                         {
                             string path = Util.GetFilePath("CorpFrontBanner", FileName, 1);
                             if (Util.GetExtension(FileName) == ".swf")
                             {
                                 StringBuilder sb = new StringBuilder();
-                                sb.Append("<object classid=\"clsid:D27CDB6E-AE6D-11cf-96B8-444553540000\" codebase=\"http://download.macromedia.com/pub/shockwave/cabs/flash/swflash.cab#version=7,0,19,0\" width=\"" + Width2 + "\" height=\"" + Height2 + "\">\n");
+                                sb.Append("<object classid=\"clsid:D27CDB6E-AE6D-11cf-96B8-444553540000\" codebase=\"http://download.macromedia.com/pub/shockwave/cabs/flash/swflash.cab#version=7,0,19,0\" width=\"" + BannerWidth + "\" height=\"" + BannerHeight + "\">\n");
                                 sb.Append("<param name=\"movie\" value=\"" + path + "\" />\n");
 
                                 sb.Append("<param name=\"wmode\" value=\"opaque\">\n");
                                 sb.Append("<param name=\"quality\" value=\"high\" />\n");
 
                                 sb.Append("<param name=\"wmode\" value=\"transparent\">\n");
-                                sb.Append("<embed wmode=\"transparent\" src=\"" + path + "\" quality=\"high\" pluginspage=\"http://www.macromedia.com/go/getflashplayer\" type=\"application/x-shockwave-flash\" width=\"" + Width2 + "\" height=\"" + Height2 + "\"></embed>\n");
+                                sb.Append("<embed wmode=\"transparent\" src=\"" + path + "\" quality=\"high\" pluginspage=\"http://www.macromedia.com/go/getflashplayer\" type=\"application/x-shockwave-flash\" width=\"" + BannerWidth + "\" height=\"" + BannerHeight + "\"></embed>\n");
 
                                 sb.Append("</object>");
                                 banner.Text = sb.ToString();
@@ -87,11 +87,11 @@ namespace Web.Cn.Include
                                 if (Url != null && Url != "")
                                 {
 
-                                    banner.Text = "<a href=\"" + WebUtil.HrefValue(Url) + "\"><img border=\"0\" src=\"" + path + "\" height=\"" + Height2 + "\" width=\"" + Width2 + "\" /></a>";
+                                    banner.Text = "<a href=\"" + WebUtil.HrefValue(Url) + "\"><img border=\"0\" src=\"" + path + "\" height=\"" + BannerHeight + "\" width=\"" + BannerWidth + "\" /></a>";
                                 }
                                 else
                                 {
-                                    banner.Text = "<img border=\"0\" src=\"" + path + "\" height=\"" + Height2 + "\" width=\"" + Width2 + "\" />";
+                                    banner.Text = "<img border=\"0\" src=\"" + path + "\" height=\"" + BannerHeight + "\" width=\"" + BannerWidth + "\" />";
                                 }
                                 return;
                             }
@@ -99,8 +99,8 @@ namespace Web.Cn.Include
                             CorpFrontBanner.FileName = path;
                             CorpFrontBanner.Url = Url;
                             CorpFrontBanner.Title = "";
-                            Height = Height2;
-                            Width = Width2;
+                            Height = BannerHeight;
+                            Width = BannerWidth;
                             bannerlist.Add(CorpFrontBanner);
                             showShutter = true;
                         }
@@ -164,8 +164,8 @@ namespace Web.Cn.Include
                         {
                             string FileName = Util.ConvertToString(dr["FileName"]);
                             string path = Util.GetFilePath("CorpFrontBanner", FileName, 1);
-                            int Height2 = Util.ConvertToInt32(dr["Height"]);
-                            int Width2 = Util.ConvertToInt32(dr["Width"]);
+                            int BannerHeight = Util.ConvertToInt32(dr["Height"]);
+                            int BannerWidth = Util.ConvertToInt32(dr["Width"]);
                             string Url = Util.ConvertToString(dr["Url"]);
                             if (Util.GetExtension(FileName) != ".swf")
                             {
@@ -173,8 +173,8 @@ namespace Web.Cn.Include
                                 CorpFrontBanner.FileName = path;
                                 CorpFrontBanner.Url = Url;
                                 CorpFrontBanner.Title = "";
-                                Height = Height2;
-                                Width = Width2;
+                                Height = BannerHeight;
+                                Width = BannerWidth;
                                 bannerlist1.Add(CorpFrontBanner);
 
                             }
