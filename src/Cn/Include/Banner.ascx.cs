@@ -55,31 +55,31 @@ namespace Web.Cn.Include
                 if (BannerDs != null && BannerDs.Tables[0].Rows.Count > 0)
                 {
                     DataTable BannerDt = BannerDs.Tables[0];
-                    Boolean bl = false;
+                    Boolean showShutter = false;
                     foreach (DataRow dr in BannerDt.Rows)
                     {
                         string FileName = dr["FileName"] as string;
                         string Url = dr["Url"] as string;
-                        Int32 Width2 = (Int32)dr["Width"];
-                        Int32 Height2 = (Int32)dr["Height"];
+                        Int32 BannerWidth = (Int32)dr["Width"];
+                        Int32 BannerHeight = (Int32)dr["Height"];
                         if (FileName != null && FileName != "")
                         {
                             string path = Util.GetFilePath("CorpFrontBanner", FileName, 1);
                             if (Util.GetExtension(FileName) == ".swf")
                             {
                                 StringBuilder sb = new StringBuilder();
-                                sb.Append("<object classid=\"clsid:D27CDB6E-AE6D-11cf-96B8-444553540000\" codebase=\"http://download.macromedia.com/pub/shockwave/cabs/flash/swflash.cab#version=7,0,19,0\" width=\"" + Width2 + "\" height=\"" + Height2 + "\">\n");
+                                sb.Append("<object classid=\"clsid:D27CDB6E-AE6D-11cf-96B8-444553540000\" codebase=\"http://download.macromedia.com/pub/shockwave/cabs/flash/swflash.cab#version=7,0,19,0\" width=\"" + BannerWidth + "\" height=\"" + BannerHeight + "\">\n");
                                 sb.Append("<param name=\"movie\" value=\"" + path + "\" />\n");
 
                                 sb.Append("<param name=\"wmode\" value=\"opaque\">\n");
                                 sb.Append("<param name=\"quality\" value=\"high\" />\n");
 
                                 sb.Append("<param name=\"wmode\" value=\"transparent\">\n");
-                                sb.Append("<embed wmode=\"transparent\" src=\"" + path + "\" quality=\"high\" pluginspage=\"http://www.macromedia.com/go/getflashplayer\" type=\"application/x-shockwave-flash\" width=\"" + Width2 + "\" height=\"" + Height2 + "\"></embed>\n");
+                                sb.Append("<embed wmode=\"transparent\" src=\"" + path + "\" quality=\"high\" pluginspage=\"http://www.macromedia.com/go/getflashplayer\" type=\"application/x-shockwave-flash\" width=\"" + BannerWidth + "\" height=\"" + BannerHeight + "\"></embed>\n");
 
                                 sb.Append("</object>");
                                 banner.Text = sb.ToString();
-                                bl = false;
+                                showShutter = false;
                                 break;
                             }
                             else if (BannerDt.Rows.Count == 1)
@@ -87,11 +87,11 @@ namespace Web.Cn.Include
                                 if (Url != null && Url != "")
                                 {
 
-                                    banner.Text = "<a href=\"" + WebUtil.HrefValue(Url) + "\"><img border=\"0\" src=\"" + path + "\" height=\"" + Height2 + "\" width=\"" + Width2 + "\" /></a>";
+                                    banner.Text = "<a href=\"" + WebUtil.HrefValue(Url) + "\"><img border=\"0\" src=\"" + path + "\" height=\"" + BannerHeight + "\" width=\"" + BannerWidth + "\" /></a>";
                                 }
                                 else
                                 {
-                                    banner.Text = "<img border=\"0\" src=\"" + path + "\" height=\"" + Height2 + "\" width=\"" + Width2 + "\" />";
+                                    banner.Text = "<img border=\"0\" src=\"" + path + "\" height=\"" + BannerHeight + "\" width=\"" + BannerWidth + "\" />";
                                 }
                                 return;
                             }
@@ -99,13 +99,13 @@ namespace Web.Cn.Include
                             CorpFrontBanner.FileName = path;
                             CorpFrontBanner.Url = Url;
                             CorpFrontBanner.Title = "";
-                            Height = Height2;
-                            Width = Width2;
+                            Height = BannerHeight;
+                            Width = BannerWidth;
                             bannerlist.Add(CorpFrontBanner);
-                            bl = true;
+                            showShutter = true;
                         }
                     }
-                    if (bl)
+                    if (showShutter)
                     {
                         try
                         {
@@ -116,11 +116,11 @@ namespace Web.Cn.Include
                 }
                 else
                 {
-                    int Status_ID = 99;
-                    int recordcount = DAL.CorpFrontBannerService.RecordCount(Status_ID, UserInfo_ID, LanguageVersion);
+                    int ValueNum = 99;
+                    int recordcount = DAL.CorpFrontBannerService.RecordCount(ValueNum, UserInfo_ID, LanguageVersion);
                     if (recordcount == 1)
                     {
-                        CorpFrontBanner c = DAL.CorpFrontBannerService.Get_1(Status_ID, UserInfo_ID, LanguageVersion);
+                        CorpFrontBanner c = DAL.CorpFrontBannerService.Get_1(ValueNum, UserInfo_ID, LanguageVersion);
                         if (c != null && c.FileName != null && c.FileName != "")
                         {
                             string path = Util.GetFilePath("CorpFrontBanner", c.FileName, 1);
@@ -159,13 +159,13 @@ namespace Web.Cn.Include
                     else if (recordcount > 1)
                     {
                         IList<CorpFrontBanner> bannerlist1 = new List<CorpFrontBanner>();
-                        DataSet BannerDss = DAL.CorpFrontBannerService.GetList_1(UserInfo_ID, Status_ID, LanguageVersion);
+                        DataSet BannerDss = DAL.CorpFrontBannerService.GetList_1(UserInfo_ID, ValueNum, LanguageVersion);
                         foreach (DataRow dr in BannerDss.Tables[0].Rows)
                         {
                             string FileName = Util.ConvertToString(dr["FileName"]);
                             string path = Util.GetFilePath("CorpFrontBanner", FileName, 1);
-                            int Height2 = Util.ConvertToInt32(dr["Height"]);
-                            int Width2 = Util.ConvertToInt32(dr["Width"]);
+                            int BannerHeight = Util.ConvertToInt32(dr["Height"]);
+                            int BannerWidth = Util.ConvertToInt32(dr["Width"]);
                             string Url = Util.ConvertToString(dr["Url"]);
                             if (Util.GetExtension(FileName) != ".swf")
                             {
@@ -173,8 +173,8 @@ namespace Web.Cn.Include
                                 CorpFrontBanner.FileName = path;
                                 CorpFrontBanner.Url = Url;
                                 CorpFrontBanner.Title = "";
-                                Height = Height2;
-                                Width = Width2;
+                                Height = BannerHeight;
+                                Width = BannerWidth;
                                 bannerlist1.Add(CorpFrontBanner);
 
                             }
@@ -200,8 +200,8 @@ namespace Web.Cn.Include
                 int pic_height = Height;
                 int stop_time = 5000;
                 int show_text = 0;
-                string start_color = "000000";
-                string end_color = "ffffff";
+                string txtcolor = "000000";
+                string bgcolor = "ffffff";
 
                 StringBuilder sb = new StringBuilder();
                 sb.Append("<script type=\"text/javascript\">\n");
@@ -210,8 +210,8 @@ namespace Web.Cn.Include
                 sb.Append("var button_pos_457683233=1;");
                 sb.Append("var stop_time_457683233=" + stop_time + ";");
                 sb.Append("var show_text_457683233=" + show_text + ";");
-                sb.Append("var txtcolor_457683233=\"" + start_color + "\";");
-                sb.Append("var bgcolor_457683233=\"" + end_color + "\";");
+                sb.Append("var txtcolor_457683233=\"" + txtcolor + "\";");
+                sb.Append("var bgcolor_457683233=\"" + bgcolor + "\";");
                 sb.Append("var imag_457683233=new Array();");
                 sb.Append("var link_457683233=new Array();");
                 sb.Append("var text_457683233=new Array();");

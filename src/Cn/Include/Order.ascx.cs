@@ -39,8 +39,7 @@ namespace Web.Cn.Include
                 {
                     if (Session["CorpCustomer"] != null)
                     {
-                        CorpCustomer model =null;
-                        model = Session["CorpCustomer"] as CorpCustomer;
+                        CorpCustomer model = Session["CorpCustomer"] as CorpCustomer;
 
                         int UserInfo_ID = Util.ConvertToInt(Request.QueryString["UserInfo_ID"]);
 
@@ -60,7 +59,7 @@ namespace Web.Cn.Include
 
         protected void ImageBtn_Click(object sender, ImageClickEventArgs e)
         {
-            if (Request.QueryString["UserInfo_ID"]==null || Request.QueryString["UserInfo_ID"].ToString()=="")
+            if (Request.QueryString["UserInfo_ID"]==null || Request.QueryString["UserInfo_ID"]=="")
             {
                 ScriptHelper.Alert("UserInfo_ID不能为空！");
                 return;

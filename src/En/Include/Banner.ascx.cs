@@ -65,7 +65,7 @@ namespace Web.En.Include
                 if (Ds != null && Ds.Tables[0].Rows.Count > 0)
                 {
                     DataTable Dt = Ds.Tables[0];
-                    bool flag = false;
+                    bool showShutter = false;
                     foreach (DataRow dr in Dt.Rows)
                     {
                         //获取图片名及链接地址
@@ -93,7 +93,7 @@ namespace Web.En.Include
                                 flash.Append("<embed wmode=\"transparent\" src=\"" + filepath + "\" quality=\"high\" pluginspage=\"http://www.macromedia.com/go/getflashplayer\" type=\"application/x-shockwave-flash\" width=\"" + width + "\" height=\"" + height + "\"></embed>\n");
                                 flash.Append("</object>");
                                 banner.Text = flash.ToString();
-                                flag = false;
+                                showShutter = false;
                                 break;//退出循环
 
 
@@ -121,13 +121,13 @@ namespace Web.En.Include
                             CorpFrontBanner_Width = width;
 
                             CorpFrontBannerList.Add(CorpFrontBannerModel);
-                            flag = true;
+                            showShutter = true;
 
                         }
 
 
                     }
-                    if (flag)
+                    if (showShutter)
                     {
                         try
                         {
@@ -188,20 +188,20 @@ namespace Web.En.Include
                         else if (RecordCount > 1)
                         {
                             IList<CorpFrontBanner> Lists = new List<CorpFrontBanner>();
-                            DataSet dr = CorpFrontBannerService.GetList_1(UserInfo_ID, ValueNum, LanguageVersion);
-                            foreach (DataRow dg in dr.Tables[0].Rows)
+                            DataSet BannerDs = CorpFrontBannerService.GetList_1(UserInfo_ID, ValueNum, LanguageVersion);
+                            foreach (DataRow dr in BannerDs.Tables[0].Rows)
                             {
-                                string FileName = Util.ConvertToString(dg["FileName"]);
+                                string FileName = Util.ConvertToString(dr["FileName"]);
 
-                                string fileName = Util.GetFilePath("CorpFrontBanner", FileName,1);
-                                int Height = Util.ConvertToInt32(dg["Height"]);
-                                int Width = Util.ConvertToInt32(dg["Width"]);
-                                string Url = Util.ConvertToString(dg["Url"]);
+                                string filepath = Util.GetFilePath("CorpFrontBanner", FileName,1);
+                                int Height = Util.ConvertToInt32(dr["Height"]);
+                                int Width = Util.ConvertToInt32(dr["Width"]);
+                                string Url = Util.ConvertToString(dr["Url"]);
 
                                 if (Util.GetExtension(FileName) != ".swf")
                                 {
                                     CorpFrontBanner CorpFrontBannerModel = new CorpFrontBanner();
-                                    CorpFrontBannerModel.FileName = fileName;
+                                    CorpFrontBannerModel.FileName = filepath;
                                     CorpFrontBannerModel.Url = Url;
                                     CorpFrontBannerModel.Title = "";
                                     CorpFrontBanner_Height = Height;

@@ -18,10 +18,10 @@ namespace Web.En.Include
             {
                 try
                 {
-                    int ValueNum = Util.ConvertToInt(Request.QueryString["id"]);
-                    if (ValueNum > 0)
+                    int id = Util.ConvertToInt(Request.QueryString["id"]);
+                    if (id > 0)
                     {
-                        string ProductTitle = DAL.CorpProductService.Get_2(ValueNum, UserInfo_ID()).Title;
+                        string ProductTitle = DAL.CorpProductService.Get_2(id, UserInfo_ID()).Title;
                         this.Title.Text = "我对贵公司发布的“" + ProductTitle + "”很感兴趣";
                     }
                 }
@@ -30,8 +30,7 @@ namespace Web.En.Include
                 {
                     if (Session["CorpCustomer"] != null)
                     {
-                        Model.CorpCustomer Entity = null;
-                        Entity = Session["CorpCustomer"] as Model.CorpCustomer;
+                        Model.CorpCustomer Entity = Session["CorpCustomer"] as Model.CorpCustomer;
 
                         int uid = Util.ConvertToInt(Request.QueryString["UserInfo_ID"]);
                         Model.CorpCustomer CorpCustomerModel = DAL.CorpCustomerService.Get_2(Entity.ID,uid);
@@ -48,7 +47,7 @@ namespace Web.En.Include
         }
         protected void ImageBtn_Click(object sender, ImageClickEventArgs e)
         {
-            if (Request.QueryString["UserInfo_ID"] == null || Request.QueryString["UserInfo_ID"].ToString() == "")
+            if (Request.QueryString["UserInfo_ID"] == null || Request.QueryString["UserInfo_ID"] == "")
             {
                 ScriptHelper.Alert("UserInfo_ID不能为空！");
             }
@@ -123,7 +122,7 @@ namespace Web.En.Include
                         newStream.Close();
 
                         HttpWebResponse WebResp = (HttpWebResponse)WebReq.GetResponse();
-                        StreamReader sr = new System.IO.StreamReader((Stream)WebResp.GetResponseStream(), System.Text.Encoding.Default);
+                        StreamReader sr = new System.IO.StreamReader(WebResp.GetResponseStream(), System.Text.Encoding.Default);
 
                         string result = sr.ReadToEnd();
                         sr.Close();

@@ -44,8 +44,8 @@ namespace Web.En.Include
                 catch { }
                 try
                 {
-                    Model.CorpInfo List = DAL.CorpInfoService.Get_1(UserInfo_ID(), LanguageVersion);
-                    if (List == null)
+                    Model.CorpInfo CorpInfoModel = DAL.CorpInfoService.Get_1(UserInfo_ID(), LanguageVersion);
+                    if (CorpInfoModel == null)
                     {
                     }
                     else
@@ -187,7 +187,7 @@ namespace Web.En.Include
             {
                 return UrlString;
             }
-            bool tools = true;
+            bool IsSiteLink = true;
             bool IsFormLink = false;
 
             if ((Url.Length > 1 ? Url.Substring(0, 1).IndexOf("/") : 0) == -1 && (Url.Length > 3 ? Url.Substring(0, 3).IndexOf("../") : 0) == -1)
@@ -195,7 +195,7 @@ namespace Web.En.Include
                 IsFormLink = true;
             }
 
-            if (IsFormLink == true)
+            if (IsFormLink)
             {
                 if (Url.IndexOf("http://") == -1 && Url.IndexOf("https://") == -1)
                 {
@@ -203,11 +203,11 @@ namespace Web.En.Include
                 }
                 else
                 {
-                    tools = false;
+                    IsSiteLink = false;
                 }
             }
             UrlString += Url;
-            if (tools == true)
+            if (IsSiteLink)
             {
                 if (UrlString.IndexOf("UserInfo_ID") == -1)
                 {

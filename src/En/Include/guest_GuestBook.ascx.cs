@@ -68,7 +68,7 @@ namespace Web.En.Include
         /// <param name="e"></param>
         protected void imgbtnSubmit_Click(object sender, System.Web.UI.ImageClickEventArgs e)
         {
-            if (Request.QueryString["UserInfo_ID"] == null || Request.QueryString["UserInfo_ID"].ToString() == "")
+            if (Request.QueryString["UserInfo_ID"] == null || Request.QueryString["UserInfo_ID"] == "")
             {
                 ScriptHelper.Alert("UserInfo_ID不能为空！");
                 return;
@@ -120,9 +120,9 @@ namespace Web.En.Include
             requestStream.Close();
             HttpWebResponse myHttpWebResponse = myHttpWebRequest.GetResponse() as HttpWebResponse;
             StreamReader reader = new StreamReader(myHttpWebResponse.GetResponseStream(), Encoding.Default);
-            string item = reader.ReadToEnd();
+            string result = reader.ReadToEnd();
             reader.Close();
-            if (Util.ConvertToInt32(item) > 0)
+            if (Util.ConvertToInt32(result) > 0)
             {
                 ScriptHelper.ShowAndRedirect("留言成功,感谢您的关注！！", Util.getQueryString());
             }
