@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="BuyAll1.aspx.cs" Inherits="Web.Include.Buy.BuyAll1" %>
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="BuyAll.aspx.cs" Inherits="Web.Include.Buy.BuyAll1" %>
 <%@ Register Src="~/Include/Buy/A1.ascx" TagName="A1" TagPrefix="uc1" %>
 <%@ Register Src="~/Include/Buy/B1.ascx" TagName="B1" TagPrefix="uc1" %>
 <%@ Register Src="~/Include/BuyRight.ascx" TagName="BuyRight" TagPrefix="uc1" %>
