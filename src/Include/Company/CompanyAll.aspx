@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="CompanyAll1.aspx.cs" Inherits="Web.Include.Company.CompanyAll1" %>
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="CompanyAll.aspx.cs" Inherits="Web.Include.Company.CompanyAll1" %>
 <%@ Register Src="~/Include/Company/A1.ascx" TagName="A1" TagPrefix="uc1" %>
 <%@ Register Src="~/Include/Company/B1.ascx" TagName="B1" TagPrefix="uc1" %>
 <%@ Register Src="~/Include/Company/C1.ascx" TagName="C1" TagPrefix="uc1" %>
