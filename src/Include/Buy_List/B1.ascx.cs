@@ -63,8 +63,7 @@ namespace Web.Include.Buy_List
                     // from, and the pager's URL pattern.
                     GetPaging();
 
-                    Hashtable HashtableWhere = new Hashtable();
-                    HashtableWhere = where();
+                    Hashtable HashtableWhere = where();
                     string SearchSerialNumber = HashtableWhere["SearchSerialNumber"].ToString();
                     // The member filter is passed to the count on its own as well as being the
                     // optional last part of the search key.

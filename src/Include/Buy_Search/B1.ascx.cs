@@ -127,8 +127,7 @@ namespace Web.Include.Buy_Search
                     }
 
                     //统计出记录数，设置给分页控件
-                    Hashtable h = new Hashtable();
-                    h = where();
+                    Hashtable h = where();
                     // where() has to run after BuyInfoKeyWords_ID is set, or the key would start
                     // with 0.
                     string SearchSerialNumber = h["SearchSerialNumber"].ToString();

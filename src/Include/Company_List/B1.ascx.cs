@@ -50,8 +50,7 @@ namespace Web.Include.Company_List
                 {
                 }
                 GetPaging();
-                Hashtable ht = new Hashtable();
-                ht = where();
+                Hashtable ht = where();
                 string strWhere = ht["SearchSerialNumber"].ToString();
                 int MemberTypeStatus = Util.ConvertToInt(Request.QueryString["MemberTypeStatus"]);
                 pager.RecordCount = DAL.CorpInfoListSearchRecordCountService.CorpInfoListSearchRecordCount(strWhere, MemberTypeStatus);

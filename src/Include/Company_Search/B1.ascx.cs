@@ -81,8 +81,7 @@ namespace Web.Include.Company_Search
                     catch
                     {
                     }
-                    Hashtable ht = new Hashtable();
-                    ht = where();
+                    Hashtable ht = where();
                     string SearchSerialNumber = ht["SearchSerialNumber"].ToString();
                     int MemberTypeStatus = Util.ConvertToInt(Request.QueryString["MemberTypeStatus"]);                
                     pager.RecordCount = CorpInfoKeyWordsSearchRecordCountService.CorpInfoKeyWordsSearchRecordCount(SearchSerialNumber,MemberTypeStatus);

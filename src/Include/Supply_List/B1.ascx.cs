@@ -35,8 +35,7 @@ namespace Web.Include.Supply_List
 
                 try
                 {
-                    Hashtable ht = new Hashtable();
-                    ht = where();
+                    Hashtable ht = where();
                     string SerialNumber = ht["SearchSerialNumber"].ToString();
                     int MemberTypeStatus = Util.ConvertToInt(Request.QueryString["MemberTypeStatus"]);
                     int q = DAL.ProductListSearchRecordCountService.ProductListSearchRecordCount(SerialNumber, MemberTypeStatus);

@@ -111,8 +111,7 @@ namespace Web.Include.Supply_Search
                         }
                         catch { }
                         //获得搜索记录
-                        Hashtable ht = new Hashtable();
-                        ht = where();
+                        Hashtable ht = where();
                         // The same serial-number key that where() builds for the list query is
                         // used for the count, so the pager total and the listed rows use one
                         // filter.
