@@ -55,8 +55,7 @@ namespace Web.Include.Buy_List
                         BusinessClass2_ID = Class3_Model.BusinessClass2_ID;
                     }
 
-                    string ip = string.Empty;
-                    ip = BusinessClass1_ID + "-" + BusinessClass2_ID + "-" + BusinessClass3_ID + "-" + RegionProvince_ID + "-" + RegionCity_ID;
+                    string ip = BusinessClass1_ID + "-" + BusinessClass2_ID + "-" + BusinessClass3_ID + "-" + RegionProvince_ID + "-" + RegionCity_ID;
                     if (MemberTypeStatus > 0)
                     {
                         ip = ip + "-" + MemberTypeStatus;   

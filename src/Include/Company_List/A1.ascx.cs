@@ -49,8 +49,7 @@ namespace Web.Include.Company_List
                         BusinessClass1_ID = BusinessClass2Model.BusinessClass1_ID;
                         BusinessClass2_ID = BusinessClass3Model.BusinessClass2_ID;
                     }
-                    string SearchParam = string.Empty;
-                    SearchParam = BusinessClass1_ID + "-" + BusinessClass2_ID + "-" + BusinessClass3_ID + "-" + RegionProvinceID + "-" + RegionCityID;
+                    string SearchParam = BusinessClass1_ID + "-" + BusinessClass2_ID + "-" + BusinessClass3_ID + "-" + RegionProvinceID + "-" + RegionCityID;
                     if (MemberTypeStatus > 0)
                     {
                         SearchParam = SearchParam + "-" + MemberTypeStatus;

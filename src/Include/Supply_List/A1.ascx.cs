@@ -61,11 +61,10 @@ namespace Web.Include.Supply_List
 					}
 
 					//求查询总数量
-					string SearchSerialNumber = string.Empty;
 					// The count key is "c1-c2-c3-province-city", with "-level" appended only when
 					// the level is above 0. For example, "5-22-0-0-0" means class 5, subclass 22,
 					// with no region or level.
-					SearchSerialNumber = BusinessClass1_ID + "-" + BusinessClass2_ID + "-" + BusinessClass3_ID + "-" + RegionProvince_ID + "-" + RegionCity_ID;
+					string SearchSerialNumber = BusinessClass1_ID + "-" + BusinessClass2_ID + "-" + BusinessClass3_ID + "-" + RegionProvince_ID + "-" + RegionCity_ID;
 					if (MemberTypeStatus > 0)
 					{
 						SearchSerialNumber = SearchSerialNumber + "-" + MemberTypeStatus;

@@ -32,8 +32,7 @@ namespace Web.Include.Supply_Search
                     KeyWords = Common.Util.ChineseUrlDecode(KeyWords);
                     LocationTitle.Text = " <strong>&gt;</strong> <a href=\"javascript:;\">" + HttpUtility.HtmlEncode(KeyWords) + "</a>";
                     ProductKeyWords_ID = DAL.ProductKeyWordsService.Get_8(KeyWords, "id").ID;
-                    string str = string.Empty;
-                    str = ProductKeyWords_ID + "-" + RegionProvince_ID + "-" + RegionCity_ID;
+                    string str = ProductKeyWords_ID + "-" + RegionProvince_ID + "-" + RegionCity_ID;
                     if (MemberTypeStatus > 0)
                     {
                         str += "-" + MemberTypeStatus;
