@@ -55,17 +55,17 @@ namespace Web.Include.Buy_List
                         BusinessClass2_ID = Class3_Model.BusinessClass2_ID;
                     }
 
-                    string ip = BusinessClass1_ID + "-" + BusinessClass2_ID + "-" + BusinessClass3_ID + "-" + RegionProvince_ID + "-" + RegionCity_ID;
+                    string SearchSerialNumber = BusinessClass1_ID + "-" + BusinessClass2_ID + "-" + BusinessClass3_ID + "-" + RegionProvince_ID + "-" + RegionCity_ID;
                     if (MemberTypeStatus > 0)
                     {
-                        ip = ip + "-" + MemberTypeStatus;   
+                        SearchSerialNumber = SearchSerialNumber + "-" + MemberTypeStatus;   
                     }
-                    int QueryNum = DAL.BuyInfoListSearchRecordCountService.BuyInfoListSearchRecordCount(ip, MemberTypeStatus);
-                    if (QueryNum<0)
+                    int QueryCount = DAL.BuyInfoListSearchRecordCountService.BuyInfoListSearchRecordCount(SearchSerialNumber, MemberTypeStatus);
+                    if (QueryCount<0)
                     {
-                        QueryNum = 0;
+                        QueryCount = 0;
                     }
-                    this.QueryNum.Text = QueryNum.ToString();
+                    this.QueryNum.Text = QueryCount.ToString();
 
                     if (BusinessClass2_ID > 0)
                     {
