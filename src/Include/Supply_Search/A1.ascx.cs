@@ -32,12 +32,12 @@ namespace Web.Include.Supply_Search
                     KeyWords = Common.Util.ChineseUrlDecode(KeyWords);
                     LocationTitle.Text = " <strong>&gt;</strong> <a href=\"javascript:;\">" + HttpUtility.HtmlEncode(KeyWords) + "</a>";
                     ProductKeyWords_ID = DAL.ProductKeyWordsService.Get_8(KeyWords, "id").ID;
-                    string str = ProductKeyWords_ID + "-" + RegionProvince_ID + "-" + RegionCity_ID;
+                    string SearchSerialNumber = ProductKeyWords_ID + "-" + RegionProvince_ID + "-" + RegionCity_ID;
                     if (MemberTypeStatus > 0)
                     {
-                        str += "-" + MemberTypeStatus;
+                        SearchSerialNumber += "-" + MemberTypeStatus;
                     }
-                    int recordCount = DAL.ProductKeyWordsSearchRecordCountService.ProductKeyWordsSearchRecordCount(str, MemberTypeStatus);
+                    int recordCount = DAL.ProductKeyWordsSearchRecordCountService.ProductKeyWordsSearchRecordCount(SearchSerialNumber, MemberTypeStatus);
                     if (recordCount < 0)
                     {
                         recordCount = 0;
