@@ -67,11 +67,11 @@ namespace Web.Include.Buy_List
                     string SearchSerialNumber = HashtableWhere["SearchSerialNumber"].ToString();
                     // The member filter is passed to the count on its own as well as being the
                     // optional last part of the search key.
-                    int powerorder = Common.Util.ConvertToInt(Request.QueryString["MemberTypeStatus"]);
+                    int MemberTypeStatus = Common.Util.ConvertToInt(Request.QueryString["MemberTypeStatus"]);
 
                     // Setting RecordCount lets the pager raise its page-changed event, and that
                     // event is what binds the list through ChangePage.
-                    pager.RecordCount = DAL.BuyInfoListSearchRecordCountService.BuyInfoListSearchRecordCount(SearchSerialNumber, powerorder);
+                    pager.RecordCount = DAL.BuyInfoListSearchRecordCountService.BuyInfoListSearchRecordCount(SearchSerialNumber, MemberTypeStatus);
                 }
                 catch { }
                 #endregion
