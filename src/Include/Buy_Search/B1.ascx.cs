@@ -104,14 +104,14 @@ namespace Web.Include.Buy_Search
                         MemberTypeStatus = "%MemberTypeStatus%";
                     }
 
-                    string Title2 = "0";
+                    string UrlTitle = "0";
                     if (!string.IsNullOrEmpty(Request.QueryString["Title"]))
                     {
-                        Title2 = "%Title%";
+                        UrlTitle = "%Title%";
                     }
 
                     //设置分页条的URL地址规则
-                    pager.UrlRewritePattern = "~/bs-" + RegionProvince_ID + "-" + RegionCity_ID + "-" + MemberTypeStatus + "-{0}-" + Title2 + ".html";
+                    pager.UrlRewritePattern = "~/bs-" + RegionProvince_ID + "-" + RegionCity_ID + "-" + MemberTypeStatus + "-{0}-" + UrlTitle + ".html";
 
                     //关键词搜索次数统计
                     try
@@ -119,8 +119,8 @@ namespace Web.Include.Buy_Search
                         // This is a read, add one, then write cycle, so two searches at the same
                         // moment can both store the same count. A failed update is ignored and
                         // does not block the search.
-                        int ac = BuyInfoKeyWordsModel.SearchCount + 1;
-                        DAL.BuyInfoKeyWordsService.Modify(ac, BuyInfoKeyWordsModel.ID);
+                        int SearchCount = BuyInfoKeyWordsModel.SearchCount + 1;
+                        DAL.BuyInfoKeyWordsService.Modify(SearchCount, BuyInfoKeyWordsModel.ID);
                     }
                     catch
                     {
