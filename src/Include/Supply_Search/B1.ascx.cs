@@ -93,12 +93,12 @@ namespace Web.Include.Supply_Search
                         {
                             MemberTypeStatus = "%MemberTypeStatus%";
                         }
-                        string Title2 = "0";
+                        string UrlTitle = "0";
                         if (!string.IsNullOrEmpty(Request.QueryString["Title"]))
                         {
-                            Title2 = "%Title%";
+                            UrlTitle = "%Title%";
                         }
-                        pager.UrlRewritePattern = "~/ss-" + RegionProvince_ID + "-" + RegionCity_ID + "-" + MemberTypeStatus + "-{0}-" + Title2 + ".html";
+                        pager.UrlRewritePattern = "~/ss-" + RegionProvince_ID + "-" + RegionCity_ID + "-" + MemberTypeStatus + "-{0}-" + UrlTitle + ".html";
                         //更新搜索统计数量
                         int SearchCount = 0;
                         // The keyword counter is read and then written back as read value plus
