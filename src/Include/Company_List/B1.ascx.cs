@@ -51,9 +51,9 @@ namespace Web.Include.Company_List
                 }
                 GetPaging();
                 Hashtable ht = where();
-                string strWhere = ht["SearchSerialNumber"].ToString();
+                string SearchSerialNumber = ht["SearchSerialNumber"].ToString();
                 int MemberTypeStatus = Util.ConvertToInt(Request.QueryString["MemberTypeStatus"]);
-                pager.RecordCount = DAL.CorpInfoListSearchRecordCountService.CorpInfoListSearchRecordCount(strWhere, MemberTypeStatus);
+                pager.RecordCount = DAL.CorpInfoListSearchRecordCountService.CorpInfoListSearchRecordCount(SearchSerialNumber, MemberTypeStatus);
             }
         }
         private void GetRegionProvince()
@@ -130,10 +130,10 @@ namespace Web.Include.Company_List
             {
                 BusinessClass3 = "%BusinessClass3_ID%";
             }
-            string CityProvince = "0";
+            string Province = "0";
             if (!String.IsNullOrEmpty(Request.QueryString["RegionProvince_ID"]))
             {
-                CityProvince = "%RegionProvince_ID%";
+                Province = "%RegionProvince_ID%";
             }
             string City = "0";
             if (!String.IsNullOrEmpty(Request.QueryString["RegionCity_ID"]))
@@ -145,7 +145,7 @@ namespace Web.Include.Company_List
             {
                 MemberTypeStatus = "%MemberTypeStatus%";
             }
-            pager.UrlRewritePattern = "~/cl-" + BusinessClass1 + "-" + BusinessClass2 + "-" + BusinessClass3 + "-" + CityProvince + "-" + City + "-" + MemberTypeStatus + "-{0}.html";
+            pager.UrlRewritePattern = "~/cl-" + BusinessClass1 + "-" + BusinessClass2 + "-" + BusinessClass3 + "-" + Province + "-" + City + "-" + MemberTypeStatus + "-{0}.html";
         }
         private void BindData()
         {
@@ -159,8 +159,8 @@ namespace Web.Include.Company_List
         }
         Hashtable where()
         {
-            Hashtable obj = new Hashtable();
-            string Where = string.Empty;
+            Hashtable ht = new Hashtable();
+            string SearchSerialNumber = string.Empty;
             BusinessClass1_ID = Util.ConvertToInt(Request.QueryString["BusinessClass1_ID"]);
             BusinessClass2_ID = Util.ConvertToInt(Request.QueryString["BusinessClass2_ID"]);
             BusinessClass3_ID = Util.ConvertToInt(Request.QueryString["BusinessClass3_ID"]);
@@ -179,13 +179,13 @@ namespace Web.Include.Company_List
                 BusinessClass1_ID = model2.BusinessClass1_ID;
                 BusinessClass2_ID = model.BusinessClass2_ID;
             }
-            Where = BusinessClass1_ID + "-" + BusinessClass2_ID + "-" + BusinessClass3_ID + "-" + RegionProvince_ID + "-" + RegionCity_ID;
+            SearchSerialNumber = BusinessClass1_ID + "-" + BusinessClass2_ID + "-" + BusinessClass3_ID + "-" + RegionProvince_ID + "-" + RegionCity_ID;
             if (MemberTypeStatus > 0)
             {
-                Where = Where + "-" + MemberTypeStatus;
+                SearchSerialNumber = SearchSerialNumber + "-" + MemberTypeStatus;
             }
-            obj.Add("SearchSerialNumber", Where);
-            return obj;
+            ht.Add("SearchSerialNumber", SearchSerialNumber);
+            return ht;
         }
         //Repeater绑定事件
         protected void Rep1_ItemDataBound(object sender, RepeaterItemEventArgs e)
