@@ -33,10 +33,10 @@ namespace Web.Include.InfoTrade_Class1
                 #region 信息总数
                 try
                 {
-                    string GetCurrUrl = HttpContext.Current.Request.Url.AbsolutePath;
-                    GetCurrUrl = GetCurrUrl.Remove(0, GetCurrUrl.LastIndexOf("/") + 1).ToLower();
-                    GetCurrUrl = GetCurrUrl.Substring(0, GetCurrUrl.LastIndexOf(".")).ToLower().Trim();
-                    if (GetCurrUrl == "infotrade_class1")
+                    string PageName = HttpContext.Current.Request.Url.AbsolutePath;
+                    PageName = PageName.Remove(0, PageName.LastIndexOf("/") + 1).ToLower();
+                    PageName = PageName.Substring(0, PageName.LastIndexOf(".")).ToLower().Trim();
+                    if (PageName == "infotrade_class1")
                     {
                         ViewTotalNum.Visible = false;
                     }
@@ -74,13 +74,13 @@ namespace Web.Include.InfoTrade_Class1
                     }
                     #endregion
 
-                    int q = DAL.InfoListSearchRecordCountService.InfoListSearchRecordCount(SearchSerialNumber, InfoClass);
-                    if (q < 0)
+                    int QueryCount = DAL.InfoListSearchRecordCountService.InfoListSearchRecordCount(SearchSerialNumber, InfoClass);
+                    if (QueryCount < 0)
                     {
-                        q = 0;
+                        QueryCount = 0;
                     }
 
-                    QueryNum.Text = q.ToString();
+                    QueryNum.Text = QueryCount.ToString();
 
                     if (BusinessClass2_ID > 0)
                     {
