@@ -38,12 +38,12 @@ namespace Web.Include.Supply_List
                     Hashtable ht = where();
                     string SerialNumber = ht["SearchSerialNumber"].ToString();
                     int MemberTypeStatus = Util.ConvertToInt(Request.QueryString["MemberTypeStatus"]);
-                    int q = DAL.ProductListSearchRecordCountService.ProductListSearchRecordCount(SerialNumber, MemberTypeStatus);
-                    if (q < 0)
+                    int RecordCount = DAL.ProductListSearchRecordCountService.ProductListSearchRecordCount(SerialNumber, MemberTypeStatus);
+                    if (RecordCount < 0)
                     {
-                        q = 0;
+                        RecordCount = 0;
                     }
-                    pager.RecordCount = q;
+                    pager.RecordCount = RecordCount;
                 }
                 catch
                 {
@@ -468,11 +468,11 @@ namespace Web.Include.Supply_List
                     if (!string.IsNullOrEmpty(ltlDomainName.Text))
                     {
 
-                        string a1Url = "http://www." + ltlDomainName.Text;
+                        string DomainUrl = "http://www." + ltlDomainName.Text;
                         HtmlAnchor a3 = e.Item.FindControl("url3") as HtmlAnchor;
                         if (a3 != null)
                         {
-                            a3.HRef = a1Url;
+                            a3.HRef = DomainUrl;
                         }
                     }
                 }
