@@ -41,10 +41,10 @@ namespace Web.Include.InfoTrade_Class1
 
                     if (this.webColumnsClass2Image_ID > 0)
                     {
-                        Model.WebColumnsInfo info1 = DAL.WebColumnsInfoService.Get_8(this.webColumnsClass2Image_ID, BusinessClass1_ID, "Title,Url,FileName");
-                        string ImgFileName = info1.FileName;
+                        Model.WebColumnsInfo info = DAL.WebColumnsInfoService.Get_8(this.webColumnsClass2Image_ID, BusinessClass1_ID, "Title,Url,FileName");
+                        string ImgFileName = info.FileName;
                         string ImgPath = Common.Util.GetFilePath("WebColumnsInfo", ImgFileName, 1);
-                        this.WebColumnsInfoImage.Text = "<a href=\"" + info1.Url + "\" target=\"_blank\"><img src=\"" + ImgPath + "\" border=\"0\" title=\"" + info1.Title + "\" onerror=\"javascript:this.src='/Images/NoImg60.gif'\"></a>";
+                        this.WebColumnsInfoImage.Text = "<a href=\"" + info.Url + "\" target=\"_blank\"><img src=\"" + ImgPath + "\" border=\"0\" title=\"" + info.Title + "\" onerror=\"javascript:this.src='/Images/NoImg60.gif'\"></a>";
                     }
                 }
                 catch { }

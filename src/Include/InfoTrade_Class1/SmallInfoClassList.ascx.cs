@@ -40,10 +40,10 @@ namespace Web.Include.InfoTrade_Class1
                     Rep2.DataBind();
                     if (webColumnsClass2Image_ID > 0)
                     {
-                        WebColumnsInfo webColumnsInfoMoel = DAL.WebColumnsInfoService.Get_8(webColumnsClass2Image_ID, BusinessClass1_ID, "Title,Url,FileName");
-                        string FileName = webColumnsInfoMoel.FileName;
+                        WebColumnsInfo webColumnsInfoModel = DAL.WebColumnsInfoService.Get_8(webColumnsClass2Image_ID, BusinessClass1_ID, "Title,Url,FileName");
+                        string FileName = webColumnsInfoModel.FileName;
                         string ImageUrl = Common.Util.GetFilePath("WebColumnsInfo", FileName, 1);
-                        WebColumnsInfoImage.Text = "<a href=\"" + webColumnsInfoMoel.Url + "\" target=\"_blank\"><img src=\"" + ImageUrl + "\" border=\"0\" title=\"" + webColumnsInfoMoel.Title + "\" onerror=\"javascript:this.src='/Images/NoImg60.gif'\"></a>";
+                        WebColumnsInfoImage.Text = "<a href=\"" + webColumnsInfoModel.Url + "\" target=\"_blank\"><img src=\"" + ImageUrl + "\" border=\"0\" title=\"" + webColumnsInfoModel.Title + "\" onerror=\"javascript:this.src='/Images/NoImg60.gif'\"></a>";
                     }
                 }
                 catch { }
