@@ -51,7 +51,7 @@ namespace Web.Include.InfoTrade_Class1
             }
         }
 
-        Literal ltlTitle, ltlTitleColor = new Literal();
+        Literal ltlTitle, ltlTitleColor;
         protected void Rep1_ItemDataBound(object sender, RepeaterItemEventArgs e)
         {
             ltlTitle = ((Literal)e.Item.FindControl("Title"));
