@@ -302,7 +302,6 @@ namespace Web.Include.Buy_List
             Literal MemberTypeStatus = e.Item.FindControl("MemberTypeStatus") as Literal;
             Literal MemberTypeStatusTable = e.Item.FindControl("MemberTypeStatusTable") as Literal;
             Literal MemberTypeStatusContact = e.Item.FindControl("MemberTypeStatusContact") as Literal;
-            Literal OfficialEnterprise_ID = e.Item.FindControl("OfficialEnterprise_ID") as Literal;
 
             HtmlGenericControl DivProductStyle = e.Item.FindControl("DivProductStyle") as HtmlGenericControl;
 

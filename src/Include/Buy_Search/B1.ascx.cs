@@ -338,8 +338,6 @@ namespace Web.Include.Buy_Search
             Literal MemberTypeStatusTable = e.Item.FindControl("MemberTypeStatusTable") as Literal;
             Literal MemberTypeStatusContact = e.Item.FindControl("MemberTypeStatusContact") as Literal;
 
-            Literal OfficialEnterprise_ID = e.Item.FindControl("OfficialEnterprise_ID") as Literal;
-
             HtmlGenericControl DivProductStyle = e.Item.FindControl("DivProductStyle") as HtmlGenericControl;
 
             if (MemberTypeStatus != null)

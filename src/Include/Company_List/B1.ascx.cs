@@ -220,7 +220,6 @@ namespace Web.Include.Company_List
             Literal LtlMemberTypeStatus = e.Item.FindControl("MemberTypeStatus") as Literal;
             Literal LtlMemberTypeStatusTable = e.Item.FindControl("MemberTypeStatusTable") as Literal;
             Literal LtlMemberTypeStatusContact = e.Item.FindControl("MemberTypeStatusContact") as Literal;
-            Literal LtlOfficialEnterprise_ID = e.Item.FindControl("OfficialEnterprise_ID") as Literal;
 
             HtmlGenericControl DivProductStyle = e.Item.FindControl("DivProductStyle") as HtmlGenericControl;
             if (LtlMemberTypeStatus != null)

@@ -218,8 +218,6 @@ namespace Web.Include.Company_Search
             Literal MemberTypeStatusTable = e.Item.FindControl("MemberTypeStatusTable") as Literal;
             Literal MemberTypeStatusContact = e.Item.FindControl("MemberTypeStatusContact") as Literal;
 
-            Literal OfficialEnterprise_ID = e.Item.FindControl("OfficialEnterprise_ID") as Literal;//是否官方店铺
-        
             System.Web.UI.HtmlControls.HtmlGenericControl DivProductStyle = e.Item.FindControl("DivProductStyle") as System.Web.UI.HtmlControls.HtmlGenericControl;
             if (MemberTypeStatus != null)
             {

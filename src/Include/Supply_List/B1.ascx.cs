@@ -343,7 +343,6 @@ namespace Web.Include.Supply_List
             Literal ltlMemberTypeStatus = e.Item.FindControl("MemberTypeStatus") as Literal;
             Literal ltlMemberTypeStatusTable = e.Item.FindControl("MemberTypeStatusTable") as Literal;
             Literal ltlMemberTypeStatusContact = e.Item.FindControl("MemberTypeStatusContact") as Literal;
-            Literal ltlOfficialEnterprise_ID = e.Item.FindControl("OfficialEnterprise_ID") as Literal;
             HtmlTableCell ExpandView = e.Item.FindControl("ExpandView") as HtmlTableCell;
             HtmlGenericControl divProductStyle = e.Item.FindControl("DivProductStyle") as HtmlGenericControl;
 

@@ -280,7 +280,6 @@ namespace Web.Include.Supply_Search
             Literal MemberTypeStatusTable = (Literal)e.Item.FindControl("MemberTypeStatusTable");
             Literal MemberTypeStatusContact = (Literal)e.Item.FindControl("MemberTypeStatusContact");
             
-            Literal OfficialEnterprise_ID = (Literal)e.Item.FindControl("OfficialEnterprise_ID");
             HtmlTableCell ExpandView = (HtmlTableCell)e.Item.FindControl("ExpandView");
             HtmlGenericControl DivProductStyle = (HtmlGenericControl)e.Item.FindControl("DivProductStyle");
 
