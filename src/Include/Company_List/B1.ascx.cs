@@ -212,10 +212,8 @@ namespace Web.Include.Company_List
             }
             #endregion
             #region
-            Literal LtlUserInfo_ID = e.Item.FindControl("UserInfo_ID") as Literal;
             Literal LtlUserName = e.Item.FindControl("UserName") as Literal;
             string UserName = LtlUserName.Text;
-            int Userinfo_ID = Util.ConvertToInt(LtlUserInfo_ID.Text);
             Literal LtlDomainName = e.Item.FindControl("DomainName") as Literal;
             Literal LtlMemberTypeStatus = e.Item.FindControl("MemberTypeStatus") as Literal;
             Literal LtlMemberTypeStatusTable = e.Item.FindControl("MemberTypeStatusTable") as Literal;

@@ -206,10 +206,8 @@ namespace Web.Include.Company_Search
                 }
             }
 
-            Literal UserInfo_ID = e.Item.FindControl("UserInfo_ID") as Literal;
             Literal UserName = e.Item.FindControl("UserName") as Literal;
             string Username = UserName.Text;
-            int UserInfoOtherID = Util.ConvertToInt(UserInfo_ID.Text);
             Literal DomainName = e.Item.FindControl("DomainName") as Literal;
 
             
