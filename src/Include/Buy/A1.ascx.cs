@@ -50,8 +50,7 @@ namespace Web.Include.Buy
             Literal LtlUrl = e.Item.FindControl("Url") as Literal;
             if (LtlTitle != null && LtlUrl != null)
             {
-                string strUrl = "<a href=\"bl-" + LtlUrl.Text + "-1.html\">" + LtlTitle.Text + "</a>";
-                LtlTitle.Text = strUrl;
+                LtlTitle.Text = "<a href=\"bl-" + LtlUrl.Text + "-1.html\">" + LtlTitle.Text + "</a>";
             }
         }
     }

@@ -62,8 +62,7 @@ namespace Web.Include.Company
             {
                 // The link is relative to the current page path, unlike the root-based links used
                 // elsewhere; for Url "12" it becomes cl-12-1.html.
-                string str = "<a href=\"cl-" + Url.Text + "-1.html\">" + Title.Text + "</a>";
-                Title.Text = str;
+                Title.Text = "<a href=\"cl-" + Url.Text + "-1.html\">" + Title.Text + "</a>";
             }
         }
     }
