@@ -63,16 +63,15 @@ namespace Web.Include.Buy_List
                     // from, and the pager's URL pattern.
                     GetPaging();
 
-                    Hashtable HashtableWhere = new Hashtable();
-                    HashtableWhere = where();
+                    Hashtable HashtableWhere = where();
                     string SearchSerialNumber = HashtableWhere["SearchSerialNumber"].ToString();
                     // The member filter is passed to the count on its own as well as being the
                     // optional last part of the search key.
-                    int powerorder = Common.Util.ConvertToInt(Request.QueryString["MemberTypeStatus"]);
+                    int MemberTypeStatus = Common.Util.ConvertToInt(Request.QueryString["MemberTypeStatus"]);
 
                     // Setting RecordCount lets the pager raise its page-changed event, and that
                     // event is what binds the list through ChangePage.
-                    pager.RecordCount = DAL.BuyInfoListSearchRecordCountService.BuyInfoListSearchRecordCount(SearchSerialNumber, powerorder);
+                    pager.RecordCount = DAL.BuyInfoListSearchRecordCountService.BuyInfoListSearchRecordCount(SearchSerialNumber, MemberTypeStatus);
                 }
                 catch { }
                 #endregion
@@ -303,7 +302,6 @@ namespace Web.Include.Buy_List
             Literal MemberTypeStatus = e.Item.FindControl("MemberTypeStatus") as Literal;
             Literal MemberTypeStatusTable = e.Item.FindControl("MemberTypeStatusTable") as Literal;
             Literal MemberTypeStatusContact = e.Item.FindControl("MemberTypeStatusContact") as Literal;
-            Literal OfficialEnterprise_ID = e.Item.FindControl("OfficialEnterprise_ID") as Literal;
 
             HtmlGenericControl DivProductStyle = e.Item.FindControl("DivProductStyle") as HtmlGenericControl;
 

@@ -104,14 +104,14 @@ namespace Web.Include.Buy_Search
                         MemberTypeStatus = "%MemberTypeStatus%";
                     }
 
-                    string Title2 = "0";
+                    string UrlTitle = "0";
                     if (!string.IsNullOrEmpty(Request.QueryString["Title"]))
                     {
-                        Title2 = "%Title%";
+                        UrlTitle = "%Title%";
                     }
 
                     //设置分页条的URL地址规则
-                    pager.UrlRewritePattern = "~/bs-" + RegionProvince_ID + "-" + RegionCity_ID + "-" + MemberTypeStatus + "-{0}-" + Title2 + ".html";
+                    pager.UrlRewritePattern = "~/bs-" + RegionProvince_ID + "-" + RegionCity_ID + "-" + MemberTypeStatus + "-{0}-" + UrlTitle + ".html";
 
                     //关键词搜索次数统计
                     try
@@ -119,16 +119,15 @@ namespace Web.Include.Buy_Search
                         // This is a read, add one, then write cycle, so two searches at the same
                         // moment can both store the same count. A failed update is ignored and
                         // does not block the search.
-                        int ac = BuyInfoKeyWordsModel.SearchCount + 1;
-                        DAL.BuyInfoKeyWordsService.Modify(ac, BuyInfoKeyWordsModel.ID);
+                        int SearchCount = BuyInfoKeyWordsModel.SearchCount + 1;
+                        DAL.BuyInfoKeyWordsService.Modify(SearchCount, BuyInfoKeyWordsModel.ID);
                     }
                     catch
                     {
                     }
 
                     //统计出记录数，设置给分页控件
-                    Hashtable h = new Hashtable();
-                    h = where();
+                    Hashtable h = where();
                     // where() has to run after BuyInfoKeyWords_ID is set, or the key would start
                     // with 0.
                     string SearchSerialNumber = h["SearchSerialNumber"].ToString();
@@ -338,8 +337,6 @@ namespace Web.Include.Buy_Search
             Literal MemberTypeStatus = e.Item.FindControl("MemberTypeStatus") as Literal;
             Literal MemberTypeStatusTable = e.Item.FindControl("MemberTypeStatusTable") as Literal;
             Literal MemberTypeStatusContact = e.Item.FindControl("MemberTypeStatusContact") as Literal;
-
-            Literal OfficialEnterprise_ID = e.Item.FindControl("OfficialEnterprise_ID") as Literal;
 
             HtmlGenericControl DivProductStyle = e.Item.FindControl("DivProductStyle") as HtmlGenericControl;
 

@@ -81,8 +81,7 @@ namespace Web.Include.Company_Search
                     catch
                     {
                     }
-                    Hashtable ht = new Hashtable();
-                    ht = where();
+                    Hashtable ht = where();
                     string SearchSerialNumber = ht["SearchSerialNumber"].ToString();
                     int MemberTypeStatus = Util.ConvertToInt(Request.QueryString["MemberTypeStatus"]);                
                     pager.RecordCount = CorpInfoKeyWordsSearchRecordCountService.CorpInfoKeyWordsSearchRecordCount(SearchSerialNumber,MemberTypeStatus);
@@ -207,10 +206,8 @@ namespace Web.Include.Company_Search
                 }
             }
 
-            Literal UserInfo_ID = e.Item.FindControl("UserInfo_ID") as Literal;
             Literal UserName = e.Item.FindControl("UserName") as Literal;
             string Username = UserName.Text;
-            int UserInfoOtherID = Util.ConvertToInt(UserInfo_ID.Text);
             Literal DomainName = e.Item.FindControl("DomainName") as Literal;
 
             
@@ -219,8 +216,6 @@ namespace Web.Include.Company_Search
             Literal MemberTypeStatusTable = e.Item.FindControl("MemberTypeStatusTable") as Literal;
             Literal MemberTypeStatusContact = e.Item.FindControl("MemberTypeStatusContact") as Literal;
 
-            Literal OfficialEnterprise_ID = e.Item.FindControl("OfficialEnterprise_ID") as Literal;//是否官方店铺
-        
             System.Web.UI.HtmlControls.HtmlGenericControl DivProductStyle = e.Item.FindControl("DivProductStyle") as System.Web.UI.HtmlControls.HtmlGenericControl;
             if (MemberTypeStatus != null)
             {

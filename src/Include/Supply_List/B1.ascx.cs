@@ -35,16 +35,15 @@ namespace Web.Include.Supply_List
 
                 try
                 {
-                    Hashtable ht = new Hashtable();
-                    ht = where();
+                    Hashtable ht = where();
                     string SerialNumber = ht["SearchSerialNumber"].ToString();
                     int MemberTypeStatus = Util.ConvertToInt(Request.QueryString["MemberTypeStatus"]);
-                    int q = DAL.ProductListSearchRecordCountService.ProductListSearchRecordCount(SerialNumber, MemberTypeStatus);
-                    if (q < 0)
+                    int RecordCount = DAL.ProductListSearchRecordCountService.ProductListSearchRecordCount(SerialNumber, MemberTypeStatus);
+                    if (RecordCount < 0)
                     {
-                        q = 0;
+                        RecordCount = 0;
                     }
-                    pager.RecordCount = q;
+                    pager.RecordCount = RecordCount;
                 }
                 catch
                 {
@@ -344,7 +343,6 @@ namespace Web.Include.Supply_List
             Literal ltlMemberTypeStatus = e.Item.FindControl("MemberTypeStatus") as Literal;
             Literal ltlMemberTypeStatusTable = e.Item.FindControl("MemberTypeStatusTable") as Literal;
             Literal ltlMemberTypeStatusContact = e.Item.FindControl("MemberTypeStatusContact") as Literal;
-            Literal ltlOfficialEnterprise_ID = e.Item.FindControl("OfficialEnterprise_ID") as Literal;
             HtmlTableCell ExpandView = e.Item.FindControl("ExpandView") as HtmlTableCell;
             HtmlGenericControl divProductStyle = e.Item.FindControl("DivProductStyle") as HtmlGenericControl;
 
@@ -469,11 +467,11 @@ namespace Web.Include.Supply_List
                     if (!string.IsNullOrEmpty(ltlDomainName.Text))
                     {
 
-                        string a1Url = "http://www." + ltlDomainName.Text;
+                        string DomainUrl = "http://www." + ltlDomainName.Text;
                         HtmlAnchor a3 = e.Item.FindControl("url3") as HtmlAnchor;
                         if (a3 != null)
                         {
-                            a3.HRef = a1Url;
+                            a3.HRef = DomainUrl;
                         }
                     }
                 }

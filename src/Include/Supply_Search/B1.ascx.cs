@@ -93,12 +93,12 @@ namespace Web.Include.Supply_Search
                         {
                             MemberTypeStatus = "%MemberTypeStatus%";
                         }
-                        string Title2 = "0";
+                        string UrlTitle = "0";
                         if (!string.IsNullOrEmpty(Request.QueryString["Title"]))
                         {
-                            Title2 = "%Title%";
+                            UrlTitle = "%Title%";
                         }
-                        pager.UrlRewritePattern = "~/ss-" + RegionProvince_ID + "-" + RegionCity_ID + "-" + MemberTypeStatus + "-{0}-" + Title2 + ".html";
+                        pager.UrlRewritePattern = "~/ss-" + RegionProvince_ID + "-" + RegionCity_ID + "-" + MemberTypeStatus + "-{0}-" + UrlTitle + ".html";
                         //更新搜索统计数量
                         int SearchCount = 0;
                         // The keyword counter is read and then written back as read value plus
@@ -111,8 +111,7 @@ namespace Web.Include.Supply_Search
                         }
                         catch { }
                         //获得搜索记录
-                        Hashtable ht = new Hashtable();
-                        ht = where();
+                        Hashtable ht = where();
                         // The same serial-number key that where() builds for the list query is
                         // used for the count, so the pager total and the listed rows use one
                         // filter.
@@ -281,7 +280,6 @@ namespace Web.Include.Supply_Search
             Literal MemberTypeStatusTable = (Literal)e.Item.FindControl("MemberTypeStatusTable");
             Literal MemberTypeStatusContact = (Literal)e.Item.FindControl("MemberTypeStatusContact");
             
-            Literal OfficialEnterprise_ID = (Literal)e.Item.FindControl("OfficialEnterprise_ID");
             HtmlTableCell ExpandView = (HtmlTableCell)e.Item.FindControl("ExpandView");
             HtmlGenericControl DivProductStyle = (HtmlGenericControl)e.Item.FindControl("DivProductStyle");
 
