@@ -42,20 +42,20 @@ namespace Web
             #region 绑定栏目层级及SEO
             if (informationId > 0)
             {
-                Model.Info infomationMoelSEO = DAL.InfoService.Get_7(informationId, userInfoID, "id,Title,Content,AddDate,BusinessClass1_ID,BusinessClass2_ID,BusinessClass3_ID");
-                if (infomationMoelSEO.Id > 0)
+                Model.Info infoModel = DAL.InfoService.Get_7(informationId, userInfoID, "id,Title,Content,AddDate,BusinessClass1_ID,BusinessClass2_ID,BusinessClass3_ID");
+                if (infoModel.Id > 0)
                 {
-                    this.PageTitle.Text = HttpUtility.HtmlEncode(infomationMoelSEO.Title) + "_";
-                    this.Title.Text = HttpUtility.HtmlEncode(infomationMoelSEO.Title);
-                    int BusinessClass1_ID = infomationMoelSEO.BusinessClass1_ID;
-                    int BusinessClass2_ID = infomationMoelSEO.BusinessClass2_ID;
-                    int BusinessClass3_ID = infomationMoelSEO.BusinessClass3_ID;
+                    this.PageTitle.Text = HttpUtility.HtmlEncode(infoModel.Title) + "_";
+                    this.Title.Text = HttpUtility.HtmlEncode(infoModel.Title);
+                    int BusinessClass1_ID = infoModel.BusinessClass1_ID;
+                    int BusinessClass2_ID = infoModel.BusinessClass2_ID;
+                    int BusinessClass3_ID = infoModel.BusinessClass3_ID;
                     //一级
                     try
                     {
                         if (BusinessClass1_ID > 0)
                         {
-                            BusinessClass1 BusinessClass1Model = DAL.BusinessClass1Service.Get_9(infomationMoelSEO.BusinessClass1_ID, "Title");
+                            BusinessClass1 BusinessClass1Model = DAL.BusinessClass1Service.Get_9(infoModel.BusinessClass1_ID, "Title");
                             liposi.Text = " <strong>&gt;</strong> <a href=\"il-" + BusinessClass1_ID + "-1.html\">" + BusinessClass1Model.Title + "</a>";
                         }
                     }
@@ -64,7 +64,7 @@ namespace Web
                     {
                         if (BusinessClass2_ID > 0)
                         {
-                            BusinessClass2 BusinessClass2Model = DAL.BusinessClass2Service.Get_9(infomationMoelSEO.BusinessClass2_ID, "Title");
+                            BusinessClass2 BusinessClass2Model = DAL.BusinessClass2Service.Get_9(infoModel.BusinessClass2_ID, "Title");
                             liposi.Text += " <strong>&gt;</strong> <a href=\"il-0-" + BusinessClass2_ID + "-1.html\">" + BusinessClass2Model.Title + "</a>";
                         }
                     }
@@ -73,7 +73,7 @@ namespace Web
                     {
                         if (BusinessClass3_ID > 0)
                         {
-                            BusinessClass3 BusinessClass3Model = DAL.BusinessClass3Service.Get_9(infomationMoelSEO.BusinessClass3_ID, "Title");
+                            BusinessClass3 BusinessClass3Model = DAL.BusinessClass3Service.Get_9(infoModel.BusinessClass3_ID, "Title");
                             liposi.Text += " <strong>&gt;</strong> <a href=\"il-0-0-" + BusinessClass3_ID + "-1.html\">" + BusinessClass3Model.Title + "</a>";
                         }
                     }
