@@ -91,7 +91,7 @@ namespace Web.Cn.Include
             string UserName = SecurityHelper.AESEncrypt(UserInfoModel.UserName, "AES_KEY_PLACEHOLDER");
             string Password = SecurityHelper.AESEncrypt(UserInfoModel.Password, "AES_KEY_PLACEHOLDER");
 
-            StringBuilder QstrBulid = new StringBuilder();
+            StringBuilder QstrBuild = new StringBuilder();
 
             #region 前台传过来需要了解的信息
 
@@ -127,18 +127,18 @@ namespace Web.Cn.Include
 
             #endregion
 
-            QstrBulid.Append("OrderRealName=" + HttpUtility.UrlEncode(OrderRealName.Text.Trim()));
-            QstrBulid.Append("&OrderTelephone=" + HttpUtility.UrlEncode(OrderTelephone.Text.Trim()));
-            QstrBulid.Append("&OrderEmail=" + HttpUtility.UrlEncode(OrderEmail.Text.Trim()));
-            QstrBulid.Append("&Title=" + HttpUtility.UrlEncode(Title.Text.Trim()));
-            QstrBulid.Append("&Content=" + HttpUtility.UrlEncode(ContentStr));
-            QstrBulid.Append("&UserInfo_ID=" + HttpUtility.UrlEncode(Request.QueryString["UserInfo_ID"]));
+            QstrBuild.Append("OrderRealName=" + HttpUtility.UrlEncode(OrderRealName.Text.Trim()));
+            QstrBuild.Append("&OrderTelephone=" + HttpUtility.UrlEncode(OrderTelephone.Text.Trim()));
+            QstrBuild.Append("&OrderEmail=" + HttpUtility.UrlEncode(OrderEmail.Text.Trim()));
+            QstrBuild.Append("&Title=" + HttpUtility.UrlEncode(Title.Text.Trim()));
+            QstrBuild.Append("&Content=" + HttpUtility.UrlEncode(ContentStr));
+            QstrBuild.Append("&UserInfo_ID=" + HttpUtility.UrlEncode(Request.QueryString["UserInfo_ID"]));
 
-            QstrBulid.Append("&UserName=" + UserName);
-            QstrBulid.Append("&Password=" + Password);
+            QstrBuild.Append("&UserName=" + UserName);
+            QstrBuild.Append("&Password=" + Password);
 
             ASCIIEncoding Encoding = new ASCIIEncoding();
-            byte[] Qbyte = Encoding.GetBytes(QstrBulid.ToString());
+            byte[] Qbyte = Encoding.GetBytes(QstrBuild.ToString());
             WebRequestObject.ContentLength = Qbyte.Length;
             Stream stream = WebRequestObject.GetRequestStream();
             stream.Write(Qbyte, 0, Qbyte.Length);
